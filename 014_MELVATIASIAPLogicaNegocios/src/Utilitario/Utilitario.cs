@@ -1,0 +1,10 @@
+namespace MELVATIA.SIAP.LogicaNegocios.Utilitario
+{
+
+    /// <summary>
+    /// Declares no members.
+    /// </summary>
+    public class Utilitario
+    {
+    }
+}
