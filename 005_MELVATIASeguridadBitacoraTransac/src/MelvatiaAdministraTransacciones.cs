@@ -68,6 +68,20 @@ namespace MELVATIA.Seguridad.BitacoraTransacciones
              
         }
 
+        /// <summary>
+        /// Registra en la bitacora de transacciones la accion sobre la entidad ya serializada
+        /// </summary>
+        /// <param name="iEntidad">Entidad con los datos de bitacora</param>
+        /// <param name="accion">Tipo de transaccion</param>
+        /// <param name="operacion">Operacion que se registra</param>
+        /// <param name="recurso">Recurso desde el que se hace</param>
+        /// <param name="entidadSerializada">Entidad completa en XML</param>
+        public static void Enviar(IEntidad iEntidad, int accion, string operacion, IRecurso recurso, string entidadSerializada)
+        {
+            using (MelvatiaPxyTransaccion proxy = new MelvatiaPxyTransaccion())
+                proxy.AdministrarExterna(iEntidad, accion, operacion, recurso, entidadSerializada);
+        }
+
         #endregion
 
     }

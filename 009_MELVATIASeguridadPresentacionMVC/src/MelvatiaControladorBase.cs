@@ -30,7 +30,7 @@ namespace MELVATIA.Seguridad.PresentacionMVC.Componentes
         {
             get
             {
-                var httpContext = new HttpContextWrapper(HttpContext.Current);
+                var httpContext = new HttpContextWrapper(System.Web.HttpContext.Current);
                 return httpContext;
             }
         }
@@ -99,7 +99,7 @@ namespace MELVATIA.Seguridad.PresentacionMVC.Componentes
         public static bool ValidarRecurso(string nombreRecurso)
         {
             var existe = false;
-            var nombreUsuario = HttpContext.Current.User.Identity.Name;
+            var nombreUsuario = System.Web.HttpContext.Current.User.Identity.Name;
 
             existe = ValidarRecurso(nombreRecurso, nombreUsuario);
 
@@ -133,7 +133,7 @@ namespace MELVATIA.Seguridad.PresentacionMVC.Componentes
 
         public static string ObtenerUrlAplicacion()
         {
-            var urlData = HttpContext.Current.Request.ApplicationPath;
+            var urlData = System.Web.HttpContext.Current.Request.ApplicationPath;
             return (urlData == "/") ? "" : urlData;
         }
 

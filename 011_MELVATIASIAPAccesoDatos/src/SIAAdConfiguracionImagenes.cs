@@ -104,7 +104,7 @@ namespace MELVATIA.SIAP.AccesoDatos
                 }
                 // The message code is set to Ninguno before logging; this only happens on the
                 // success path.
-                entidadRegistrar.Codigo = Entidades.SIAMensaje.Tiposmensaje.Ninguno;
+                entidadRegistrar.Codigo = Entidades.SIAMensaje.Tiposmensaje.EXITOSO;
                 Utilitario.RegistrarTransaccion(Iconfiguracion, MelvatiaTransaccion.ACCIONES.Consultar, "SIAAdConfiguracionImagenes.ObtenerConfiguracionImagenes", null);
                 ComprimirDescomprimir comprimirDescomprimir = new ComprimirDescomprimir();
                 // Compression runs inside the try block, so a compression failure is also reported

@@ -108,7 +108,7 @@ namespace MELVATIA.SIAP.AccesoDatos
                     baseDatos.ExecuteNonQuery(dbCommand);
                     // EXITO is set only after ExecuteNonQuery has returned without an exception.
                     // The number of affected rows is not checked.
-                    imensajeSIA.Codigo = SIAMensaje.Tiposmensaje.EXITO;
+                    imensajeSIA.Codigo = SIAMensaje.Tiposmensaje.EXITOSO;
                     // The transaction is logged only on success, after the code is set. A failure
                     // while logging still lands in the catch and replaces the success result.
                     Utilitario.RegistrarTransaccion(iDenuncia, MelvatiaTransaccion.ACCIONES.EDICION, "SIAAdDenuncias.FinalizarDenuncia");
@@ -149,7 +149,7 @@ namespace MELVATIA.SIAP.AccesoDatos
                                 ordinal = reader.GetOrdinal("TipoIdentificacion");
                                 // TipoIdentificacion must already exist on the incoming object,
                                 // because only its code is assigned.
-                                iDenunciante.TipoIdentificacion.CodigoCampoCodificado = reader.GetInt32(ordinal);
+                                iDenunciante.TipoIdentificacion.Codigo = reader.GetInt32(ordinal);
                                 ordinal = reader.GetOrdinal("Identificacion");
                                 iDenunciante.Identificacion = reader.GetString(ordinal);
                                 ordinal = reader.GetOrdinal("Nombre");
@@ -188,8 +188,8 @@ namespace MELVATIA.SIAP.AccesoDatos
                     baseDatos.AddInParameter(dbCommand, "@piCodigo_Denuncia", SqlDbType.Int, iDenuncia.CodigoDenuncia);
                     baseDatos.AddInParameter(dbCommand, "@piUsuarioConsulta", SqlDbType.Int, iDenuncia.Bitacora.Usuario);
                     // Constants are converted to int before being sent as Int parameters.
-                    baseDatos.AddInParameter(dbCommand, "@piOrdenNombre", SqlDbType.Int, Convert.ToInt32(ParametrosGenerales.NOMBRES_DENUNCIA));
-					baseDatos.AddInParameter(dbCommand, "@piEstadoTramite", SqlDbType.Int, Convert.ToInt32(EstadoDenuncia.DENUNCIA_EN_REGISTRO));
+                    baseDatos.AddInParameter(dbCommand, "@piOrdenNombre", SqlDbType.Int, Convert.ToInt32(ParametrosGenerales.OrdenNombreFuncionarios));
+					baseDatos.AddInParameter(dbCommand, "@piEstadoTramite", SqlDbType.Int, Convert.ToInt32(EstadoDenuncia.Registrada));
                     using (IDataReader reader = baseDatos.ExecuteReader(dbCommand))
                     {
                         while (reader.Read())
@@ -263,13 +263,13 @@ namespace MELVATIA.SIAP.AccesoDatos
                     baseDatos.AddInParameter(dbCommand, "@piUsuarioAdicion", SqlDbType.Int, iDenuncia.Bitacora.Usuario);
                     // The procedure receives the error code to use when the complaint already
                     // exists. This method still sets EXITO unless an exception is raised.
-                    baseDatos.AddInParameter(dbCommand, "@piErrorDenunciaExiste", SqlDbType.Int, SIAMensaje.Tiposmensaje.ERROR_DENUNCIA_EXISTE);
+                    baseDatos.AddInParameter(dbCommand, "@piErrorDenunciaExiste", SqlDbType.Int, SIAMensaje.Tiposmensaje.ERROR_REGISTROS_DUPLICADOS);
                     baseDatos.ExecuteNonQuery(dbCommand);
                     // Output values are read only after ExecuteNonQuery. If the procedure leaves
                     // the code NULL, Convert.ToInt32 throws.
                     iDenuncia.CodigoDenuncia = Convert.ToInt32(baseDatos.GetParameterValue(dbCommand, "@piCodigoDenuncia"));
                     iDenuncia.NumeroDenuncia = (String)baseDatos.GetParameterValue(dbCommand, "@psNumeroDenuncia");
-                    imensajeSIA.Codigo = SIAMensaje.Tiposmensaje.EXITO;
+                    imensajeSIA.Codigo = SIAMensaje.Tiposmensaje.EXITOSO;
                     // The caller gets the new code as text in Datos and the complaint number in
                     // DatosObjeto.
                     imensajeSIA.Datos = iDenuncia.CodigoDenuncia.ToString();

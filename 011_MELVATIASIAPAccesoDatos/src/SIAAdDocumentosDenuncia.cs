@@ -7,7 +7,7 @@ using System.Data.Common;
 using MELVATIA.SIAP.AccesoDatos.Interfaces;
 using MELVATIA.Seguridad.ManejadorDependencias;
 using MELVATIA.SIAP.Entidades.Interfaces;
-using MELVATIA.SIAP.Entidades.SIAMensaje;
+using static MELVATIA.SIAP.Entidades.SIAMensaje;
 using MELVATIA.SIAP.Entidades.Grupos;
 using MELVATIA.SIAP.Entidades;
 using MELVATIA.Seguridad.Entidades;
@@ -52,7 +52,7 @@ namespace MELVATIA.SIAP.AccesoDatos
                     lsqlDatabase.AddInParameter(lcmdSIAad, "@piParametroNombre", SqlDbType.Int, ParametrosGenerales.RutaSIAPDocumentosDenuncia);
                     lsqlDatabase.ExecuteNonQuery(lcmdSIAad);
 
-                    lMensajeSia.Codigo = Tiposmensaje.OK;
+                    lMensajeSia.Codigo = Tiposmensaje.EXITOSO;
                     // The transaction is logged only after ExecuteNonQuery succeeds. A database
                     // failure skips logging here, and the catch records the error instead.
                     Utilitario.RegistrarTransaccion(iDocumentoDenuncia, MelvatiaTransaccion.ACCIONES.ACTUALIZAR,
@@ -89,7 +89,7 @@ namespace MELVATIA.SIAP.AccesoDatos
                     lsqlDatabase.AddInParameter(lcmdSIAad, "@piUsuario_Modificacion", SqlDbType.Int, iDocumentoDenuncia.Bitacora.Usuario);
                     lsqlDatabase.ExecuteNonQuery(lcmdSIAad);
 
-                    lMensajeSia.Codigo = Tiposmensaje.OK;
+                    lMensajeSia.Codigo = Tiposmensaje.EXITOSO;
                     // Descripcion echoes the affected document code so the caller can tell which
                     // document was toggled.
                     lMensajeSia.Descripcion = iDocumentoDenuncia.CodigoDocumentoDenuncia.ToString();
@@ -126,7 +126,7 @@ namespace MELVATIA.SIAP.AccesoDatos
                     lsqlDatabase.AddInParameter(lcmdSIAad, "@piUsuario_Modificacion", SqlDbType.Int, iDocumentoDenuncia.Bitacora.Usuario);
                     lsqlDatabase.ExecuteNonQuery(lcmdSIAad);
 
-                    lMensajeSia.Codigo = Tiposmensaje.OK;
+                    lMensajeSia.Codigo = Tiposmensaje.EXITOSO;
 
                     // The delete is logged as ELIMINAR even though the row is removed, not
                     // deactivated.
@@ -181,7 +181,7 @@ namespace MELVATIA.SIAP.AccesoDatos
                     // The entity is updated in place, so the caller's object holds the new code
                     // and number after a successful insert.
                     iDocumentoDenuncia.NumeroDocumento = Convert.ToInt32(lsqlDatabase.GetParameterValue(lcmdSIAad, "@piNumero_Documento"));
-                    lMensajeSia.Codigo = Tiposmensaje.OK;
+                    lMensajeSia.Codigo = Tiposmensaje.EXITOSO;
                     // Descripcion carries the new document code as text, so callers can read it
                     // without the entity. Example: a new code of 42 gives "42".
                     lMensajeSia.Descripcion = Convert.ToInt32(lsqlDatabase.GetParameterValue(lcmdSIAad, "@piCodigo_Documento_Denuncia")).ToString();

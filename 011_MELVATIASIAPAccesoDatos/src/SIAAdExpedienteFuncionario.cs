@@ -39,7 +39,7 @@ namespace MELVATIA.SIAP.AccesoDatos
                 SqlDatabase baseDatos = new SqlDatabase(ConfigurationManager.ConnectionStrings["SIA"].ConnectionString);
                 using (DbCommand cmd = baseDatos.GetStoredProcCommand("Obtener_Funcionario_Activos"))
                 {
-                    baseDatos.AddInParameter(cmd, "@piParametroNombre", SqlDbType.Int, Convert.ToInt32(ParametrosGenerales.ORDEN_NOMBRE));
+                    baseDatos.AddInParameter(cmd, "@piParametroNombre", SqlDbType.Int, Convert.ToInt32(ParametrosGenerales.OrdenNombreFuncionarios));
 
                     using (IDataReader reader = baseDatos.ExecuteReader(cmd))
                     {
@@ -61,7 +61,7 @@ namespace MELVATIA.SIAP.AccesoDatos
             }
             catch (Exception exc)
             {
-                MelvatiaExcepcion excepcion = Utilitario.AdministrarExcepcionAccesoDatos(exc, expFuncionario, "SIAADExpedienteFuncionario.ConsultarDestinatariosActivos");
+                IMensajeSia excepcion = Utilitario.AdministrarExcepcionAccesoDatos(exc, expFuncionario, "SIAADExpedienteFuncionario.ConsultarDestinatariosActivos");
                 throw new MelvatiaExcepcion(excepcion.Descripcion);
             }
 
@@ -80,7 +80,7 @@ namespace MELVATIA.SIAP.AccesoDatos
                 using (DbCommand cmd = baseDatos.GetStoredProcCommand("Consultar_Destinatarios_Disponibles"))
                 {
                     baseDatos.AddInParameter(cmd, "@psCodigosDestinatarios", SqlDbType.VarChar, codigosExpedientes == string.Empty ? null : codigosExpedientes);
-                    baseDatos.AddInParameter(cmd, "@piParametroNombre", SqlDbType.Int, Convert.ToInt32(ParametrosGenerales.ORDEN_NOMBRE));
+                    baseDatos.AddInParameter(cmd, "@piParametroNombre", SqlDbType.Int, Convert.ToInt32(ParametrosGenerales.OrdenNombreFuncionarios));
 
                     using (IDataReader reader = baseDatos.ExecuteReader(cmd))
                     {
@@ -102,7 +102,7 @@ namespace MELVATIA.SIAP.AccesoDatos
             }
             catch (Exception exc)
             {
-                MelvatiaExcepcion excepcion = Utilitario.AdministrarExcepcionAccesoDatos(exc, expFuncionario, "SIAADExpedienteFuncionario.ConsultarExpedientesFuncionariosDisponibles");
+                IMensajeSia excepcion = Utilitario.AdministrarExcepcionAccesoDatos(exc, expFuncionario, "SIAADExpedienteFuncionario.ConsultarExpedientesFuncionariosDisponibles");
                 throw new MelvatiaExcepcion(excepcion.Descripcion);
             }
 
@@ -120,7 +120,7 @@ namespace MELVATIA.SIAP.AccesoDatos
             MelvatiaManejadorBitacora.Inicializar(iParametroGeneral, false, "127.0.0.1", 0);
 
 
-            iParametroGeneral.CodigoParametroGeneral = Convert.ToInt32(ParametrosGenerales.ORDEN_NOMBRE);
+            iParametroGeneral.CodigoParametroGeneral = Convert.ToInt32(ParametrosGenerales.OrdenNombreFuncionarios);
             iParametroGeneral = dalParametroGeneral.ConsultarParametrosGenerales(iParametroGeneral).FirstOrDefault();
 
             try
@@ -185,7 +185,7 @@ namespace MELVATIA.SIAP.AccesoDatos
             }
             catch (Exception exc)
             {
-                MelvatiaExcepcion excepcion = Utilitario.AdministrarExcepcionAccesoDatos(exc, IexpFuncionario, "SIAADExpedienteFuncionario.ConsultarExpedienteFuncionarioSupervisorAsistente");
+                IMensajeSia excepcion = Utilitario.AdministrarExcepcionAccesoDatos(exc, IexpFuncionario, "SIAADExpedienteFuncionario.ConsultarExpedienteFuncionarioSupervisorAsistente");
                 throw new MelvatiaExcepcion(excepcion.Descripcion);
             }
 
@@ -208,7 +208,7 @@ namespace MELVATIA.SIAP.AccesoDatos
                 using (DbCommand cmd = baseDatos.GetStoredProcCommand("Consultar_Funcionarios_A_Cargo"))
                 {
                     baseDatos.AddInParameter(cmd, "@piCodigoUsuario", SqlDbType.Int, IexpFuncionario.CodigoUsuario == null ? (int?)null : IexpFuncionario.CodigoUsuario);
-                    baseDatos.AddInParameter(cmd, "@piParametroNombre", SqlDbType.Int, Convert.ToInt32(ParametrosGenerales.ORDEN_NOMBRE));
+                    baseDatos.AddInParameter(cmd, "@piParametroNombre", SqlDbType.Int, Convert.ToInt32(ParametrosGenerales.OrdenNombreFuncionarios));
                     baseDatos.AddInParameter(cmd, "@piTipoParametro", SqlDbType.Int, Convert.ToInt32(TiposParametros.GENERAL)); 
                     using (IDataReader reader = baseDatos.ExecuteReader(cmd))
                     {
@@ -236,7 +236,7 @@ namespace MELVATIA.SIAP.AccesoDatos
             }
             catch (Exception exc)
             {
-                MelvatiaExcepcion excepcion = Utilitario.AdministrarExcepcionAccesoDatos(exc, IexpFuncionario, "SIAADExpedienteFuncionario.ConsultarFuncionariosACargo");
+                IMensajeSia excepcion = Utilitario.AdministrarExcepcionAccesoDatos(exc, IexpFuncionario, "SIAADExpedienteFuncionario.ConsultarFuncionariosACargo");
                 throw new MelvatiaExcepcion(excepcion.Descripcion);
             }
 
@@ -257,7 +257,7 @@ namespace MELVATIA.SIAP.AccesoDatos
                 {
                     baseDatos.AddInParameter(cmd, "@psUsuariosRoles", SqlDbType.VarChar, IexpFuncionario.FuncionariosXML);
                     baseDatos.AddInParameter(cmd, "@pbIndicadorAuditoria", SqlDbType.Bit, IexpFuncionario.IndicadorAuditoria);
-                    baseDatos.AddInParameter(cmd, "@piOrdenNombre", SqlDbType.Int, Convert.ToInt32(ParametrosGenerales.ORDEN_NOMBRE));
+                    baseDatos.AddInParameter(cmd, "@piOrdenNombre", SqlDbType.Int, Convert.ToInt32(ParametrosGenerales.OrdenNombreFuncionarios));
                     using (IDataReader reader = baseDatos.ExecuteReader(cmd))
                     {
                         while (reader.Read())
@@ -305,7 +305,7 @@ namespace MELVATIA.SIAP.AccesoDatos
             }
             catch (Exception exc)
             {
-                MelvatiaExcepcion excepcion = Utilitario.AdministrarExcepcionAccesoDatos(exc, IexpFuncionario, "SIAADExpedienteFuncionario.ConsultarFuncionariosPorRoles");
+                IMensajeSia excepcion = Utilitario.AdministrarExcepcionAccesoDatos(exc, IexpFuncionario, "SIAADExpedienteFuncionario.ConsultarFuncionariosPorRoles");
                 throw new MelvatiaExcepcion(excepcion.Descripcion);
             }
 

@@ -105,7 +105,7 @@ namespace MELVATIA.SIAP.AccesoDatos
                     database.ExecuteNonQuery(command);
                     // The code is set only after ExecuteNonQuery returns, so a message with code
                     // Nada means the insert ran.
-                    imensaje.Codigo = SIAMensaje.Tiposmensaje.Nada;
+                    imensaje.Codigo = SIAMensaje.Tiposmensaje.EXITOSO;
                 }
 
                 return imensaje;                
@@ -151,7 +151,7 @@ namespace MELVATIA.SIAP.AccesoDatos
                     database.AddInParameter(command, "@piCodigo_Valor_Tipo_Consecutivo_Error", SqlDbType.Int, 6);
 
                     database.ExecuteNonQuery(command);
-                    imensaje.Codigo = SIAMensaje.Tiposmensaje.Nada;
+                    imensaje.Codigo = SIAMensaje.Tiposmensaje.EXITOSO;
                 }
 
                 return imensaje;
@@ -161,11 +161,11 @@ namespace MELVATIA.SIAP.AccesoDatos
                 // If the database insert fails, the error is still kept. GuardarDocumentoXml
                 // writes it to the event log and, when enabled, to the daily XML file. Any
                 // exception thrown by that fallback leaves this method uncaught.
-                this.GuardarDocumentoXml(iError.Error, iError.Sistema, iError.Entidad, iError.Recurso, iError.Usuario, iError.NombreClase, iError.NombreMetodo, iError.TipoError);
+                this.GuardarDocumentoXml(iError.Error, iError.Sistema, iError.Entidad, iError.Recurso, iError.Usuario, iError.NombreClase, iError.NombreMetodo, (SIAMensaje.Tiposmensaje)iError.TipoError);
                 // The fallback reuses the instance field Imensaje instead of a new message, so
                 // every call on this object that reaches this branch returns and overwrites the
                 // same object.
-                Imensaje.Codigo = iError.TipoError;
+                Imensaje.Codigo = (SIAMensaje.Tiposmensaje)iError.TipoError;
                 return Imensaje;
             }
         }
@@ -725,7 +725,7 @@ namespace MELVATIA.SIAP.AccesoDatos
                     database.AddInParameter(command, "@psCorreoAnonimo", SqlDbType.VarChar, Inotificacion.Usuario.CorreoExternoUsuario);
                     // The parameter name is used here exactly as written, including the trailing
                     // space.
-                    database.AddInParameter(command, "@psTelefonoAnonimo ", SqlDbType.VarChar, Inotificacion.Usuario.TelefonoUsuario);
+                    database.AddInParameter(command, "@psTelefonoAnonimo", SqlDbType.VarChar, Inotificacion.Usuario.TelefonoUsuario);
 
                     database.ExecuteNonQuery(command);
                     codigoAlerta = database.GetParameterValue(command, "@piCodigoAlerta").ToString();

@@ -126,7 +126,7 @@ namespace MELVATIA.SIAP.AccesoDatos
 			}
 			catch(Exception exc)
 			{
-				MelvatiaExcepcion excepcion = Utilitario.AdministrarExcepcionAccesoDatos(exc, IparametroGeneral, "SIAADParametroGeneral.ConsultarParametrosGenerales");
+				IMensajeSia excepcion = Utilitario.AdministrarExcepcionAccesoDatos(exc, IparametroGeneral, "SIAADParametroGeneral.ConsultarParametrosGenerales");
 				throw new MelvatiaExcepcion(excepcion.Descripcion);
 			}
 

@@ -5,6 +5,8 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 
+[assembly: WebResource("MELVATIA.SIAP.Controles.Boton.SIABoton.js", "text/javascript")]
+
 namespace MELVATIA.SIAP.Controles.Boton
 {
     [

@@ -189,7 +189,11 @@ namespace MELVATIA.SIAP.Entidades
         /// </summary>
         TituloPantallaRegistroDenuncia = 147,
 
-        IndicadorMostrarLineamientos = 230       
+        IndicadorMostrarLineamientos = 230,
+
+        RutaSIAPDocumentosDenuncia = 231,
+
+        RutaRepDocumentosDenuncia = 232
 
     }
     /// <summary>
@@ -227,6 +231,10 @@ namespace MELVATIA.SIAP.Entidades
         /// Par醡etros generales que se utilizan en los m俸odos de negocio de obtener e ingresar auditor韆.
         /// </summary>
         Negocio = 2,
+
+        GENERAL = 3,
+
+        Cadena = 4
     }
     /// <summary>
     /// Detail codes of the complaint states, which run from 221 to 226. The order of the numbers

@@ -11,6 +11,7 @@ namespace MELVATIA.SIAP.Entidades
     [Serializable]
     [DataContract]
     [KnownType(typeof(MELVATIA.Seguridad.Entidades.MelvatiaEntidad))]
+    [KnownType(typeof(SIAFormatos))]
     public class SIAConfiguracionImagen : MELVATIA.Seguridad.Entidades.MelvatiaEntidad, IConfiguracionImagenes
     {
         [DataMember]

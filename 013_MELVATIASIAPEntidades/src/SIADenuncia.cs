@@ -18,6 +18,9 @@ namespace MELVATIA.SIAP.Entidades
     [KnownType(typeof(SIADenuncia))]
     [KnownType(typeof(SIATipoDenuncia))]
     [KnownType(typeof(SIATipoResolucion))]
+    [KnownType(typeof(SIADenunciante))]
+    [KnownType(typeof(SIADetalleCampoCodificado))]
+    [KnownType(typeof(SIAEncargadoRevisionDenuncia))]
     public class SIADenuncia : MELVATIA.Seguridad.Entidades.MelvatiaEntidad, IDenuncia
     {
         /// <summary>

@@ -12,6 +12,7 @@ namespace MELVATIA.SIAP.Entidades
     [Serializable]
     [DataContract]
     [KnownType(typeof(MELVATIA.Seguridad.Entidades.MelvatiaEntidad))]
+    [KnownType(typeof(SIADetalleCampoCodificado))]
     public class SIADenunciante : MELVATIA.Seguridad.Entidades.MelvatiaEntidad, IDenunciante
     {
         public SIADenunciante() {

@@ -13,6 +13,7 @@ namespace MELVATIA.SIAP.Entidades
     [Serializable]
     [DataContract]
     [KnownType(typeof(MELVATIA.Seguridad.Entidades.MelvatiaEntidad))]
+    [KnownType(typeof(SIAFormatos))]
     public class SIADocumentoDenuncia : MELVATIA.Seguridad.Entidades.MelvatiaEntidad, IDocumentoDenuncia
     {
 

@@ -993,11 +993,11 @@ namespace MELVATIA.SIAP.Entidades
             // argument.
             IMensajeSia imensaje = ContenedorTipos.ObtenerInstancia<IMensajeSia>();
             // The code is copied first because the description below is derived from it.
-            imensaje.Codigo = ImensajeSeg.Codigo;
+            imensaje.Codigo = (Tiposmensaje)ImensajeSeg.Codigo;
             // Any description in the source message is discarded and rebuilt from the code with
             // the default framework arguments, all zero. The new text therefore depends only on
             // the code and the current resources.
-            imensaje.Descripcion = imensaje.parseoErrorCodigo(ImensajeSeg.Codigo, TiposMensaje.ErrorLogicaNegocio, 0, 0, 0);
+            imensaje.Descripcion = imensaje.parseoErrorCodigo((Tiposmensaje)ImensajeSeg.Codigo, TiposMensaje.ErrorLogicaNegocio, 0, 0, 0);
             return imensaje;
         }
 

@@ -53,7 +53,7 @@ namespace MELVATIA.SIAP.Presentacion
                 IConfiguracionTexto configuracionTexto = ContenedorTipos.ObtenerInstancia<IConfiguracionTexto>();
                 MelvatiaManejadorBitacora.Inicializar(configuracionTexto);
 
-                configuracionTexto.CodigoTexto = System.Convert.ToInt32(ConfiguracionTextos.InsDenunciaRegistro);
+                configuracionTexto.CodigoTexto = System.Convert.ToInt32(ConfiguracionTextos.InstruccionesRegistroDenuncia);
                 configuracionTexto.IndicadorActivo = true;
                 using (SIAWcfConfiguracionTextos.SIAWcfConfiguracionTextosClient proxy = new SIAWcfConfiguracionTextos.SIAWcfConfiguracionTextosClient())
                 {
@@ -409,7 +409,7 @@ namespace MELVATIA.SIAP.Presentacion
         private void EncabezadoNumero1(Document Document, Boolean PrimeraPaginaDiferente, Boolean IndicadorPresentarLinea)
         {
             IConfiguracionTexto txtEncabezado = ContenedorTipos.ObtenerInstancia<IConfiguracionTexto>();
-            txtEncabezado.CodigoTexto = Convert.ToInt32(Convert.ToInt32(ConfiguracionTextos.Encabezado));
+            txtEncabezado.CodigoTexto = Convert.ToInt32(Convert.ToInt32(ConfiguracionTextos.EncabezadoReportes));
             txtEncabezado.IndicadorActivo = true;
             bool? LineaEncabezado = false;
             if (IndicadorPresentarLinea)
@@ -434,7 +434,7 @@ namespace MELVATIA.SIAP.Presentacion
             IConfiguracionImagenes iConfiguracionImagenes = ContenedorTipos.ObtenerInstancia<IConfiguracionImagenes>();
             MelvatiaManejadorBitacora.Inicializar(iConfiguracionImagenes);
 
-            iConfiguracionImagenes.CodigoImagen = Convert.ToInt32(ImagenesReporte.ReporteIzquierdo);
+            iConfiguracionImagenes.CodigoImagen = Convert.ToInt32(ImagenesReporte.Encabezado);
             byte[] configuracionImagenGZip;
             using (SIAWcfConfiguracionImagenes.SIAWcfConfiguracionImagenesClient proxy = new SIAWcfConfiguracionImagenes.SIAWcfConfiguracionImagenesClient())
             {
@@ -497,7 +497,7 @@ namespace MELVATIA.SIAP.Presentacion
         private void EncabezadoNumero2(Document Document, Boolean PrimeraPaginaDiferente, Boolean IndicadorPresentarLinea)
         {
             IConfiguracionTexto txtEncabezado = ContenedorTipos.ObtenerInstancia<IConfiguracionTexto>();
-            txtEncabezado.CodigoTexto = Convert.ToInt32(Convert.ToInt32(ConfiguracionTextos.Encabezado));
+            txtEncabezado.CodigoTexto = Convert.ToInt32(Convert.ToInt32(ConfiguracionTextos.EncabezadoReportes));
             txtEncabezado.IndicadorActivo = true;
             bool? LineaEncabezado = false;
             if (IndicadorPresentarLinea)
@@ -522,7 +522,7 @@ namespace MELVATIA.SIAP.Presentacion
             IConfiguracionImagenes iConfiguracionImagenes = ContenedorTipos.ObtenerInstancia<IConfiguracionImagenes>();
             MelvatiaManejadorBitacora.Inicializar(iConfiguracionImagenes);
 
-            iConfiguracionImagenes.CodigoImagen = Convert.ToInt32(ImagenesReporte.ReporteIzquierdo);
+            iConfiguracionImagenes.CodigoImagen = Convert.ToInt32(ImagenesReporte.Encabezado);
             byte[] configuracionImagenGZip;
             using (SIAWcfConfiguracionImagenes.SIAWcfConfiguracionImagenesClient proxy = new SIAWcfConfiguracionImagenes.SIAWcfConfiguracionImagenesClient())
             {
@@ -585,7 +585,7 @@ namespace MELVATIA.SIAP.Presentacion
         private void EncabezadoNumero3(Document Document, Boolean PrimeraPaginaDiferente, Boolean IndicadorPresentarLinea)
         {
             IConfiguracionTexto txtEncabezado = ContenedorTipos.ObtenerInstancia<IConfiguracionTexto>();
-            txtEncabezado.CodigoTexto = Convert.ToInt32(Convert.ToInt32(ConfiguracionTextos.Encabezado));
+            txtEncabezado.CodigoTexto = Convert.ToInt32(Convert.ToInt32(ConfiguracionTextos.EncabezadoReportes));
             txtEncabezado.IndicadorActivo = true;
             bool? LineaEncabezado = false;
             if (IndicadorPresentarLinea)
@@ -642,7 +642,7 @@ namespace MELVATIA.SIAP.Presentacion
             // Configura las imagenes del encabezado
             IConfiguracionImagenes imgEncabezado = ContenedorTipos.ObtenerInstancia<IConfiguracionImagenes>();
             MelvatiaManejadorBitacora.Inicializar(imgEncabezado);
-            imgEncabezado.CodigoImagen = Convert.ToInt32(ImagenesReporte.ReporteIzquierdo);
+            imgEncabezado.CodigoImagen = Convert.ToInt32(ImagenesReporte.Encabezado);
             bool? LineaEncabezado = false;
             if (IndicadorPresentarLinea)
             {
@@ -700,7 +700,7 @@ namespace MELVATIA.SIAP.Presentacion
             // Configura las imagenes del encabezado
             IConfiguracionImagenes imgEncabezado = ContenedorTipos.ObtenerInstancia<IConfiguracionImagenes>();
             MelvatiaManejadorBitacora.Inicializar(imgEncabezado);
-            imgEncabezado.CodigoImagen = Convert.ToInt32(ImagenesReporte.ReporteIzquierdo);
+            imgEncabezado.CodigoImagen = Convert.ToInt32(ImagenesReporte.Encabezado);
             bool? LineaEncabezado = false;
             if (IndicadorPresentarLinea)
             {
@@ -758,7 +758,7 @@ namespace MELVATIA.SIAP.Presentacion
             // Configura las imagenes del encabezado
             IConfiguracionImagenes imgEncabezado = ContenedorTipos.ObtenerInstancia<IConfiguracionImagenes>();
             MelvatiaManejadorBitacora.Inicializar(imgEncabezado);
-            imgEncabezado.CodigoImagen = Convert.ToInt32(ImagenesReporte.ReporteIzquierdo);
+            imgEncabezado.CodigoImagen = Convert.ToInt32(ImagenesReporte.Encabezado);
             bool? LineaEncabezado = false;
             if (IndicadorPresentarLinea)
             {
@@ -843,9 +843,9 @@ namespace MELVATIA.SIAP.Presentacion
             if (Formato == "1" || Formato == "3" || Formato == "4")
             {
                 IConfiguracionTexto ConfiguracionTextoEncabezado = ContenedorTipos.ObtenerInstancia<IConfiguracionTexto>();
-                ConfiguracionTextoEncabezado.CodigoTexto = Convert.ToInt32(Convert.ToInt32(ConfiguracionTextos.Encabezado));
+                ConfiguracionTextoEncabezado.CodigoTexto = Convert.ToInt32(Convert.ToInt32(ConfiguracionTextos.EncabezadoReportes));
                 IConfiguracionTexto txtEncabezado = ContenedorTipos.ObtenerInstancia<IConfiguracionTexto>();
-                txtEncabezado.CodigoTexto = Convert.ToInt32(Convert.ToInt32(ConfiguracionTextos.PiePagina));
+                txtEncabezado.CodigoTexto = Convert.ToInt32(Convert.ToInt32(ConfiguracionTextos.PiePaginaReportes));
                 txtEncabezado.IndicadorActivo = true;
                 using (SIAWcfConfiguracionTextos.SIAWcfConfiguracionTextosClient proxy = new SIAWcfConfiguracionTextos.SIAWcfConfiguracionTextosClient())
                 {
@@ -935,7 +935,7 @@ namespace MELVATIA.SIAP.Presentacion
                 // Configura la imagen del encabezado
                 IConfiguracionImagenes piePagina = ContenedorTipos.ObtenerInstancia<IConfiguracionImagenes>();
                 MelvatiaManejadorBitacora.Inicializar(piePagina);
-                piePagina.CodigoImagen = Convert.ToInt32(ImagenesReporte.ReporteDerecho);
+                piePagina.CodigoImagen = Convert.ToInt32(ImagenesReporte.PiePagina);
                 byte[] configuracionImagenGZip;
                 using (SIAWcfConfiguracionImagenes.SIAWcfConfiguracionImagenesClient proxy = new SIAWcfConfiguracionImagenes.SIAWcfConfiguracionImagenesClient())
                 {
@@ -1002,7 +1002,7 @@ namespace MELVATIA.SIAP.Presentacion
             Boolean IndicadorLineaReporte = false;
             IParametroGeneral Parametro = ContenedorTipos.ObtenerInstancia<IParametroGeneral>();
             MelvatiaManejadorBitacora.Inicializar(Parametro);
-            Parametro.CodigoParametroGeneral = Convert.ToInt32(ParametrosGenerales.SIAPRptLineaEncabezado);
+            Parametro.CodigoParametroGeneral = Convert.ToInt32(ParametrosGenerales.IndicadorLineaEncabezadoReporte);
             using (SIAWcfParametroGeneral.SIAWcfParametroGeneralClient proxy = new SIAWcfParametroGeneral.SIAWcfParametroGeneralClient())
             {
                 Parametro = proxy.ConsultarParametroGeneral(Parametro)
@@ -1139,7 +1139,7 @@ namespace MELVATIA.SIAP.Presentacion
         {
             IParametroGeneral Parametro = ContenedorTipos.ObtenerInstancia<IParametroGeneral>();
             MelvatiaManejadorBitacora.Inicializar(Parametro);
-            Parametro.CodigoParametroGeneral = Convert.ToInt32(ParametrosGenerales.SIAPRptFuenteInf);
+            Parametro.CodigoParametroGeneral = Convert.ToInt32(ParametrosGenerales.TipoFuenteInformes);
             using (SIAWcfParametroGeneral.SIAWcfParametroGeneralClient proxy = new SIAWcfParametroGeneral.SIAWcfParametroGeneralClient())
             {
                 Parametro = proxy.ConsultarParametroGeneral(Parametro).FirstOrDefault();
@@ -1155,7 +1155,7 @@ namespace MELVATIA.SIAP.Presentacion
         {
             IParametroGeneral Parametro = ContenedorTipos.ObtenerInstancia<IParametroGeneral>();
             MelvatiaManejadorBitacora.Inicializar(Parametro);
-            Parametro.CodigoParametroGeneral = Convert.ToInt32(ParametrosGenerales.SIAPRptTamannoFuenteInf);
+            Parametro.CodigoParametroGeneral = Convert.ToInt32(ParametrosGenerales.TamannoFuenteInformes);
             using (SIAWcfParametroGeneral.SIAWcfParametroGeneralClient proxy = new SIAWcfParametroGeneral.SIAWcfParametroGeneralClient())
             {
                 Parametro = proxy.ConsultarParametroGeneral(Parametro).FirstOrDefault();

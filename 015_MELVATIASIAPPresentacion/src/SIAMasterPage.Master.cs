@@ -125,7 +125,7 @@ namespace MELVATIA.SIAP.Presentacion
             {
                 // Sets the shared message instance from the dependency container to the Error
                 // type; a failure to resolve it propagates and stops the page load.
-                y.ContenedorTipos.ObtenerInstancia<IMensajeSia>().Codigo = MELVATIA.SIAP.Entidades.SIAMensaje.Tiposmensaje.Error;
+                y.ContenedorTipos.ObtenerInstancia<IMensajeSia>().Codigo = MELVATIA.SIAP.Entidades.SIAMensaje.Tiposmensaje.ERROR_PRESENTACION;
             }
             catch (Exception)
             {

@@ -41,7 +41,7 @@ namespace MELVATIA.SIAP.Presentacion
             AE.Interfaces.IParametroGeneral parametroGeneral = ContenedorTipos.ObtenerInstancia<AE.Interfaces.IParametroGeneral>();
             // The query is keyed only by this code; the guidelines flag is read from the
             // ActualizacionSistema general parameter.
-            parametroGeneral.CodigoParametroGeneral = Convert.ToInt16(AE.ParametrosGenerales.ActualizacionSistema);
+            parametroGeneral.CodigoParametroGeneral = Convert.ToInt16(AE.ParametrosGenerales.IndicadorMostrarLineamientos);
             using (SIAWcfParametroGeneral.SIAWcfParametroGeneralClient obcliParametros = new SIAWcfParametroGeneral.SIAWcfParametroGeneralClient())
             {
                 // FirstOrDefault keeps only the first matching row and yields null when the
@@ -69,7 +69,7 @@ namespace MELVATIA.SIAP.Presentacion
             BM.Inicializar(parametroGeneral, true);
             BM.Inicializar(ContenedorTipos.ObtenerInstancia<AE.Interfaces.IFormatos>(), true);
 
-            parametroGeneral.CodigoParametroGeneral = Convert.ToInt32(AE.ParametrosGenerales.MensajeConfirmacionFinalizar);
+            parametroGeneral.CodigoParametroGeneral = Convert.ToInt32(AE.ParametrosGenerales.MensajeConfirmacionFinalizarRegistroDenuncia);
 
             // The type is set to Cadena so the query also filters on parameter type, not only on
             // the code.

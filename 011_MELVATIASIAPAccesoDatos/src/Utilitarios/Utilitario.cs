@@ -7,7 +7,7 @@ namespace MELVATIA.SIAP.AccesoDatos.Utilitarios
     using MELVATIA.Seguridad.ManejadorDependencias;
     using MELVATIA.SIAP.AccesoDatos.Interfaces;
     using MELVATIA.SIAP.Entidades;
-    using MELVATIA.SIAP.Entidades.SIAMensaje;
+    using static MELVATIA.SIAP.Entidades.SIAMensaje;
     using System;
     using System.Collections.Generic;
     using System.Configuration;
@@ -162,7 +162,7 @@ namespace MELVATIA.SIAP.AccesoDatos.Utilitarios
                 IMensaje iMensaje = ContenedorTipos.ObtenerInstancia<IMensaje>();
                 // Enum.Parse throws if the number is not a defined TiposMensaje value.
                 iMensaje.Codigo = (TiposMensaje)TiposMensaje.Parse(typeof(TiposMensaje), codigoError.ToString());
-                mensajeSia.Descripcion = mensajeSia.parseoErrorCodigo(Tiposmensaje.None, iMensaje.Codigo);
+                mensajeSia.Descripcion = mensajeSia.parseoErrorCodigo(Tiposmensaje.EXITOSO, iMensaje.Codigo);
 
                 StackTrace stackTrace = new StackTrace(ex);
 

@@ -5,7 +5,7 @@ namespace MELVATIA.SIAP.Entidades.Interfaces
     /// <summary>
     /// Entidad Configuraci髇 de las alertas del sistema SIAP
     /// </summary>
-    public interface IConfiguracionAlerta
+    public interface IConfiguracionAlerta : MELVATIA.Seguridad.Entidades.Interfaces.IEntidad
     {
         /// <summary>
         /// C鏚igo de la alerta

@@ -5,7 +5,7 @@ namespace MELVATIA.SIAP.Entidades.Interfaces
     /// <summary>
     /// Tipo de la entidad de configuraci髇 de imagenes.
     /// </summary>
-    public interface IConfiguracionImagenes
+    public interface IConfiguracionImagenes : MELVATIA.Seguridad.Entidades.Interfaces.IEntidad
     {
         /// <summary>
         /// C鏚igo de la imagen.

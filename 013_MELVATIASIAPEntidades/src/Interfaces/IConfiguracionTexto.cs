@@ -5,7 +5,7 @@ namespace MELVATIA.SIAP.Entidades.Interfaces
     /// <summary>
     /// Tipo de la entidad de configuraci髇 de textos.
     /// </summary>
-    public interface IConfiguracionTexto
+    public interface IConfiguracionTexto : MELVATIA.Seguridad.Entidades.Interfaces.IEntidad
     {
         /// <summary>
         /// C鏚igo del texto.

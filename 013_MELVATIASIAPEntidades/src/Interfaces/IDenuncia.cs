@@ -6,7 +6,7 @@ namespace MELVATIA.SIAP.Entidades.Interfaces
     /// <summary>
     /// Representa la interface de la entidad Denuncia.
     /// </summary>
-    public interface IDenuncia
+    public interface IDenuncia : IEntidad
     {
         /// <summary>
         /// C鏚igo de la denuncia.

@@ -5,7 +5,7 @@ namespace MELVATIA.SIAP.Entidades.Interfaces
     /// <summary>
     /// Tipo de entidad de la denuncia.
     /// </summary>
-    public interface IDenunciante
+    public interface IDenunciante : MELVATIA.Seguridad.Entidades.Interfaces.IEntidad
     {
         /// <summary>
         /// C鏚igo del denunciante.

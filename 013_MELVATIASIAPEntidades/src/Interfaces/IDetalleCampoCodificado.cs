@@ -5,7 +5,7 @@ namespace MELVATIA.SIAP.Entidades.Interfaces
     /// <summary>
     /// Tipo de la entidad detalle del campo codificado.
     /// </summary>
-    public interface IDetalleCampoCodificado
+    public interface IDetalleCampoCodificado : MELVATIA.Seguridad.Entidades.Interfaces.IEntidad
     {
         /// <summary>
         /// C鏚igo del detalle.

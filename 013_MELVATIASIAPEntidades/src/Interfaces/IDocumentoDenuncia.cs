@@ -6,7 +6,7 @@ namespace MELVATIA.SIAP.Entidades.Interfaces
     /// <summary>
     /// Entidad Documento de Denuncia.
     /// </summary>
-    public interface IDocumentoDenuncia
+    public interface IDocumentoDenuncia : IEntidad
     {
         /// <summary>
         /// Usuario que registra el Documento de Denuncia.

@@ -3,7 +3,7 @@ namespace MELVATIA.SIAP.Entidades.Interfaces
     /// <summary>
     /// Representa los datos del ExpedienteFuncionario
     /// </summary>
-    public interface IExpedienteFuncionario
+    public interface IExpedienteFuncionario : MELVATIA.Seguridad.Entidades.Interfaces.IEntidad
     {
         /// <summary>
         /// Código del Usuario en la base de datos

@@ -3,7 +3,7 @@ namespace MELVATIA.SIAP.Entidades.Interfaces
     /// <summary>
     /// Representa los datos de Formato
     /// </summary>
-    public interface IFormatos
+    public interface IFormatos : MELVATIA.Seguridad.Entidades.Interfaces.IEntidad
     {
         /// <summary>
         /// Código de Formato en la base de datos

@@ -3,7 +3,7 @@ namespace MELVATIA.SIAP.Entidades.Interfaces
     /// <summary>
     /// Representa los datos del ParametroGeneral
     /// </summary>
-    public interface IParametroGeneral
+    public interface IParametroGeneral : MELVATIA.Seguridad.Entidades.Interfaces.IEntidad
     {
         /// <summary>
         /// Código del ParametroGeneral en la base de datos

@@ -52,18 +52,18 @@ namespace MELVATIA.SIAP.Presentacion.Api
                                 }
                                 HttpContext.Current.Session[ArchivoSession] = fileData;
                                 HttpContext.Current.Session[NombreArchivoSession] = httpPostedFile.FileName;
-                                RespuestaMensaje.Codigo = SIAMensaje.Tiposmensaje.MensajeOk;
+                                RespuestaMensaje.Codigo = SIAMensaje.Tiposmensaje.EXITOSO;
 
                             }
                             else
                             {
-                                RespuestaMensaje.Codigo = SIAMensaje.Tiposmensaje.ValidarTamannoExcedido;
+                                RespuestaMensaje.Codigo = SIAMensaje.Tiposmensaje.ERROR_TAMANNO_MAXIMO_EXCEDIDO;
                                 RespuestaMensaje.Descripcion = RespuestaMensaje.parseoErrorCodigo(RespuestaMensaje.Codigo, TiposMensaje.Error, 0, 0, 0) + " " + TamannoFormato + " MB.";
                             }
                         }
                         else
                         {
-                            RespuestaMensaje.Codigo = SIAMensaje.Tiposmensaje.ValidarExisteFormato;
+                            RespuestaMensaje.Codigo = SIAMensaje.Tiposmensaje.ERROR_FORMATO_ARCHIVO_INVALIDO;
                             RespuestaMensaje.Descripcion = RespuestaMensaje.parseoErrorCodigo(RespuestaMensaje.Codigo, TiposMensaje.Error, 0, 0, 0);
                         }
                     }
@@ -155,17 +155,17 @@ namespace MELVATIA.SIAP.Presentacion.Api
                                 }
                                 HttpContext.Current.Session[ArchivoSession] = contenidoArchivo;
                                 HttpContext.Current.Session[NombreArchivoSession] = archivoCargado.FileName;
-                                RespuestaMensaje.Codigo = SIAMensaje.Tiposmensaje.MensajeOk;
+                                RespuestaMensaje.Codigo = SIAMensaje.Tiposmensaje.EXITOSO;
                             }
                             else
                             {
-                                RespuestaMensaje.Codigo = SIAMensaje.Tiposmensaje.ValidarTamannoExcedido;
+                                RespuestaMensaje.Codigo = SIAMensaje.Tiposmensaje.ERROR_TAMANNO_MAXIMO_EXCEDIDO;
                                 RespuestaMensaje.Descripcion = RespuestaMensaje.parseoErrorCodigo(RespuestaMensaje.Codigo, TiposMensaje.Error, 0, 0, 0) + " " + TamannoMaximoFormato + Recursos.Recursos.EtqMB;
                             }
                         }
                         else
                         {
-                            RespuestaMensaje.Codigo = SIAMensaje.Tiposmensaje.ValidarExisteFormato;
+                            RespuestaMensaje.Codigo = SIAMensaje.Tiposmensaje.ERROR_FORMATO_ARCHIVO_INVALIDO;
                             RespuestaMensaje.Descripcion = RespuestaMensaje.parseoErrorCodigo(RespuestaMensaje.Codigo, TiposMensaje.Error, 0, 0, 0);
                         }
                     }

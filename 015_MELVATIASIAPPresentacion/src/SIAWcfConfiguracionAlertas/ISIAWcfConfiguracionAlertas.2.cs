@@ -1,7 +1,7 @@
 namespace MELVATIA.SIAP.Presentacion.SIAWcfConfiguracionAlertas {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(ConfigurationName="SIAWcfConfiguracionAlertas.ISIAWcfConfiguracionAlertas")]
-    public interface ISIAWcfConfiguracionAlertas {
+    public partial interface ISIAWcfConfiguracionAlertas {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISIAWcfConfiguracionAlertas/ConsultarAlertasEnvioCorreo", ReplyAction="http://tempuri.org/ISIAWcfConfiguracionAlertas/ConsultarAlertasEnvioCorreoRespo" +
             "nse")]

@@ -1,7 +1,7 @@
 namespace MELVATIA.SIAP.Presentacion.SIAWcfConfiguracionImagenes {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(ConfigurationName="SIAWcfConfiguracionImagenes.ISIAWcfConfiguracionImagenes")]
-    public interface ISIAWcfConfiguracionImagenes {
+    public partial interface ISIAWcfConfiguracionImagenes {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISIAWcfConfiguracionImagenes/ObtenerConfiguracionImagenes", ReplyAction="http://tempuri.org/ISIAWcfConfiguracionImagenes/ObtenerConfiguracionImagenesRespo" +
             "nse")]

@@ -4,7 +4,7 @@ namespace MELVATIA.SIAP.Presentacion.SIAWcfConfiguracionTextos {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(ConfigurationName="SIAWcfConfiguracionTextos.ISIAWcfConfiguracionTextos")]
-    public interface ISIAWcfConfiguracionTextos {
+    public partial interface ISIAWcfConfiguracionTextos {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISIAWcfConfiguracionTextos/ConsultarConfiguracionTexto", ReplyAction="http://tempuri.org/ISIAWcfConfiguracionTextos/ConsultarConfiguracionTextoResponse")]
         [System.ServiceModel.FaultContractAttribute(typeof(object), Action="http://tempuri.org/ISIAWcfConfiguracionTextos/ConsultarConfiguracionTextoIMensajeSiaFault", Name="anyType", Namespace="http://schemas.microsoft.com/2003/10/Serialization/")]

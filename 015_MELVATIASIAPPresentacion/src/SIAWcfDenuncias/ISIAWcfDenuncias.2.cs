@@ -3,7 +3,7 @@ namespace MELVATIA.SIAP.Presentacion.SIAWcfDenuncias {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(Namespace="http://tempuri.org/", ConfigurationName="SIAWcfDenuncias.ISIAWcfDenuncias")]
-    public interface ISIAWcfDenuncias {
+    public partial interface ISIAWcfDenuncias {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISIAWcfDenuncias/ConsultarDenuncia", ReplyAction="http://tempuri.org/ISIAWcfDenuncias/ConsultarDenunciaResponse")]
         [System.ServiceModel.FaultContractAttribute(typeof(object), Action="http://tempuri.org/ISIAWcfDenuncias/ConsultarDenunciaIMensajeSiaFault", Name="anyType", Namespace="http://schemas.microsoft.com/2003/10/Serialization/")]

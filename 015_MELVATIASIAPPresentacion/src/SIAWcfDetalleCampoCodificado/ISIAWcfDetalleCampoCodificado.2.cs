@@ -3,7 +3,7 @@ namespace MELVATIA.SIAP.Presentacion.SIAWcfDetalleCampoCodificado {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(Namespace="http://tempuri.org/", ConfigurationName="SIAWcfDetalleCampoCodificado.ISIAWcfDetalleCampoCodificado")]
-    public interface ISIAWcfDetalleCampoCodificado {
+    public partial interface ISIAWcfDetalleCampoCodificado {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISIAWcfDetalleCampoCodificado/ConsultarDetallePorCampoCodificado", ReplyAction="http://tempuri.org/ISIAWcfDetalleCampoCodificado/ConsultarDetallePorCampoCodificadoRespo" +
             "nse")]

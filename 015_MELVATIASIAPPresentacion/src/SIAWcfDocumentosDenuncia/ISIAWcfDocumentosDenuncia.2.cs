@@ -7,7 +7,7 @@ namespace MELVATIA.SIAP.Presentacion.SIAWcfDocumentosDenuncia {
     /// </summary>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(ConfigurationName="SIAWcfDocumentosDenuncia.ISIAWcfDocumentosDenuncia")]
-    public interface ISIAWcfDocumentosDenuncia {
+    public partial interface ISIAWcfDocumentosDenuncia {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISIAWcfDocumentosDenuncia/ActualizarDocumento", ReplyAction="http://tempuri.org/ISIAWcfDocumentosDenuncia/ActualizarDocumentoResponse")]
         [System.ServiceModel.FaultContractAttribute(typeof(object), Action="http://tempuri.org/ISIAWcfDocumentosDenuncia/ActualizarDocumentoIMensajeSiaFault", Name="anyType", Namespace="http://schemas.microsoft.com/2003/10/Serialization/")]

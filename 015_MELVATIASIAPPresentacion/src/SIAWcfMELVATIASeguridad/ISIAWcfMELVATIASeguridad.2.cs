@@ -7,7 +7,7 @@ namespace MELVATIA.SIAP.Presentacion.SIAWcfMELVATIASeguridad {
     /// </summary>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(ConfigurationName="SIAWcfMELVATIASeguridad.ISIAWcfMELVATIASeguridad")]
-    public interface ISIAWcfMELVATIASeguridad {
+    public partial interface ISIAWcfMELVATIASeguridad {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISIAWcfMELVATIASeguridad/RegistrarTransaccion", ReplyAction="http://tempuri.org/ISIAWcfMELVATIASeguridad/RegistrarTransaccionResponse")]
         [System.ServiceModel.FaultContractAttribute(typeof(object), Action="http://tempuri.org/ISIAWcfMELVATIASeguridad/RegistrarTransaccionIMensajeSiaFault", Name="anyType", Namespace="http://schemas.microsoft.com/2003/10/Serialization/")]

@@ -123,7 +123,7 @@ namespace MELVATIA.SIAP.Presentacion.Utilitarios
             _notificacion.Usuario = ContenedorTipos.ObtenerInstancia<IUsuario>();
 
             Isistema = clase.ObtenerSistemaActual();
-            oAlerta.CodigoAlerta = Convert.ToInt32(MELVATIA.SIAP.Entidades.Notificaciones.DenunciaConCasoSignEstatus);
+            oAlerta.CodigoAlerta = Convert.ToInt32(MELVATIA.SIAP.Entidades.Notificaciones.NotificacionDenunciaSinCorreo);
 
             oAlerta.IndicadorActivo = true;
             using (SIAWcfConfiguracionAlertasClient servicio = new SIAWcfConfiguracionAlertasClient())

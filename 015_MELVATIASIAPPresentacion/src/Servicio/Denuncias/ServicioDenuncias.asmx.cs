@@ -152,7 +152,7 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
 
             List<IConfiguracionAlerta> Alertas = new List<IConfiguracionAlerta>();
 
-            param.CodigoAlerta = Convert.ToInt32(MELVATIA.SIAP.Entidades.Notificaciones.DenunciaSinCorreoResolucion);
+            param.CodigoAlerta = Convert.ToInt32(MELVATIA.SIAP.Entidades.Notificaciones.NotificacionDenunciaSinCorreo);
             param.IndicadorActivo = true;
 
             using (var client = new SIAWcfConfiguracionAlertasClient())
@@ -335,7 +335,7 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
                 IDetalleCampoCodificado param = ContenedorTipos.ObtenerInstancia<IDetalleCampoCodificado>();
                 MelvatiaManejadorBitacora.Inicializar(param, true, "127.0.0.1", 0);
 
-                int codigoTipoCampoCodificado = Convert.ToInt32((int)CamposCodificados.Estados);
+                int codigoTipoCampoCodificado = Convert.ToInt32((int)CamposCodificados.EstadosDenuncia);
 
                 param.CodigoCampoCodificado = Convert.ToInt32(codigoTipoCampoCodificado);
 
@@ -408,7 +408,7 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
             {
                 IConfiguracionTexto param = ContenedorTipos.ObtenerInstancia<IConfiguracionTexto>();
                 MelvatiaManejadorBitacora.Inicializar(param, true, "127.0.0.1", 0);
-                param.CodigoTexto = Convert.ToInt32(ConfiguracionTextos.TextoInstruccionesDenuncias);
+                param.CodigoTexto = Convert.ToInt32(ConfiguracionTextos.InstruccionesRegistroDenuncia);
                 param.IndicadorActivo = true;
 
                 using (var client = new SIAWcfConfiguracionTextosClient())
@@ -540,7 +540,7 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
                 Session[SessionLstDocumentosDenuncia] = lstDocumentos;
 
                 IMensajeSia mensajeSia = ContenedorTipos.ObtenerInstancia<IMensajeSia>();
-                mensajeSia.Codigo = SIAMensaje.Tiposmensaje.OK;
+                mensajeSia.Codigo = SIAMensaje.Tiposmensaje.EXITOSO;
 
                 return mensajeSia;
             }
@@ -573,7 +573,7 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
                 param.Recurso = Operacion?.CodigoRecurso;
 
                 IMensajeSia mensajeSia = ContenedorTipos.ObtenerInstancia<IMensajeSia>();
-                mensajeSia.Codigo = SIAMensaje.Tiposmensaje.OK;
+                mensajeSia.Codigo = SIAMensaje.Tiposmensaje.EXITOSO;
 
                 List<IDocumentoDenuncia> lstDocumentos = new List<IDocumentoDenuncia>();
 
@@ -619,7 +619,7 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
                 IFormatos formato = ContenedorTipos.ObtenerInstancia<IFormatos>();
                 MelvatiaManejadorBitacora.Inicializar(formato, true, "127.0.0.1", 0);
 
-                param.CodigoParametroGeneral = Convert.ToInt32(ParametrosGenerales.NombreArchivoDenuncia);
+                param.CodigoParametroGeneral = Convert.ToInt32(ParametrosGenerales.EstructuraNombreArchivoDenuncia);
 
                 param.TipoParametro = ContenedorTipos.ObtenerInstancia<IDetalleCampoCodificado>();
                 param.TipoParametro.CodigoDetalle = Convert.ToInt32(TiposParametros.Cadena);
@@ -736,7 +736,7 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
             {
                 IConfiguracionTexto param = ContenedorTipos.ObtenerInstancia<IConfiguracionTexto>();
                 MelvatiaManejadorBitacora.Inicializar(param, true, "127.0.0.1", 0);
-                param.CodigoTexto = Convert.ToInt32(ConfiguracionTextos.TextoInstruccionesDenuncias);
+                param.CodigoTexto = Convert.ToInt32(ConfiguracionTextos.InstruccionesRegistroDenuncia);
                 param.IndicadorActivo = true;
 
                 using (var client = new SIAWcfConfiguracionTextosClient())
@@ -758,7 +758,7 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
             {
                 IConfiguracionTexto param = ContenedorTipos.ObtenerInstancia<IConfiguracionTexto>();
                 MelvatiaManejadorBitacora.Inicializar(param, true, "127.0.0.1", 0);
-                param.CodigoTexto = Convert.ToInt32(ConfiguracionTextos.TextoFormularioHechos);
+                param.CodigoTexto = Convert.ToInt32(ConfiguracionTextos.FormularioHechosDenuncia);
                 param.IndicadorActivo = true;
                 using (var client = new SIAWcfConfiguracionTextosClient())
                 {
@@ -817,7 +817,7 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
             {
                 IParametroGeneral param = ContenedorTipos.ObtenerInstancia<IParametroGeneral>();
                 MelvatiaManejadorBitacora.Inicializar(param, true, "127.0.0.1", 0);
-                param.CodigoParametroGeneral = Convert.ToInt32(ParametrosGenerales.CorreoDefecto);
+                param.CodigoParametroGeneral = Convert.ToInt32(ParametrosGenerales.CorreoNotificacionesDefectoDenuncia);
 
                 using (var client = new SIAWcfParametroGeneralClient())
                 {
@@ -837,19 +837,19 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
         {
             try
             {
-                if (tipoIdentificacion == Convert.ToInt32(TiposIdentificacion.CedulaFisica).ToString())
+                if (tipoIdentificacion == Convert.ToInt32(TiposIdentificacion.Cedula).ToString())
                 {
                     return Recursos.Recursos.MascaraCedula;
                 }
-                else if (tipoIdentificacion == Convert.ToInt32(TiposIdentificacion.Dimex).ToString())
+                else if (tipoIdentificacion == Convert.ToInt32(TiposIdentificacion.CedulaResidencia).ToString())
                 {
                     return Recursos.Recursos.MascaraCedulaResidencia;
                 }
-                else if (tipoIdentificacion == Convert.ToInt32(TiposIdentificacion.Nite).ToString())
+                else if (tipoIdentificacion == Convert.ToInt32(TiposIdentificacion.Pasaporte).ToString())
                 {
                     return Recursos.Recursos.MascaraPasaporte;
                 }
-                else if (tipoIdentificacion == Convert.ToInt32(TiposIdentificacion.CedulaJuridica).ToString())
+                else if (tipoIdentificacion == Convert.ToInt32(TiposIdentificacion.Juridica).ToString())
                 {
                     return Recursos.Recursos.MascaraCedulaJuridica;
                 }

@@ -1,0 +1,19 @@
+using System;
+using System.Collections.Generic;
+using System.ServiceModel;
+using MELVATIA.Seguridad.Entidades;
+using MELVATIA.Seguridad.Entidades.Interfaces;
+
+namespace MELVATIA.Seguridad.Servicios.Interfaces
+{
+    [ServiceContract]
+    [ServiceKnownType("Obtener", typeof(TiposConocidos))]
+    public interface IMelvatiaWcfBitacoraError
+    {
+        [OperationContract]
+        IEnumerable<IBitacoraError> Consultar(IBitacoraError IbitacoraError, DateTime? fechaInicio, DateTime? fechaFinal);
+
+        [OperationContract]
+        IBitacoraError ConsultarDetalleError(IBitacoraError IbitacoraError);
+    }
+}

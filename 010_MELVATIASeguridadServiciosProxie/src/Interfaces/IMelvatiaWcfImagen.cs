@@ -1,0 +1,16 @@
+using System;
+using System.Collections.Generic;
+using System.ServiceModel;
+using MELVATIA.Seguridad.Entidades;
+using MELVATIA.Seguridad.Entidades.Interfaces;
+
+namespace MELVATIA.Seguridad.Servicios.Interfaces
+{
+    [ServiceContract]
+    [ServiceKnownType("Obtener", typeof(TiposConocidos))]
+    public interface IMelvatiaWcfImagen
+    {
+        [OperationContract]
+        IImagen Obtener(IImagen Iimagen);
+    }
+}

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="MELVATIA.SIAP.Presentacion.Servicio.Denuncias.ServicioDenuncias" %>

@@ -1,0 +1,8 @@
+namespace MELVATIA.Seguridad.Entidades.Interfaces
+{
+    public interface IAdjunto
+    {
+        byte[] ImagenAdjunto { get; set; }
+        string NombreAdjunto { get; set; }
+    }
+}

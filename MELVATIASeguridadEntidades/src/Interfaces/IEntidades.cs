@@ -1,0 +1,8 @@
+namespace MELVATIA.Seguridad.Entidades.Interfaces
+{
+    public interface IEntidades
+    {
+        int? CodigoEntidad { get; set; }
+        string Nombre { get; set; }
+    }
+}

@@ -1,0 +1,28 @@
+#!/bin/bash
+# Instala MariaDB si falta, lo arranca si no responde, crea el usuario de la aplicación y
+# (re)carga las bases SIA y SIA_SEGURIDAD desde los *.sql de esta carpeta.
+# Ajustes: SIA_BD_USUARIO (sia) y SIA_BD_CLAVE (sia); la aplicación entra por TCP 127.0.0.1:3306.
+set -e
+cd "$(dirname "$0")"
+USUARIO="${SIA_BD_USUARIO:-sia}"
+CLAVE="${SIA_BD_CLAVE:-sia}"
+SUDO=; [ "$(id -u)" = 0 ] || SUDO=sudo
+
+if ! dpkg -s mariadb-server >/dev/null 2>&1; then
+  $SUDO apt-get update
+  $SUDO env DEBIAN_FRONTEND=noninteractive apt-get install -y mariadb-server
+fi
+
+if ! $SUDO mysqladmin ping --silent >/dev/null 2>&1; then
+  $SUDO service mariadb start || ($SUDO mysqld_safe >/dev/null 2>&1 &)
+  for i in $(seq 60); do $SUDO mysqladmin ping --silent >/dev/null 2>&1 && break; sleep 1; done
+fi
+
+for archivo in *.sql; do
+  $SUDO mysql --default-character-set=utf8mb4 < "$archivo"
+done
+
+$SUDO mysql -e "CREATE OR REPLACE USER '$USUARIO'@'%' IDENTIFIED BY '$CLAVE';
+  GRANT ALL PRIVILEGES ON SIA.* TO '$USUARIO'@'%';
+  GRANT ALL PRIVILEGES ON SIA_SEGURIDAD.* TO '$USUARIO'@'%';"
+echo "MariaDB listo: bases SIA y SIA_SEGURIDAD, usuario $USUARIO"

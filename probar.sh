@@ -1,0 +1,22 @@
+#!/bin/bash
+# Compila toda la solucion y ejecuta las pruebas (xunit bajo Mono).
+# Imprime al final "N passed, N failed"; sale con error si la compilacion o alguna prueba falla.
+set -o pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+dotnet build SIAP.sln -nologo -v q || { echo "0 passed, 1 failed"; exit 1; }
+[ -x basedatos/instalar.sh ] && { bash basedatos/instalar.sh || { echo "0 passed, 1 failed"; exit 1; }; }
+CONSOLA=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+pasaron=0; fallaron=0
+for dll in tests/*/bin/Debug/*.Tests.dll; do
+    salida=$(mono "$CONSOLA" "$dll" -noshadow -parallel none 2>&1); codigo=$?
+    echo "$salida"
+    linea=$(echo "$salida" | grep -E "Total: [0-9]+" | tail -1)
+    total=$(echo "$linea" | sed -E 's/.*Total: ([0-9]+).*/\1/'); fallo=$(echo "$linea" | sed -E 's/.*Failed: ([0-9]+).*/\1/')
+    errores=$(echo "$linea" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
+    [ -z "$linea" ] && { total=0; fallo=1; errores=0; }
+    [ $codigo -ne 0 ] && [ "$fallo" = 0 ] && fallo=1
+    pasaron=$((pasaron + total - fallo - errores)); fallaron=$((fallaron + fallo + errores))
+done
+echo "$pasaron passed, $fallaron failed"
+[ $fallaron -eq 0 ]

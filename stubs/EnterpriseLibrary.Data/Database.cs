@@ -1,0 +1,104 @@
+// Reemplazo de Microsoft.Practices.EnterpriseLibrary.Data.Database (Enterprise Library Data):
+// solo los miembros que llama 011, sobre MariaDB con MySqlConnector.
+using System;
+using System.Data;
+using System.Data.Common;
+using MySqlConnector;
+
+namespace Microsoft.Practices.EnterpriseLibrary.Data
+{
+    public abstract class Database
+    {
+        private readonly string cadenaConexion;
+
+        protected Database(string cadenaConexion)
+        {
+            this.cadenaConexion = cadenaConexion;
+        }
+
+        public DbCommand GetStoredProcCommand(string nombreProcedimiento)
+        {
+            return new MySqlCommand(nombreProcedimiento) { CommandType = CommandType.StoredProcedure };
+        }
+
+        public void AddInParameter(DbCommand comando, string nombre, SqlDbType tipo, object valor)
+        {
+            AgregarParametro(comando, nombre, tipo, ParameterDirection.Input, 0, valor);
+        }
+
+        public void AddOutParameter(DbCommand comando, string nombre, SqlDbType tipo, int tamanno)
+        {
+            AgregarParametro(comando, nombre, tipo, ParameterDirection.Output, tamanno, null);
+        }
+
+        public object GetParameterValue(DbCommand comando, string nombre)
+        {
+            return comando.Parameters[nombre].Value;
+        }
+
+        public IDataReader ExecuteReader(DbCommand comando)
+        {
+            Abrir(comando);
+            return comando.ExecuteReader(CommandBehavior.CloseConnection);
+        }
+
+        public int ExecuteNonQuery(DbCommand comando)
+        {
+            using (Abrir(comando))
+            {
+                return comando.ExecuteNonQuery();
+            }
+        }
+
+        private static void AgregarParametro(DbCommand comando, string nombre, SqlDbType tipo, ParameterDirection direccion, int tamanno, object valor)
+        {
+            // Los enumerados viajan como numero y null como DBNull, igual que en SQL Server
+            if (valor is Enum)
+            {
+                valor = Convert.ChangeType(valor, Enum.GetUnderlyingType(valor.GetType()));
+            }
+            MySqlParameter parametro = new MySqlParameter(nombre, TipoMySql(tipo)) { Direction = direccion, Value = valor ?? DBNull.Value };
+            if (tamanno > 0)
+            {
+                parametro.Size = tamanno;
+            }
+            comando.Parameters.Add(parametro);
+        }
+
+        private static MySqlDbType TipoMySql(SqlDbType tipo)
+        {
+            switch (tipo)
+            {
+                case SqlDbType.Int: return MySqlDbType.Int32;
+                case SqlDbType.Bit: return MySqlDbType.Bool;
+                case SqlDbType.DateTime: return MySqlDbType.DateTime;
+                case SqlDbType.VarBinary: return MySqlDbType.LongBlob;
+                case SqlDbType.Xml: return MySqlDbType.LongText;
+                default: return MySqlDbType.VarChar;
+            }
+        }
+
+        private MySqlConnection Abrir(DbCommand comando)
+        {
+            MySqlConnection conexion = new MySqlConnection(cadenaConexion);
+            conexion.Open();
+            comando.Connection = conexion;
+            // Los parametros de entrada que el llamador omite van como NULL (en SQL Server tenian valor por defecto)
+            using (MySqlCommand consulta = new MySqlCommand("SELECT PARAMETER_NAME FROM information_schema.PARAMETERS WHERE SPECIFIC_SCHEMA = DATABASE() AND SPECIFIC_NAME = @nombre AND PARAMETER_MODE = 'IN'", conexion))
+            {
+                consulta.Parameters.AddWithValue("@nombre", comando.CommandText);
+                using (MySqlDataReader lector = consulta.ExecuteReader())
+                {
+                    while (lector.Read())
+                    {
+                        if (!comando.Parameters.Contains("@" + lector.GetString(0)))
+                        {
+                            comando.Parameters.Add(new MySqlParameter("@" + lector.GetString(0), DBNull.Value));
+                        }
+                    }
+                }
+            }
+            return conexion;
+        }
+    }
+}
