@@ -45,6 +45,7 @@ if [ -z "$APLICACIONES" ]; then
     APLICACIONES="/:$RAIZ/015_MELVATIASIAPPresentacion/src"
     [ -d "$RAIZ/016_MELVATIASIAPServicios/src" ] && APLICACIONES="$APLICACIONES,/Servicios:$RAIZ/016_MELVATIASIAPServicios/src"
     [ -d "$RAIZ/stubs/SeguridadServicios" ] && APLICACIONES="$APLICACIONES,/Seguridad:$RAIZ/stubs/SeguridadServicios"
+    [ -d "$RAIZ/ejemplos/SitioEjemplo/bin" ] && APLICACIONES="$APLICACIONES,/Ejemplo:$RAIZ/ejemplos/SitioEjemplo"
 fi
 nohup fastcgi-mono-server4 --applications="$APLICACIONES" --socket="tcp:127.0.0.1:$PUERTO_FCGI" \
     --logfile="$RUN/mono.log" --loglevels=Standard > "$RUN/mono-salida.log" 2>&1 &

@@ -12,8 +12,8 @@ for dll in tests/*/bin/Debug/*.Tests.dll; do
     salida=$(mono "$CONSOLA" "$dll" -noshadow -parallel none 2>&1); codigo=$?
     echo "$salida"
     linea=$(echo "$salida" | grep -E "Total: [0-9]+" | tail -1)
-    total=$(echo "$linea" | sed -E 's/.*Total: ([0-9]+).*/\1/'); fallo=$(echo "$linea" | sed -E 's/.*Failed: ([0-9]+).*/\1/')
-    errores=$(echo "$linea" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
+    campo() { echo "$linea" | grep -oE "$1: [0-9]+" | grep -oE "[0-9]+" || echo 0; }
+    total=$(campo Total); fallo=$(campo Failed); errores=$(campo Errors)
     [ -z "$linea" ] && { total=0; fallo=1; errores=0; }
     [ $codigo -ne 0 ] && [ "$fallo" = 0 ] && fallo=1
     pasaron=$((pasaron + total - fallo - errores)); fallaron=$((fallaron + fallo + errores))

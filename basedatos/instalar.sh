@@ -18,6 +18,9 @@ if ! $SUDO mysqladmin ping --silent >/dev/null 2>&1; then
   for i in $(seq 60); do $SUDO mysqladmin ping --silent >/dev/null 2>&1 && break; sleep 1; done
 fi
 
+# Las conexiones abiertas de la aplicacion retienen bloqueos que impiden borrar las bases.
+$SUDO mysql -N -e "SELECT CONCAT('KILL ', id, ';') FROM information_schema.processlist WHERE user = '$USUARIO'" | $SUDO mysql || true
+
 for archivo in *.sql; do
   $SUDO mysql --default-character-set=utf8mb4 < "$archivo"
 done

@@ -217,6 +217,7 @@ namespace MELVATIA.Seguridad
 			if (reader.GetAttribute(_nombrePropiedadPaginaValidacionFirma) != null)
                 this.PaginaValidacionFirma = reader.GetAttribute(_nombrePropiedadPaginaValidacionFirma);
 
+            reader.MoveToElement();
             subArbol = reader.ReadSubtree();
             nivelArbol = reader.Depth;
             LeerNodos(subArbol, nivelArbol);

@@ -386,7 +386,7 @@ namespace MELVATIA.Seguridad
             finally
             {
                 if(proxy!=null)
-                    proxy.Dispose();
+                    ((IDisposable)proxy).Dispose();
             }
 
             return claveTemporal;

@@ -10,6 +10,7 @@ namespace MELVATIA.SIAP.Entidades
     /// </summary>
     [Serializable, DataContract]
     [KnownType(typeof(MelvatiaEntidad))]
+    [KnownType(typeof(SIACampoCodificado))]
     public class SIAConfiguracionAlerta : MelvatiaEntidad, IConfiguracionAlerta
     {
         /// <summary>

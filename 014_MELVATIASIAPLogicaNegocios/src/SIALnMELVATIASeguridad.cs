@@ -182,7 +182,7 @@ namespace MELVATIA.SIAP.LogicaNegocios
                 {
                     // The exception and the notification are passed to the data-layer handler, and
                     // its description becomes the message of the exception thrown to the caller.
-                    MelvatiaError error = MELVATIA.SIAP.AccesoDatos.Utilitarios.Utilitario.AdministrarExcepcionAccesoDatos(excepcion, Inotificacion, "SIALnMELVATIASeguridad.AdministrarAlertas");
+                    IMensajeSia error = MELVATIA.SIAP.AccesoDatos.Utilitarios.Utilitario.AdministrarExcepcionAccesoDatos(excepcion, Inotificacion, "SIALnMELVATIASeguridad.AdministrarAlertas");
 
                     // Throwing inside the using block disposes the uncompleted scope, which rolls
                     // back every insert.
@@ -263,7 +263,7 @@ namespace MELVATIA.SIAP.LogicaNegocios
                 {
                     // The handler receives the method name as text so the logged error shows which
                     // variant failed.
-                    MelvatiaError error = MELVATIA.SIAP.AccesoDatos.Utilitarios.Utilitario.AdministrarExcepcionAccesoDatos(excepcion, Inotificacion, "SIALnMELVATIASeguridad.AdministrarAlertasAnonimo");
+                    IMensajeSia error = MELVATIA.SIAP.AccesoDatos.Utilitarios.Utilitario.AdministrarExcepcionAccesoDatos(excepcion, Inotificacion, "SIALnMELVATIASeguridad.AdministrarAlertasAnonimo");
 
                     throw new MelvatiaExcepcion(error.Descripcion);
                 }

@@ -16,7 +16,7 @@ namespace MELVATIA.SIAP.Presentacion
     using MELVATIA.SIAP.Entidades;
     using Entidades.Interfaces;
     using Utilitarios;
-    using MELVATIA.Seguridad.Entidades.MelvatiaTransaccion;
+    using static MELVATIA.Seguridad.Entidades.MelvatiaTransaccion;
 
     using MELVATIA.Seguridad.ManejadorDependencias;
     using MELVATIA.Seguridad.ManejadorBitacora;
@@ -297,7 +297,7 @@ namespace MELVATIA.SIAP.Presentacion
 
                         DocPicture pic = new DocPicture(document);
                         pic.Title = itemDocDenuncia.NombreArchivo;
-                        pic.LoadImage(System.Drawing.Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "\\Images\\iconografia\\Adjuntar.png"));
+                        pic.LoadImage(System.Drawing.Image.FromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images", "iconografia", "Adjuntar.png")));
                         Paragraph parrafoContenido1 = row.Cells[2].AddParagraph();
                         parrafoContenido1.ApplyStyle(paragraphStyle1.Name);
                         row.Cells[2].CellFormat.VerticalAlignment = VerticalAlignment.Top;

@@ -6,7 +6,6 @@ using MELVATIA.SIAP.Presentacion.Recursos;
 using MELVATIA.SIAP.Entidades;
 using MELVATIA.SIAP.Entidades.Interfaces;
 using y = MELVATIA.Seguridad.ManejadorDependencias;
-using MELVATIA.Seguridad.PresentacionMVC.Componentes.SSO;
 using OWIN = MELVATIA.Seguridad.PresentacionMVC.Componentes;
 using MELVATIA.Seguridad.PresentacionMVC.Componentes;
 using System.Web.Http;

@@ -8,8 +8,6 @@ using System.Web.UI.WebControls;
 using MELVATIA.SIAP.Entidades;
 using MELVATIA.Seguridad.Entidades;
 using MELVATIA.Seguridad.ManejadorBitacora;
-using MELVATIA.SIAP.Presentacion.ControlarInformacionNoGuardada;
-using MELVATIA.SIAP.Presentacion.Utilitarios.Utilitarios;
 using System.Web.Services;
 
 

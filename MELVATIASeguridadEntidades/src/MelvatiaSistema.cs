@@ -65,6 +65,6 @@ namespace MELVATIA.Seguridad.Entidades
         public IEntidades Entidad { get; set; }
 
         [DataMember]
-        public string NombreEntidad { get; set; }
+        public string NombreEntidad { get { return Entidad?.Nombre; } set { } }
     }
 }

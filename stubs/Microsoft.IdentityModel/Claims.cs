@@ -1,6 +1,8 @@
 // Reemplazo (stub) de Microsoft.IdentityModel.Claims de Windows Identity Foundation 3.5:
-// solo los miembros que llama el codigo (identidad con sus claims, tipo y valor de cada claim).
+// solo los miembros que llama el codigo (identidad con sus claims, tipo y valor de cada claim, principal con sus
+// identidades, administrador de autorizacion y su contexto).
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Security.Principal;
 
 namespace Microsoft.IdentityModel.Claims
@@ -25,5 +27,27 @@ namespace Microsoft.IdentityModel.Claims
     public interface IClaimsIdentity : IIdentity
     {
         ClaimCollection Claims { get; }
+    }
+
+    public class ClaimsIdentityCollection : List<IClaimsIdentity>
+    {
+    }
+
+    public interface IClaimsPrincipal : IPrincipal
+    {
+        ClaimsIdentityCollection Identities { get; }
+    }
+
+    public class AuthorizationContext
+    {
+        public Collection<Claim> Resource { get; } = new Collection<Claim>();
+    }
+
+    public class ClaimsAuthorizationManager
+    {
+        public virtual bool CheckAccess(AuthorizationContext context)
+        {
+            return true;
+        }
     }
 }

@@ -88,7 +88,7 @@ namespace MELVATIA.SIAP.Presentacion.Utilitarios
                     {
                         using (MelvatiaPxyRecurso oProxyRecurso = new MelvatiaPxyRecurso())
                         {
-                            listaRecursos = oProxyRecurso.ObtenerNoAutorizadosPorUsuario(Isistema, oUsuario).ToList();
+                            listaRecursos = oProxyRecurso.ObtenerNoAutorizadosPorUsuario(Isistema, oUsuario, null).ToList();
                         }
 
                         HttpContext.Current.Session["listaRecursosDenegados"] = listaRecursos;
@@ -102,7 +102,7 @@ namespace MELVATIA.SIAP.Presentacion.Utilitarios
                 {
                     using (MelvatiaPxyRecurso oProxyRecurso = new MelvatiaPxyRecurso())
                     {
-                        listaRecursos = oProxyRecurso.ObtenerNoAutorizadosPorUsuario(Isistema, oUsuario).ToList();
+                        listaRecursos = oProxyRecurso.ObtenerNoAutorizadosPorUsuario(Isistema, oUsuario, null).ToList();
                     }
                 }
 

@@ -78,9 +78,9 @@ namespace MELVATIA.SIAP.Servicios.Utilitarios
 
                 //Guardar la informción completa de la entidad
                 if (entidadSerializada == null || entidadSerializada.Length == 0)
-                    MelvatiaAdministraTransacciones.Enviar(n, (int)accion, operacion, Irecurso, IentidadServicio.Serializar().ObtenerTextoTagsCorrectos());
+                    MelvatiaAdministraTransacciones.Enviar(n, (int)accion, operacion, Irecurso, SIAP.Entidades.Utilitario.Utilitario.ObtenerTextoTagsCorrectos(IentidadServicio.Serializar()));
                 else
-                    MelvatiaAdministraTransacciones.Enviar(n, (int)accion, operacion, Irecurso, entidadSerializada.ObtenerTextoTagsCorrectos());
+                    MelvatiaAdministraTransacciones.Enviar(n, (int)accion, operacion, Irecurso, SIAP.Entidades.Utilitario.Utilitario.ObtenerTextoTagsCorrectos(entidadSerializada));
             }
             catch (Exception ex)
             {

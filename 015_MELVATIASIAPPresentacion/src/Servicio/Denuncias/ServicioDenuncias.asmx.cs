@@ -1,7 +1,7 @@
 using MELVATIA.SIAP.Entidades;
 using MELVATIA.SIAP.Entidades.Interfaces;
 using MELVATIA.SIAP.Presentacion.Recursos;
-using MELVATIA.SIAP.Presentacion.Resources;
+using Resources;
 using MELVATIA.SIAP.Presentacion.SIAWcfConfiguracionAlertas;
 using MELVATIA.SIAP.Presentacion.SIAWcfConfiguracionTextos;
 using MELVATIA.SIAP.Presentacion.SIAWcfDenuncias;
@@ -39,7 +39,7 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
             tabGui = Context.Request.Headers["Tab-GUID"] != null ? Context.Request.Headers["Tab-GUID"] : "";
         }
 
-        [WebMethod]
+        [WebMethod(EnableSession = true)]
         public void CerrarSesionDenunciaTab()
         {
             Session[SessionDenuncia] = null;
@@ -139,7 +139,7 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
                 {
                     if (usuario.CodigoUsuario != CodigoUsuarioConectado)
                     {
-                        Notificaciones.EnviarNotificacionTramiteDenuncia(usuario.CodigoUsuario, NumeroDenuncia, Referencia, TipoEnte, NombreSistema);
+                        Utilitarios.Notificaciones.EnviarNotificacionTramiteDenuncia(usuario.CodigoUsuario, NumeroDenuncia, Referencia, TipoEnte, NombreSistema);
                     }
                 }
             }
@@ -176,7 +176,7 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
                 {
                     if (usuario.CodigoUsuario != CodigoUsuarioConectado)
                     {
-                        Notificaciones.EnviarNotificacionDenunciaSinCorreo(usuario.CodigoUsuario, NumeroDenuncia);
+                        Utilitarios.Notificaciones.EnviarNotificacionDenunciaSinCorreo(usuario.CodigoUsuario, NumeroDenuncia);
                     }
                 }
             }
@@ -217,7 +217,7 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
             }
         }
 
-        [WebMethod]
+        [WebMethod(EnableSession = true)]
         public IMensajeSia InsertarDenuncia(bool IndicadorAnonima, string Fecha, string Referencia, string Detalle, string LugarIncidente, string CorreoResolucion,
             int? TipoIdentificacion, string Identificacion, string CodigoDenunciante, string Nombre, string Apellidos, string Direccion, string Correo, string Telefono, string Captcha)
         {

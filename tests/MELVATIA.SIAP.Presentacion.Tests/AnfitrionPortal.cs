@@ -1,0 +1,87 @@
+using System;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Http;
+using System.Text;
+using System.Text.RegularExpressions;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace MELVATIA.SIAP.Presentacion.Tests
+{
+    /// <summary>
+    /// Portal 015 como lo sirve ./iniciar.sh: si no responde lo inicia una vez para la coleccion y lo detiene al final.
+    /// </summary>
+    public class AnfitrionPortal : IDisposable
+    {
+        public static readonly string Url = ConfigurationManager.AppSettings["UrlPortal"];
+
+        private readonly bool iniciado;
+
+        public AnfitrionPortal()
+        {
+            if (!Responde())
+            {
+                Iniciar("");
+                iniciado = true;
+            }
+        }
+
+        /// <summary>
+        /// Cliente con cookies (sesion) y el Tab-GUID del hdfGuid de la pagina de registro.
+        /// </summary>
+        public HttpClient NuevaSesion()
+        {
+            HttpClient cliente = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = new Uri(Url) };
+            string pagina = cliente.GetStringAsync("SIARegistrarDenuncia.aspx").Result;
+            cliente.DefaultRequestHeaders.Add("Tab-GUID", Regex.Match(pagina, "id=\"hdfGuid\"[^>]*value=\"([^\"]*)\"").Groups[1].Value);
+            return cliente;
+        }
+
+        /// <summary>
+        /// POST JSON a ServicioDenuncias.asmx/metodo; devuelve "d".
+        /// </summary>
+        public static JToken Llamar(HttpClient cliente, string metodo, object parametros = null)
+        {
+            StringContent cuerpo = new StringContent(JsonConvert.SerializeObject(parametros ?? new { }), Encoding.UTF8, "application/json");
+            HttpResponseMessage respuesta = cliente.PostAsync("Servicio/Denuncias/ServicioDenuncias.asmx/" + metodo, cuerpo).Result;
+            string texto = respuesta.Content.ReadAsStringAsync().Result;
+            if (!respuesta.IsSuccessStatusCode)
+                throw new InvalidOperationException(metodo + ": " + (int)respuesta.StatusCode + " " + texto);
+            return JObject.Parse(texto)["d"];
+        }
+
+        public void Dispose()
+        {
+            if (iniciado)
+                Iniciar("detener");
+        }
+
+        private static bool Responde()
+        {
+            try
+            {
+                new WebClient().DownloadString(Url + "SIAPrincipal.aspx");
+                return true;
+            }
+            catch (WebException)
+            {
+                return false;
+            }
+        }
+
+        private static void Iniciar(string argumento)
+        {
+            string raiz = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
+            Process.Start(new ProcessStartInfo("bash", "\"" + Path.Combine(raiz, "iniciar.sh") + "\" " + argumento) { UseShellExecute = false }).WaitForExit();
+        }
+    }
+
+    [CollectionDefinition("Portal")]
+    public class ColeccionPortal : ICollectionFixture<AnfitrionPortal>
+    {
+    }
+}
