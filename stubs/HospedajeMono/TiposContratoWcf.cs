@@ -1,5 +1,5 @@
 // Sustituye lo que WCF de .NET hace y Mono no: Mono no da al serializador de las operaciones sincronas los
-// ServiceKnownType del contrato. Comportamiento de endpoint "tiposContrato" (servicio o cliente).
+// ServiceKnownType del contrato y de sus operaciones (tipos o metodo proveedor). Comportamiento de endpoint "tiposContrato" (servicio o cliente).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -50,9 +50,12 @@ namespace HospedajeMono
 
             private Serializador(OperationDescription operacion) : base(operacion)
             {
-                tipos = operacion.DeclaringContract.ContractType.GetCustomAttributes(typeof(ServiceKnownTypeAttribute), true)
+                Type contrato = operacion.DeclaringContract.ContractType;
+                tipos = contrato.GetCustomAttributes(typeof(ServiceKnownTypeAttribute), true)
                     .Concat(operacion.SyncMethod == null ? new object[0] : operacion.SyncMethod.GetCustomAttributes(typeof(ServiceKnownTypeAttribute), true))
-                    .Cast<ServiceKnownTypeAttribute>().Select(a => a.Type).Distinct().ToList();
+                    .Cast<ServiceKnownTypeAttribute>()
+                    .SelectMany(a => a.Type != null ? new[] { a.Type } : (IEnumerable<Type>)a.DeclaringType.GetMethod(a.MethodName).Invoke(null, new object[] { contrato }))
+                    .Distinct().ToList();
             }
 
             public static IOperationBehavior En(OperationDescription operacion)

@@ -108,7 +108,7 @@ namespace MELVATIA.Seguridad.Tests
             Uri direccion = cliente.Endpoints.Cast<ChannelEndpointElement>().Single(e => e.Contract.EndsWith("IMelvatiaWcfTransaccion")).Address;
             ServicioTransacciones servicio = new ServicioTransacciones();
             ServiceHost anfitrion = new ServiceHost(servicio);
-            anfitrion.AddServiceEndpoint(typeof(IMelvatiaWcfTransaccion), new BasicHttpBinding(), direccion).Behaviors.Add(new TiposConocidos());
+            anfitrion.AddServiceEndpoint(typeof(IMelvatiaWcfTransaccion), new BasicHttpBinding(), direccion).Behaviors.Add(new HospedajeMono.TiposContratoWcf());
             anfitrion.Open();
             try
             {

@@ -37,7 +37,7 @@ namespace MELVATIA.Seguridad.Tests
             ClientSection cliente = (ClientSection)ConfigurationManager.GetSection("system.serviceModel/client");
             Uri direccion = cliente.Endpoints.Cast<ChannelEndpointElement>().Single(e => e.Contract == contrato.FullName).Address;
             ServiceHost anfitrion = new ServiceHost(servicio);
-            anfitrion.AddServiceEndpoint(contrato, new BasicHttpBinding(), direccion).Behaviors.Add(new TiposConocidos());
+            anfitrion.AddServiceEndpoint(contrato, new BasicHttpBinding(), direccion).Behaviors.Add(new HospedajeMono.TiposContratoWcf());
             anfitrion.Open();
             anfitriones.Add(anfitrion);
         }

@@ -74,7 +74,7 @@ namespace MELVATIA.Seguridad.Tests
             Uri direccion = cliente.Endpoints.Cast<ChannelEndpointElement>().Single(e => e.Contract.EndsWith("IMelvatiaWcfRecurso")).Address;
             ServicioRecursos servicio = new ServicioRecursos();
             ServiceHost anfitrion = new ServiceHost(servicio);
-            anfitrion.AddServiceEndpoint(typeof(IMelvatiaWcfRecurso), new BasicHttpBinding(), direccion).Behaviors.Add(new TiposConocidos());
+            anfitrion.AddServiceEndpoint(typeof(IMelvatiaWcfRecurso), new BasicHttpBinding(), direccion).Behaviors.Add(new HospedajeMono.TiposContratoWcf());
             anfitrion.Open();
             lock (Configuracion.Bloqueo)
             {
