@@ -54,6 +54,19 @@ namespace MELVATIA.SIAP.Presentacion.Tests
             return JObject.Parse(texto)["d"];
         }
 
+        /// <summary>
+        /// Sube un archivo a api/FileUpload/CargarArchivo con las variables de sesion de la pestaña.
+        /// </summary>
+        public static JToken CargarArchivo(HttpClient cliente, string nombre, byte[] contenido)
+        {
+            string guid = string.Join("", cliente.DefaultRequestHeaders.GetValues("Tab-GUID"));
+            MultipartFormDataContent datos = new MultipartFormDataContent();
+            datos.Add(new StringContent("ArchivoDenuncia" + guid), "variableSessionArchivo");
+            datos.Add(new StringContent("NombreArchivoDenuncia" + guid), "variableSessionNombreArchivo");
+            datos.Add(new ByteArrayContent(contenido), "Archivo", nombre);
+            return JToken.Parse(cliente.PostAsync("api/FileUpload/CargarArchivo", datos).Result.Content.ReadAsStringAsync().Result);
+        }
+
         public void Dispose()
         {
             if (iniciado)
