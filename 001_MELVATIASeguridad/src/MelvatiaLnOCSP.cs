@@ -69,6 +69,7 @@ namespace MELVATIA.Seguridad
                     HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
                     Stream responseStream = new BufferedStream(httpWebResponse.GetResponseStream());
                     OcspResp ocspResponse = new OcspResp(responseStream);
+                    httpWebResponse.Close();
                     if (ocspResponse.Status == OcspRespStatus.Successful)
                     {
                         CertificateID certificateID = new CertificateID("1.3.14.3.2.26", caCert, x509Cert.SerialNumber);//Se prueba la respuesta para conocer el estar del certificado

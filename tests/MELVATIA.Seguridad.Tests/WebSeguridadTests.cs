@@ -193,7 +193,6 @@ namespace MELVATIA.Seguridad.Tests
                 HttpListener escucha = new HttpListener();
                 escucha.Prefixes.Add(url);
                 escucha.Start();
-                ServicePointManager.DefaultConnectionLimit = 20;
                 Task.Run(() =>
                 {
                     while (true)
