@@ -1,7 +1,5 @@
 using System;
 using System.Configuration;
-using System.Diagnostics;
-using System.IO;
 using System.Net;
 using System.Net.Http;
 using System.Text;
@@ -13,22 +11,11 @@ using Xunit;
 namespace MELVATIA.SIAP.Presentacion.Tests
 {
     /// <summary>
-    /// Portal 015 como lo sirve ./iniciar.sh: si no responde lo inicia una vez para la coleccion y lo detiene al final.
+    /// Portal 015 como lo sirve ./iniciar.sh (probar.sh lo inicia antes de las pruebas).
     /// </summary>
-    public class AnfitrionPortal : IDisposable
+    public class AnfitrionPortal
     {
         public static readonly string Url = ConfigurationManager.AppSettings["UrlPortal"];
-
-        private readonly bool iniciado;
-
-        public AnfitrionPortal()
-        {
-            if (!Responde())
-            {
-                Iniciar("");
-                iniciado = true;
-            }
-        }
 
         /// <summary>
         /// Cliente con cookies (sesion) y el Tab-GUID del hdfGuid de la pagina de registro.
@@ -65,31 +52,6 @@ namespace MELVATIA.SIAP.Presentacion.Tests
             datos.Add(new StringContent("NombreArchivoDenuncia" + guid), "variableSessionNombreArchivo");
             datos.Add(new ByteArrayContent(contenido), "Archivo", nombre);
             return JToken.Parse(cliente.PostAsync("api/FileUpload/CargarArchivo", datos).Result.Content.ReadAsStringAsync().Result);
-        }
-
-        public void Dispose()
-        {
-            if (iniciado)
-                Iniciar("detener");
-        }
-
-        private static bool Responde()
-        {
-            try
-            {
-                new WebClient().DownloadString(Url + "SIAPrincipal.aspx");
-                return true;
-            }
-            catch (WebException)
-            {
-                return false;
-            }
-        }
-
-        private static void Iniciar(string argumento)
-        {
-            string raiz = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
-            Process.Start(new ProcessStartInfo("bash", "\"" + Path.Combine(raiz, "iniciar.sh") + "\" " + argumento) { UseShellExecute = false }).WaitForExit();
         }
     }
 

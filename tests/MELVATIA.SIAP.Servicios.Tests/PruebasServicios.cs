@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Configuration;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Reflection;
 using System.ServiceModel;
 using HospedajeMono;
@@ -251,44 +249,14 @@ namespace MELVATIA.SIAP.Servicios.Tests
         [Fact]
         public void El_host_iniciado_responde_una_llamada_SOAP_desde_la_base()
         {
-            bool iniciar = !Responde();
-            if (iniciar)
-                Iniciar("");
-            try
+            string valor = (string)En(url =>
             {
-                string valor = (string)En(url =>
-                {
-                    ChannelFactory<ISIAWcfParametroGeneral> fabrica = new ChannelFactory<ISIAWcfParametroGeneral>(new BasicHttpBinding(), url + "SIAWcfParametroGeneral.svc");
-                    fabrica.Endpoint.Behaviors.Add(new TiposContratoWcf());
-                    return fabrica.CreateChannel().ConsultarParametroGeneral(new SIAParametroGeneral { CodigoParametroGeneral = (int)ParametrosGenerales.EstructuraNombreArchivoDenuncia }).Single().Valor;
-                }, UrlServicios);
+                ChannelFactory<ISIAWcfParametroGeneral> fabrica = new ChannelFactory<ISIAWcfParametroGeneral>(new BasicHttpBinding(), url + "SIAWcfParametroGeneral.svc");
+                fabrica.Endpoint.Behaviors.Add(new TiposContratoWcf());
+                return fabrica.CreateChannel().ConsultarParametroGeneral(new SIAParametroGeneral { CodigoParametroGeneral = (int)ParametrosGenerales.EstructuraNombreArchivoDenuncia }).Single().Valor;
+            }, UrlServicios);
 
-                Assert.Equal("{NumeroDenuncia}_{NumeroDocumento}_{DescripcionArchivo}", valor);
-            }
-            finally
-            {
-                if (iniciar)
-                    Iniciar("detener");
-            }
-        }
-
-        private static bool Responde()
-        {
-            try
-            {
-                new WebClient().DownloadString(UrlServicios + "SIAWcfParametroGeneral.svc?wsdl");
-                return true;
-            }
-            catch (WebException)
-            {
-                return false;
-            }
-        }
-
-        private static void Iniciar(string argumento)
-        {
-            string raiz = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
-            Process.Start(new ProcessStartInfo("bash", "\"" + Path.Combine(raiz, "iniciar.sh") + "\" " + argumento) { UseShellExecute = false }).WaitForExit();
+            Assert.Equal("{NumeroDenuncia}_{NumeroDocumento}_{DescripcionArchivo}", valor);
         }
     }
 }
