@@ -1,6 +1,8 @@
 // Reemplazo de Microsoft.Practices.EnterpriseLibrary.Data.Database (Enterprise Library Data):
 // solo los miembros que llama 011, sobre MariaDB con MySqlConnector.
 using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using MySqlConnector;
@@ -9,6 +11,9 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 {
     public abstract class Database
     {
+        // Parametros de entrada de cada procedimiento, por base de datos: se leen una sola vez
+        private static readonly ConcurrentDictionary<string, List<string>> parametrosEntrada = new ConcurrentDictionary<string, List<string>>();
+
         private readonly string cadenaConexion;
 
         protected Database(string cadenaConexion)
@@ -84,21 +89,34 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
             conexion.Open();
             comando.Connection = conexion;
             // Los parametros de entrada que el llamador omite van como NULL (en SQL Server tenian valor por defecto)
-            using (MySqlCommand consulta = new MySqlCommand("SELECT PARAMETER_NAME FROM information_schema.PARAMETERS WHERE SPECIFIC_SCHEMA = DATABASE() AND SPECIFIC_NAME = @nombre AND PARAMETER_MODE = 'IN'", conexion))
+            foreach (string parametro in ParametrosEntrada(conexion, comando.CommandText))
             {
-                consulta.Parameters.AddWithValue("@nombre", comando.CommandText);
-                using (MySqlDataReader lector = consulta.ExecuteReader())
+                if (!comando.Parameters.Contains(parametro))
                 {
-                    while (lector.Read())
-                    {
-                        if (!comando.Parameters.Contains("@" + lector.GetString(0)))
-                        {
-                            comando.Parameters.Add(new MySqlParameter("@" + lector.GetString(0), DBNull.Value));
-                        }
-                    }
+                    comando.Parameters.Add(new MySqlParameter(parametro, DBNull.Value));
                 }
             }
             return conexion;
+        }
+
+        private List<string> ParametrosEntrada(MySqlConnection conexion, string procedimiento)
+        {
+            return parametrosEntrada.GetOrAdd(cadenaConexion + "|" + procedimiento, llave =>
+            {
+                List<string> nombres = new List<string>();
+                using (MySqlCommand consulta = new MySqlCommand("SELECT PARAMETER_NAME FROM information_schema.PARAMETERS WHERE SPECIFIC_SCHEMA = DATABASE() AND SPECIFIC_NAME = @nombre AND PARAMETER_MODE = 'IN'", conexion))
+                {
+                    consulta.Parameters.AddWithValue("@nombre", procedimiento);
+                    using (MySqlDataReader lector = consulta.ExecuteReader())
+                    {
+                        while (lector.Read())
+                        {
+                            nombres.Add("@" + lector.GetString(0));
+                        }
+                    }
+                }
+                return nombres;
+            });
         }
     }
 }
