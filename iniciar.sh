@@ -77,6 +77,8 @@ http {
             # Mono exige SCRIPT_FILENAME; HTTP_HOST con puerto (si no, los redirect van al 80)
             fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
             fastcgi_param SERVER_PROTOCOL \$server_protocol;
+            # Con GATEWAY_INTERFACE CGI, Mono no parte en trozos (chunked) la respuesta de Flush(): nginx ya lo hace
+            fastcgi_param GATEWAY_INTERFACE CGI/1.1;
             fastcgi_param REMOTE_ADDR \$remote_addr;
             fastcgi_param SERVER_PORT \$server_port;
             fastcgi_param SERVER_NAME \$server_name;

@@ -83,8 +83,8 @@ INSERT INTO Valor_Catalogo VALUES
 INSERT INTO Entidad VALUES (1, 'Institución de ejemplo');
 
 INSERT INTO Sistema (Codigo_Sistema, Consecutivo, Nombre_Sistema, Descripcion_Sistema, Fecha_Implementacion, Indicador_Activo,
-  Encargado, Correo_Encargado, Correo_Sistema, Tipo_Sistema, Codigo_Entidad) VALUES
-  (1, 'SIS001', 'SIAP', 'Sistema de denuncias', '2024-01-01', 1, 'Ana Mora Solano', 'amora@correo.example', 'siap@correo.example', 30, 1);
+  Url_Sistema, Encargado, Correo_Encargado, Correo_Sistema, Tipo_Sistema, Codigo_Entidad) VALUES
+  (1, 'SIS001', 'SIAP', 'Sistema de denuncias', '2024-01-01', 1, 'http://127.0.0.1:8080/', 'Ana Mora Solano', 'amora@correo.example', 'siap@correo.example', 30, 1);
 
 INSERT INTO Recurso VALUES
   (4227, 'REC4227', 'SIARegistrarDenuncias', 'Registrar denuncias', 'Pantalla de registro de denuncias', 'SIARegistrarDenuncia.aspx', 1, 1, NULL, 20, 1, 1),

@@ -206,7 +206,7 @@ namespace MELVATIA.Seguridad
             StringBuilder builder = new StringBuilder();
             using (RandomNumberGenerator random = RandomNumberGenerator.Create())
             {
-                for (int i = 0; i <= longitudMaxina; i++)
+                for (int i = 0; i < longitudMaxina; i++)
                 {
                     builder.Append(alphabets[ProveedorMembresia.ObtenerAleatorio(random, 0, alphabets.Length)]);
                 }

@@ -33,6 +33,7 @@
         <div id="divInstrucciones" hidden="hidden">
             <div id="divTextoInstrucciones"></div>
             <a href="DescargarArchivo.aspx?InsDenunciaRegistro=1&amp;word=false&amp;pdf=true"><asp:Literal runat="server" Text="<%$ Resources:RecursoEtiquetas, EtqDescargarComoPdf %>" /></a>
+            <a href="DescargarArchivo.aspx?InsDenunciaRegistro=1&amp;word=true&amp;pdf=false"><asp:Literal runat="server" Text="<%$ Resources:RecursoEtiquetas, EtqDescargarComoWord %>" /></a>
         </div>
 
         <fieldset>
@@ -130,7 +131,9 @@
     <div id="divResultado" hidden="hidden">
         <p id="pResultado"></p>
         <p><asp:Literal runat="server" Text="<%$ Resources:RecursoEtiquetas, EtqNumeroDenunciaDosPts %>" /> <strong id="strNumeroDenuncia"></strong></p>
-        <p><a id="lnkReporte" href="#"><asp:Literal runat="server" Text="<%$ Resources:RecursoEtiquetas, EtqDescargarComoPdf %>" /></a></p>
+        <p><a id="lnkReporte" href="#"><asp:Literal runat="server" Text="<%$ Resources:RecursoEtiquetas, EtqGenerarReportePdf %>" /></a></p>
+        <p><a id="lnkReporteWord" href="#"><asp:Literal runat="server" Text="<%$ Resources:RecursoEtiquetas, EtqGenerarReporteWord %>" /></a>
+            <label><input type="checkbox" id="chkAdjuntarDocumentos" /> <asp:Literal runat="server" Text="<%$ Resources:RecursoEtiquetas, EtqAdjuntarDocumentosInforme %>" /></label></p>
     </div>
 </asp:Content>
 <asp:Content ContentPlaceHolderID="ScriptContent" runat="server">

@@ -10,7 +10,7 @@
         }
     }
 </script>
-<html><body><h1>Emisor de prueba</h1>
+<html><head><meta charset="utf-8" /></head><body><h1>Emisor de prueba</h1>
 <form method="get">
 <% foreach (string llave in Request.QueryString.AllKeys) { %><p><%= Server.HtmlEncode(llave + " = " + Request.QueryString[llave]) %><input type="hidden" name="<%= llave %>" value="<%= Server.HtmlEncode(Request.QueryString[llave]) %>" /></p><% } %>
 Usuario: <input name="usuario" value="jsolis" /> <input type="submit" value="Ingresar" />

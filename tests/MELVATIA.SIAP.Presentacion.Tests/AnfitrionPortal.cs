@@ -46,12 +46,26 @@ namespace MELVATIA.SIAP.Presentacion.Tests
         /// </summary>
         public static JToken CargarArchivo(HttpClient cliente, string nombre, byte[] contenido)
         {
+            MultipartFormDataContent datos = DatosSesionArchivo(cliente);
+            datos.Add(new ByteArrayContent(contenido), "Archivo", nombre);
+            return JToken.Parse(cliente.PostAsync("api/FileUpload/CargarArchivo", datos).Result.Content.ReadAsStringAsync().Result);
+        }
+
+        /// <summary>
+        /// Quita el archivo cargado de la sesion (api/FileUpload/ClearFile), como la pagina al guardar un documento.
+        /// </summary>
+        public static void LimpiarArchivo(HttpClient cliente)
+        {
+            cliente.PostAsync("api/FileUpload/ClearFile", DatosSesionArchivo(cliente)).Result.EnsureSuccessStatusCode();
+        }
+
+        private static MultipartFormDataContent DatosSesionArchivo(HttpClient cliente)
+        {
             string guid = string.Join("", cliente.DefaultRequestHeaders.GetValues("Tab-GUID"));
             MultipartFormDataContent datos = new MultipartFormDataContent();
             datos.Add(new StringContent("ArchivoDenuncia" + guid), "variableSessionArchivo");
             datos.Add(new StringContent("NombreArchivoDenuncia" + guid), "variableSessionNombreArchivo");
-            datos.Add(new ByteArrayContent(contenido), "Archivo", nombre);
-            return JToken.Parse(cliente.PostAsync("api/FileUpload/CargarArchivo", datos).Result.Content.ReadAsStringAsync().Result);
+            return datos;
         }
     }
 

@@ -94,6 +94,34 @@ namespace MELVATIA.SIAP.Presentacion.Tests
             Assert.Equal(new[] { "1 Dos bis True", "2 Tres False" }, Llamar("ConsultarDocumentosDenuncia").Select(d => d["NumeroDocumento"] + " " + d["DescripcionArchivo"] + " " + d["IndicadorActivo"]));
         }
 
+        private byte[] DescargarDocumento(int codigo)
+        {
+            return sesion.GetByteArrayAsync("api/DescargarArchivo/DocumentoDenuncia?codigo=" + codigo).Result;
+        }
+
+        [Fact]
+        public void DescargarArchivo_devuelve_el_documento_cargado_byte_a_byte()
+        {
+            byte[] contenido = Encoding.UTF8.GetBytes("Fechas: 3, 10 y 17 de noviembre\r\nLugar: parqueo de la institución\r\n");
+            AnfitrionPortal.CargarArchivo(sesion, "fechas.txt", contenido);
+            InsertarDocumento("Fechas");
+
+            Assert.Equal(contenido, DescargarDocumento(1));
+        }
+
+        [Fact]
+        public void ActualizarDocumentoDenuncia_sin_archivo_nuevo_conserva_el_archivo()
+        {
+            byte[] contenido = Encoding.UTF8.GetBytes("hechos");
+            AnfitrionPortal.CargarArchivo(sesion, "hechos.txt", contenido);
+            InsertarDocumento("Hechos");
+            AnfitrionPortal.LimpiarArchivo(sesion);
+
+            Llamar("ActualizarDocumentoDenuncia", new { codigoDocumentoDenuncia = 1, indicadorActivo = true, descripcion = "Hechos del caso", codigoformato = 7, formato = "txt" });
+
+            Assert.Equal(contenido, DescargarDocumento(1));
+        }
+
         [Fact]
         public void InsertarDenuncia_rechaza_un_captcha_incorrecto()
         {

@@ -57,10 +57,11 @@
         $('hdfCodigoDenunciante').value = '';
         if (!identificacion) return;
         SIA.servicio('ConsultarDenunciante', { identificacion: identificacion, codigoDenuncia: null }).then(function (d) {
-            if (!d || d.CodigoDenunciante === null || d.CodigoDenunciante === undefined) return;
+            var encontrado = d && d.CodigoDenunciante !== null && d.CodigoDenunciante !== undefined;
+            $('txtNombreDenunciante').value = encontrado ? d.Nombre || '' : '';
+            $('txtApellidosDenunciante').value = encontrado ? d.Apellidos || '' : '';
+            if (!encontrado) return;
             $('hdfCodigoDenunciante').value = d.CodigoDenunciante;
-            $('txtNombreDenunciante').value = d.Nombre || '';
-            $('txtApellidosDenunciante').value = d.Apellidos || '';
             if (d.TipoIdentificacion && d.TipoIdentificacion.Codigo) $('ddlTipoIdentificacion').value = d.TipoIdentificacion.Codigo;
         }).catch(function (e) { SIA.poner('errIdentificacionDenunciante', SIA.error(e)); });
     }
@@ -242,7 +243,9 @@
                 } else {
                     SIA.poner('pResultado', SIA.mensaje(m.Descripcion));
                     SIA.poner('strNumeroDenuncia', m.DatosObjeto);
-                    $('lnkReporte').href = 'DescargarArchivo.aspx?RptDenunciaRegistro=' + encodeURIComponent(m.Datos) + '&word=false&pdf=true&indDocs=false';
+                    var reporte = 'DescargarArchivo.aspx?RptDenunciaRegistro=' + encodeURIComponent(m.Datos);
+                    $('lnkReporte').href = reporte + '&word=false&pdf=true&indDocs=false';
+                    $('lnkReporteWord').href = reporte + '&word=true&pdf=false&indDocs=' + $('chkAdjuntarDocumentos').checked;
                     $('divRegistro').hidden = true;
                     $('divResultado').hidden = false;
                 }
@@ -282,6 +285,9 @@
             }).catch(function (e) { SIA.poner('pMensaje', SIA.error(e)); });
         });
         $('chkDenunciaAnonima').addEventListener('change', function () { $('fsDenunciante').hidden = this.checked; });
+        $('chkAdjuntarDocumentos').addEventListener('change', function () {
+            $('lnkReporteWord').href = $('lnkReporteWord').href.replace(/indDocs=\w+/, 'indDocs=' + this.checked);
+        });
         $('ddlTipoIdentificacion').addEventListener('change', cambiarTipoIdentificacion);
         $('txtIdentificacionDenunciante').addEventListener('input', function () { this.value = aplicarMascara(this.value); });
         $('txtIdentificacionDenunciante').addEventListener('change', consultarDenunciante);

@@ -467,6 +467,11 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
                             param.CodigoDocumentoDenuncia = lstDocumentos[i].CodigoDocumentoDenuncia;
                             param.NumeroDocumento = lstDocumentos[i].NumeroDocumento;
                             param.FechaAdicion = lstDocumentos[i].FechaAdicion;
+                            if (param.Archivo == null)
+                            {
+                                param.UbicacionArchivo = lstDocumentos[i].UbicacionArchivo;
+                                param.Archivo = lstDocumentos[i].Archivo;
+                            }
                             lstDocumentos[i] = param;
                             break;
                         }

@@ -1,5 +1,5 @@
 <%@ Page Language="C#" Inherits="System.Web.Mvc.ViewPage" %>
-<html><body>
+<html><head><meta charset="utf-8" /></head><body>
 <h1>Ejemplo MELVATIA Seguridad</h1>
 <p>Usuario: <%= Html.Encode(User.Identity.Name) %></p>
 <p>LabelSeguro SIAImbRegistrarDenuncia: <%= Html.LabelSeguro("SIARegistrarDenuncias", "SIAImbRegistrarDenuncia", "Registrar denuncia") %></p>

@@ -1,2 +1,2 @@
 <%@ Page Language="C#" Inherits="System.Web.Mvc.ViewPage" %>
-<html><body><h1>Error</h1><p><%= Html.Encode(ViewData["Mensaje"]) %></p></body></html>
+<html><head><meta charset="utf-8" /></head><body><h1>Error</h1><p><%= Html.Encode(ViewData["Mensaje"]) %></p></body></html>
