@@ -15,19 +15,6 @@ RETURN (SELECT CONCAT(LEFT(REPLACE(REPLACE(REPLACE(p.Valor, '{NumeroDenuncia}', 
         WHERE d.Codigo_Denuncia = piCodigo_Denuncia AND f.Codigo_Formato = piCodigo_Formato
           AND p.Codigo_Parametro_General = 121)//
 
-CREATE PROCEDURE Validar_Archivo(piCodigo_Formato INT, pvbArchivo LONGBLOB)
-BEGIN
-  IF pvbArchivo IS NULL OR LENGTH(pvbArchivo) = 0 THEN
-    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'El archivo está vacío:5000';
-  END IF;
-  IF NOT EXISTS (SELECT 1 FROM Formato WHERE Codigo_Formato = piCodigo_Formato AND Indicador_Activo) THEN
-    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Formato de archivo no permitido:8014';
-  END IF;
-  IF LENGTH(pvbArchivo) > (SELECT Tamano_Maximo FROM Formato WHERE Codigo_Formato = piCodigo_Formato) * 1048576 THEN
-    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'El archivo excede el tamaño máximo:8015';
-  END IF;
-END//
-
 CREATE PROCEDURE Consulta_Alertas_Notificacion(piCodigoAlerta INT, pbtIndicadorActivo BOOLEAN,
   pbtEnviarEncargadoSeguimiento BOOLEAN, pbtIndicadorSMS BOOLEAN, pbtEnviarEncargadoEstudio BOOLEAN)
 SELECT Asunto, Codigo_Alerta, Mensaje, Indicador_Activo, Cantidad_Dias, Mensaje_SMS, Indicador_SMS, Comunicar_Configuracion
@@ -151,9 +138,6 @@ CREATE PROCEDURE Actualizar_Archivo_Denuncia_SIAP(piCodigo_Documento_Denuncia IN
   psUbicacion_Archivo VARCHAR(500), piCodigo_Formato INT, piIndicador_Activo BOOLEAN, piCodigo_Denuncia INT,
   pvbArchivo LONGBLOB, piUsuario_Adicion INT, piParametroNombre INT)
 BEGIN
-  IF pvbArchivo IS NOT NULL THEN
-    CALL Validar_Archivo(piCodigo_Formato, pvbArchivo);
-  END IF;
   UPDATE Documento_Denuncia SET Descripcion_Archivo = psDescripcion_Archivo,
     Ubicacion_Archivo = IFNULL(psUbicacion_Archivo, Ubicacion_Archivo),
     Codigo_Formato = IFNULL(piCodigo_Formato, Codigo_Formato),
@@ -174,7 +158,6 @@ CREATE PROCEDURE Insertar_Archivo_Denuncia_SIAP(OUT piCodigo_Documento_Denuncia 
   OUT psNombre_Archivo VARCHAR(150), psDescripcion_Archivo VARCHAR(500), psUbicacion_Archivo VARCHAR(500),
   piCodigo_Formato INT, piCodigo_Denuncia INT, pvbArchivo LONGBLOB, piUsuario_Adicion INT, piParametroNombre INT)
 BEGIN
-  CALL Validar_Archivo(piCodigo_Formato, pvbArchivo);
   SELECT IFNULL(MAX(Numero_Documento), 0) + 1 INTO piNumero_Documento FROM Documento_Denuncia WHERE Codigo_Denuncia = piCodigo_Denuncia;
   SET psNombre_Archivo = Nombre_Archivo_Denuncia(piCodigo_Denuncia, piNumero_Documento, psDescripcion_Archivo, piCodigo_Formato);
   INSERT INTO Documento_Denuncia (Codigo_Denuncia, Numero_Documento, Descripcion_Archivo, Nombre_Archivo, Ubicacion_Archivo,

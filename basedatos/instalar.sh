@@ -1,11 +1,9 @@
 #!/bin/bash
 # Instala MariaDB si falta, lo arranca si no responde, crea el usuario de la aplicación y
 # (re)carga las bases SIA y SIA_SEGURIDAD desde los *.sql de esta carpeta.
-# Ajustes: SIA_BD_USUARIO (sia) y SIA_BD_CLAVE (sia); la aplicación entra por TCP 127.0.0.1:3306.
+# La aplicación entra por TCP 127.0.0.1:3306 con el usuario sia (clave sia).
 set -e
 cd "$(dirname "$0")"
-USUARIO="${SIA_BD_USUARIO:-sia}"
-CLAVE="${SIA_BD_CLAVE:-sia}"
 SUDO=; [ "$(id -u)" = 0 ] || SUDO=sudo
 
 if ! dpkg -s mariadb-server >/dev/null 2>&1; then
@@ -19,13 +17,13 @@ if ! $SUDO mysqladmin ping --silent >/dev/null 2>&1; then
 fi
 
 # Las conexiones abiertas de la aplicacion retienen bloqueos que impiden borrar las bases.
-$SUDO mysql -N -e "SELECT CONCAT('KILL ', id, ';') FROM information_schema.processlist WHERE user = '$USUARIO'" | $SUDO mysql || true
+$SUDO mysql -N -e "SELECT CONCAT('KILL ', id, ';') FROM information_schema.processlist WHERE user = 'sia'" | $SUDO mysql || true
 
 for archivo in *.sql; do
   $SUDO mysql --default-character-set=utf8mb4 < "$archivo"
 done
 
-$SUDO mysql -e "CREATE OR REPLACE USER '$USUARIO'@'%' IDENTIFIED BY '$CLAVE';
-  GRANT ALL PRIVILEGES ON SIA.* TO '$USUARIO'@'%';
-  GRANT ALL PRIVILEGES ON SIA_SEGURIDAD.* TO '$USUARIO'@'%';"
-echo "MariaDB listo: bases SIA y SIA_SEGURIDAD, usuario $USUARIO"
+$SUDO mysql -e "CREATE OR REPLACE USER 'sia'@'%' IDENTIFIED BY 'sia';
+  GRANT ALL PRIVILEGES ON SIA.* TO 'sia'@'%';
+  GRANT ALL PRIVILEGES ON SIA_SEGURIDAD.* TO 'sia'@'%';"
+echo "MariaDB listo: bases SIA y SIA_SEGURIDAD, usuario sia"

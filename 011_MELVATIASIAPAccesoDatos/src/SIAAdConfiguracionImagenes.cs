@@ -102,7 +102,7 @@ namespace MELVATIA.SIAP.AccesoDatos
                         #endregion ejecutar
                     }
                 }
-                // The message code is set to Ninguno before logging; this only happens on the
+                // The message code is set to EXITOSO before logging; this only happens on the
                 // success path.
                 entidadRegistrar.Codigo = Entidades.SIAMensaje.Tiposmensaje.EXITOSO;
                 Utilitario.RegistrarTransaccion(Iconfiguracion, MelvatiaTransaccion.ACCIONES.Consultar, "SIAAdConfiguracionImagenes.ObtenerConfiguracionImagenes", null);

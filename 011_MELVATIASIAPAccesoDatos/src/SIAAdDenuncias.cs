@@ -83,7 +83,7 @@ namespace MELVATIA.SIAP.AccesoDatos
         ///<returns>Retorna respuesta de ejecución para consulta en reglas de negocio</returns>
         public IMensajeSia FinalizarDenuncia(IDenuncia iDenuncia)
         {
-            // A message is created before the try, so success returns it with EXITO. On failure
+            // A message is created before the try, so success returns it with EXITOSO. On failure
             // the message comes from the error handler instead.
             IMensajeSia imensajeSIA = ContenedorTipos.ObtenerInstancia<IMensajeSia>();
             // The same 222 is passed as @piEstadoCamCod when a complaint is registered, so closing
@@ -106,7 +106,7 @@ namespace MELVATIA.SIAP.AccesoDatos
                     baseDatos.AddInParameter(dbCommand, "@piUsuarioAdicion", SqlDbType.Int, iDenuncia.Bitacora.Usuario);
                     //inserta los datos en la tabla.
                     baseDatos.ExecuteNonQuery(dbCommand);
-                    // EXITO is set only after ExecuteNonQuery has returned without an exception.
+                    // EXITOSO is set only after ExecuteNonQuery has returned without an exception.
                     // The number of affected rows is not checked.
                     imensajeSIA.Codigo = SIAMensaje.Tiposmensaje.EXITOSO;
                     // The transaction is logged only on success, after the code is set. A failure
@@ -262,7 +262,7 @@ namespace MELVATIA.SIAP.AccesoDatos
                     }
                     baseDatos.AddInParameter(dbCommand, "@piUsuarioAdicion", SqlDbType.Int, iDenuncia.Bitacora.Usuario);
                     // The procedure receives the error code to use when the complaint already
-                    // exists. This method still sets EXITO unless an exception is raised.
+                    // exists. This method still sets EXITOSO unless an exception is raised.
                     baseDatos.AddInParameter(dbCommand, "@piErrorDenunciaExiste", SqlDbType.Int, SIAMensaje.Tiposmensaje.ERROR_REGISTROS_DUPLICADOS);
                     baseDatos.ExecuteNonQuery(dbCommand);
                     // Output values are read only after ExecuteNonQuery. If the procedure leaves

@@ -104,7 +104,7 @@ namespace MELVATIA.SIAP.AccesoDatos
 
                     database.ExecuteNonQuery(command);
                     // The code is set only after ExecuteNonQuery returns, so a message with code
-                    // Nada means the insert ran.
+                    // EXITOSO means the insert ran.
                     imensaje.Codigo = SIAMensaje.Tiposmensaje.EXITOSO;
                 }
 
@@ -723,8 +723,6 @@ namespace MELVATIA.SIAP.AccesoDatos
 
                     // Guardar correo y telefono para anonimos
                     database.AddInParameter(command, "@psCorreoAnonimo", SqlDbType.VarChar, Inotificacion.Usuario.CorreoExternoUsuario);
-                    // The parameter name is used here exactly as written, including the trailing
-                    // space.
                     database.AddInParameter(command, "@psTelefonoAnonimo", SqlDbType.VarChar, Inotificacion.Usuario.TelefonoUsuario);
 
                     database.ExecuteNonQuery(command);

@@ -40,7 +40,7 @@ namespace MELVATIA.SIAP.Presentacion
 
             AE.Interfaces.IParametroGeneral parametroGeneral = ContenedorTipos.ObtenerInstancia<AE.Interfaces.IParametroGeneral>();
             // The query is keyed only by this code; the guidelines flag is read from the
-            // ActualizacionSistema general parameter.
+            // IndicadorMostrarLineamientos general parameter.
             parametroGeneral.CodigoParametroGeneral = Convert.ToInt16(AE.ParametrosGenerales.IndicadorMostrarLineamientos);
             using (SIAWcfParametroGeneral.SIAWcfParametroGeneralClient obcliParametros = new SIAWcfParametroGeneral.SIAWcfParametroGeneralClient())
             {

@@ -237,11 +237,9 @@ namespace Spire.Doc.Documents
     {
         internal readonly List<TextRange> Elementos = new List<TextRange>();
         public ParagraphFormat Format { get; } = new ParagraphFormat();
-        public string StyleName { get; private set; }
 
         public void ApplyStyle(string styleName)
         {
-            StyleName = styleName;
         }
 
         public TextRange AppendText(string text)

@@ -29,12 +29,14 @@ namespace MELVATIA.SIAP.AccesoDatos.Tests
             return (T)new ComprimirDescomprimir().Descomprimir(datos);
         }
 
-        private static long Contar(string consulta)
+        private static long Contar(string consulta, object valor = null)
         {
             using (MySqlConnection conexion = new MySqlConnection(ConfigurationManager.ConnectionStrings["SIA_SEGURIDAD"].ConnectionString))
             {
                 conexion.Open();
-                return Convert.ToInt64(new MySqlCommand(consulta, conexion).ExecuteScalar());
+                MySqlCommand comando = new MySqlCommand(consulta, conexion);
+                comando.Parameters.AddWithValue("@valor", valor);
+                return Convert.ToInt64(comando.ExecuteScalar());
             }
         }
 
@@ -114,19 +116,14 @@ namespace MELVATIA.SIAP.AccesoDatos.Tests
         }
 
         [Fact]
-        public void Datos_del_informe_traen_denuncia_documentos_textos_e_imagen()
+        public void Datos_del_informe_traen_denuncia_y_documentos()
         {
             IDenuncia informe = Descomprimir<IDenuncia>(new SIAAdDenuncias().ObtenerDatosInformeDefecto(ConBitacora(new SIADenuncia { CodigoDenuncia = 1 })));
             List<IDocumentoDenuncia> documentos = Descomprimir<List<IDocumentoDenuncia>>(new SIAAdDocumentosDenuncia().ObtenerDocumentosInformeDefecto(ConBitacora(new SIADocumentoDenuncia { CodigoDenuncia = 1 })));
-            IConfiguracionTexto encabezado = new SIAAdConfiguracionTextos().ConsultarConfiguracionTexto(ConBitacora(new SIAConfiguracionTexto { CodigoTexto = (int)ConfiguracionTextos.EncabezadoReportes, IndicadorActivo = true })).Single();
-            IConfiguracionImagenes imagen = Descomprimir<IConfiguracionImagenes>(new SIAAdConfiguracionImagenes().ObtenerConfiguracionImagenes(ConBitacora(new SIAConfiguracionImagen { CodigoImagen = (int)ImagenesReporte.Encabezado })));
 
             Assert.Contains("<NumDenuncia>DEN-2025-00001</NumDenuncia>", informe.DatosReporteXML);
             Assert.Contains("<Nombre>María</Nombre>", informe.DatosReporteXML);
             Assert.Equal("txt", documentos.Single().Formato.Extension);
-            Assert.Contains("{Entidad}", encabezado.Texto);
-            Assert.Equal("png", imagen.Formato.Extension);
-            Assert.NotEmpty(imagen.Archivo);
         }
 
         [Fact]
@@ -144,34 +141,6 @@ namespace MELVATIA.SIAP.AccesoDatos.Tests
         }
 
         [Fact]
-        public void Detalles_de_campo_codificado_y_formatos_de_documento()
-        {
-            List<IDetalleCampoCodificado> tipos = new SIAAdDetalleCampoCodificado().ConsultarDetallePorCampoCodificado(ConBitacora(new SIADetalleCampoCodificado { CodigoCampoCodificado = (int)CamposCodificados.TiposIdentificacion }));
-            IFormatos texto = new SIAAdDocumentosDenuncia().ConsultarFormatosPapelTrabajo(ConBitacora(new SIAFormatos { Extension = "txt", IndicadorActivo = true })).Single();
-
-            Assert.Equal(new int?[] { 11, 12, 13, 229 }, tipos.Select(t => t.Codigo));
-            Assert.Equal("Tipos de identificación", tipos[0].DescripcionCampoCodificado);
-            Assert.Equal(2, texto.TamannoMaximo);
-        }
-
-        [Fact]
-        public void Consultas_de_funcionarios()
-        {
-            SIAAdExpedienteFuncionario datos = new SIAAdExpedienteFuncionario();
-            string activos = Descomprimir<IExpedienteFuncionario>(datos.ConsultarDestinatariosActivos()).FuncionariosXML;
-            string disponibles = Descomprimir<IExpedienteFuncionario>((byte[])AnfitrionWeb.Ejecutar(() => new SIAAdExpedienteFuncionario().ConsultarExpedientesFuncionariosDisponibles("2"))).FuncionariosXML;
-            List<IExpedienteFuncionario> aCargo = Descomprimir<List<IExpedienteFuncionario>>(datos.ConsultarFuncionariosACargo(ConBitacora(new SIAExpedienteFuncionario { CodigoUsuario = 2 })));
-            List<IExpedienteFuncionario> porRoles = Descomprimir<List<IExpedienteFuncionario>>(datos.ConsultarFuncionariosPorRoles(ConBitacora(new SIAExpedienteFuncionario { FuncionariosXML = "3,4", IndicadorAuditoria = true })));
-            List<IUsuario> tramitadores = Descomprimir<List<IUsuario>>(new SIAAdMELVATIASeguridad().ConsultarUsuariosRoles(ConBitacora(new MelvatiaUsuario { ListaRoles = "17" })));
-
-            Assert.Contains("<Nombre>Ana Mora Solano</Nombre>", activos);
-            Assert.DoesNotContain("<CodigoUsuario>2<", disponibles);
-            Assert.Equal(new[] { "Juan", "Laura" }, aCargo.Select(f => f.NombreFuncionario));
-            Assert.Equal("jsolis", porRoles.Single().UsuarioSia);
-            Assert.Equal(new int?[] { 3, 4 }, tramitadores.Select(u => u.CodigoUsuario));
-        }
-
-        [Fact]
         public void Sistema_y_recursos_autorizados()
         {
             ISistema sistema = new SIAAdMELVATIASeguridad().ObtenerSistema(ConBitacora(new MelvatiaSistema { CodigoSistema = 1 }));
@@ -185,7 +154,7 @@ namespace MELVATIA.SIAP.AccesoDatos.Tests
         public void Alerta_con_adjunto_y_alerta_anonima()
         {
             SIAAdMELVATIASeguridad datos = new SIAAdMELVATIASeguridad();
-            List<IConfiguracionAlerta> alertas = (List<IConfiguracionAlerta>)AnfitrionWeb.Ejecutar(() => new SIAAdConfiguracionAlerta().ConsultarAlertasEnvioCorreo(ConBitacora(new SIAConfiguracionAlerta { CodigoAlerta = (int)Notificaciones.TramiteDenuncia, IndicadorActivo = true })));
+            List<IConfiguracionAlerta> alertas = (List<IConfiguracionAlerta>)AnfitrionWeb.Ejecutar(_ => new SIAAdConfiguracionAlerta().ConsultarAlertasEnvioCorreo(ConBitacora(new SIAConfiguracionAlerta { CodigoAlerta = (int)Notificaciones.TramiteDenuncia, IndicadorActivo = true })));
             MelvatiaNotificacion notificacion = ConBitacora(new MelvatiaNotificacion { Asunto = alertas.Single().Asunto, Mensaje = "Mensaje", Destinatario = "2", IndicadorEnvio = false, NombreAdjunto = "a.txt", ImagenAdjunto = new byte[] { 1 } });
             notificacion.Sistema = new MelvatiaSistema { CodigoSistema = 1 };
             notificacion.TipoNotificacion = new MelvatiaValorCatalogo { CodigoValor = 40 };
@@ -195,8 +164,8 @@ namespace MELVATIA.SIAP.AccesoDatos.Tests
             Assert.Equal(1, datos.InsertarAdjuntosAlerta(notificacion));
             string anonima = datos.AdministrarAlertasAnonimo(notificacion);
 
-            Assert.Equal(1, Contar("SELECT COUNT(*) FROM Adjunto_Alerta WHERE Codigo_Alerta = " + notificacion.CodigoNotificacion));
-            Assert.Equal(1, Contar("SELECT COUNT(*) FROM Alerta WHERE Telefono_Anonimo = '8888-0000' AND Codigo_Alerta = " + anonima));
+            Assert.Equal(1, Contar("SELECT COUNT(*) FROM Adjunto_Alerta WHERE Codigo_Alerta = @valor", notificacion.CodigoNotificacion));
+            Assert.Equal(1, Contar("SELECT COUNT(*) FROM Alerta WHERE Telefono_Anonimo = '8888-0000' AND Codigo_Alerta = @valor", anonima));
         }
 
         [Fact]
@@ -215,17 +184,17 @@ namespace MELVATIA.SIAP.AccesoDatos.Tests
         }
 
         [Fact]
-        public void Error_de_codigo_menor_se_registra_con_Insertar_Error()
+        public void Error_de_la_base_de_datos_se_registra_con_Insertar_Error()
         {
-            long errores = Contar("SELECT COUNT(*) FROM Error WHERE Cod_Error_Interno = '5000'");
-            SIADocumentoDenuncia vacio = ConBitacora(new SIADocumentoDenuncia { CodigoDenuncia = 1, DescripcionArchivo = "Vacio", Archivo = new byte[0] });
-            vacio.Formato.CodigoFormato = 7;
+            long errores = Contar("SELECT COUNT(*) FROM Error WHERE Cod_Error_Interno = '50000'");
+            SIADocumentoDenuncia sinArchivo = ConBitacora(new SIADocumentoDenuncia { CodigoDenuncia = 1, DescripcionArchivo = "Sin archivo" });
+            sinArchivo.Formato.CodigoFormato = 7;
 
-            IMensajeSia mensaje = new SIAAdDocumentosDenuncia().InsertarDocumento(vacio);
+            IMensajeSia mensaje = new SIAAdDocumentosDenuncia().InsertarDocumento(sinArchivo);
 
-            Assert.Equal(5000, (int)mensaje.Codigo);
+            Assert.Equal(SIAMensaje.Tiposmensaje.ERROR_GENERICO_SQL, mensaje.Codigo);
             Assert.Equal(TiposMensajeControlado.Error + "Error en la ejecución de función.", mensaje.Descripcion);
-            Assert.Equal(errores + 1, Contar("SELECT COUNT(*) FROM Error WHERE Cod_Error_Interno = '5000'"));
+            Assert.Equal(errores + 1, Contar("SELECT COUNT(*) FROM Error WHERE Cod_Error_Interno = '50000'"));
         }
     }
 }

@@ -50,7 +50,8 @@ namespace MELVATIA.SIAP.Presentacion.Tests
 
             Assert.Contains("Cédula física", tipos.Select(t => (string)t["Descripcion"]));
             Assert.Equal("0-0000-0000", (string)Llamar("ObtenerMascara", new { tipoIdentificacion = "11" }));
-            Assert.StartsWith("<p>", (string)Llamar("ConsultarTextoInstrucciones"));
+            Assert.Equal("<p>Complete los datos de la denuncia. Si desea, indique sus datos personales o registre la denuncia de forma anónima.</p>"
+                + "<p>Adjunte los documentos que respalden los hechos y finalice el registro.</p>", (string)Llamar("ConsultarTextoInstrucciones"));
         }
 
         [Theory]

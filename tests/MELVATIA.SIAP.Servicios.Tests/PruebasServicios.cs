@@ -11,6 +11,7 @@ using MELVATIA.Seguridad.Entidades;
 using MELVATIA.Seguridad.Entidades.Interfaces;
 using MELVATIA.Seguridad.ManejadorCache;
 using MELVATIA.Seguridad.ManejadorDependencias;
+using MELVATIA.SIAP.AccesoDatos.Tests;
 using MELVATIA.SIAP.Entidades;
 using MELVATIA.SIAP.Entidades.Interfaces;
 using MELVATIA.SIAP.LogicaNegocios.Interfaces;

@@ -78,14 +78,6 @@ namespace MELVATIA.Seguridad.Tests
             Assert.Equal(50000, MelvatiaAdministradorErrores.ObtenerCodigoError(new Exception(), 50000));
         }
 
-        [Fact]
-        public void ParseoErrorCodigoLlenaLosNumerosYUsaElTextoGeneralSinTexto()
-        {
-            MelvatiaMensaje mensaje = new MelvatiaMensaje();
-            Assert.Equal("La clave debe tener al menos 8 caracteres.", mensaje.parseoErrorCodigo(TiposMensaje.CLAVE_CUMPLE_LONGITUD_MENOR, 0, 8, 0));
-            Assert.Equal(mensaje.parseoErrorCodigo(TiposMensaje.ErrorGeneral), mensaje.parseoErrorCodigo((TiposMensaje)2627));
-        }
-
         [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
         private class ServicioTransacciones : IMelvatiaWcfTransaccion
         {

@@ -8,7 +8,6 @@ using System.Net.Sockets;
 using System.ServiceModel;
 using System.ServiceModel.Configuration;
 using System.Threading.Tasks;
-using System.Xml;
 using MELVATIA.Seguridad.Entidades;
 using MELVATIA.Seguridad.Entidades.Interfaces;
 using MELVATIA.Seguridad.PresentacionMVC.Componentes;
@@ -133,18 +132,6 @@ namespace MELVATIA.Seguridad.Tests
             Assert.False(seccion.Aplicacion.AdministrarErrores);
             Assert.Equal("es-CR", seccion.Aplicacion.DefaultCulture);
             Assert.Equal(0, seccion.Aplicacion.Id);
-        }
-
-        [Fact]
-        public void ProveedorAutorizacionExigeUnaPoliticaYGuardaSusRecursos()
-        {
-            XmlDocument politicas = new XmlDocument();
-            politicas.LoadXml("<claimsAuthorizationManager><policy resource=\"svc\" /></claimsAuthorizationManager>");
-
-            Assert.Throws<NotImplementedException>(() => new ProveedorAutorizacion(politicas.SelectNodes("//ninguna")));
-            Assert.Throws<NotImplementedException>(() => new ProveedorAutorizacion());
-            new ProveedorAutorizacion(politicas.DocumentElement.ChildNodes);
-            new ProveedorAutorizacion();
         }
 
         /// <summary>

@@ -3,7 +3,7 @@ using System;
 namespace MELVATIA.SIAP.Entidades.Grupos
 {
     /// <summary>
-    /// Par de valores (faltaba en el repositorio; la usa SIAAdDocumentosDenuncia.InsertarDocumento)
+    /// Par de valores
     /// </summary>
     [Serializable]
     public class Tupla<T1, T2>
