@@ -95,6 +95,7 @@ namespace MELVATIA.Seguridad
         private IUsuario VerficarUsuarioFirmaDigital(X509Certificate2 certificado)
         {
             var ldaUsuario = ContenedorTipos.ObtenerInstancia<IUsuario>();
+            IUsuario usuarioCertificado = null;
             string[] trozosCertificado = certificado.Subject.Split(',');
 
             for (int i = 0; i < trozosCertificado.Length; i++)
@@ -108,12 +109,12 @@ namespace MELVATIA.Seguridad
                   
                     using (MelvatiaPxyUsuario proxy = new MelvatiaPxyUsuario())
                     {
-                        ldaUsuario = proxy.Consultar(ldaUsuario).FirstOrDefault();
+                        usuarioCertificado = proxy.Consultar(ldaUsuario).FirstOrDefault();
                     }
 
                 }
             }
-            return ldaUsuario;
+            return usuarioCertificado;
         }
 
         /// <summary>

@@ -149,6 +149,16 @@ namespace MELVATIA.Seguridad
         public static extern bool CertFreeCRLContext(IntPtr pCrlContext);
 
         /// <summary>
+        /// Método que cierra el almacén de certificados que devuelve CryptQueryObject
+        /// </summary>
+        /// <param name="hCertStore">Almacén de certificados</param>
+        /// <param name="dwFlags">Opciones de cierre</param>
+        /// <returns>true: si logra cerrar el almacén, false: no lo logra</returns>
+        [DllImport("CRYPT32.DLL", SetLastError = true,
+        CallingConvention = CallingConvention.StdCall)]
+        public static extern bool CertCloseStore(IntPtr hCertStore, int dwFlags);
+
+        /// <summary>
         /// Metodo que obtiene el nombre certificado de a formato string
         /// </summary>
         /// <param name="dwCertEncodingType">oid certificado codificado e informacion</param>
@@ -615,7 +625,7 @@ namespace MELVATIA.Seguridad
                 }
 
             }
-            catch (CryptographicException)
+            catch (Exception)
             {
                 Imensaje.Codigo = TiposMensaje.ERROR_DESCONOCIDO;
                 Imensaje.Descripcion = Imensaje.parseoErrorCodigo(Imensaje.Codigo, 0, 0, 0);
@@ -685,6 +695,11 @@ namespace MELVATIA.Seguridad
                     CertFreeCRLContext(hCrlContext);
                 }
 
+                if (!hCertStore.Equals(IntPtr.Zero))
+                {
+                    CertCloseStore(hCertStore, 0);
+                }
+
             }
             return false;
         }
@@ -706,7 +721,7 @@ namespace MELVATIA.Seguridad
                 for (int j = 0; j < entry.SerialNumber.cbData; j++)
                 {
                     serialRevocado = Marshal.ReadByte(pbData).ToString("X").PadLeft(2, '0') + serialRevocado;
-                    pbData = (IntPtr)((int)pbData + Marshal.SizeOf(typeof(byte)));
+                    pbData = (IntPtr)((long)pbData + Marshal.SizeOf(typeof(byte)));
                 }
 
                 if (certificado.SerialNumber == serialRevocado)
@@ -714,7 +729,7 @@ namespace MELVATIA.Seguridad
                     return true;
                 }
 
-                rgCRLEntry = (IntPtr)((int)rgCRLEntry + Marshal.SizeOf(typeof(CRL_ENTRY)));
+                rgCRLEntry = (IntPtr)((long)rgCRLEntry + Marshal.SizeOf(typeof(CRL_ENTRY)));
             }
 
             return false;
@@ -753,7 +768,7 @@ namespace MELVATIA.Seguridad
         {
             try
             {
-                Regex regex = new Regex(@"http://.*crl");
+                Regex regex = new Regex(@"http://[^\s,]+");
                 AsnEncodedData encodedData = new AsnEncodedData(extension.Oid, extension.RawData);
                 string crlUrl = encodedData.Format(false);
                 return regex.Match(crlUrl).Value;
@@ -786,7 +801,7 @@ namespace MELVATIA.Seguridad
                     extCrl = new X509Extension(ext.pszObjId, valueBuffer, ext.fCritical);
                     break;
                 }
-                rgExtensions = (IntPtr)((int)rgExtensions + Marshal.SizeOf(typeof(CERT_EXTENSION)));
+                rgExtensions = (IntPtr)((long)rgExtensions + Marshal.SizeOf(typeof(CERT_EXTENSION)));
             }
             if (extCrl == null)
             {

@@ -7,6 +7,7 @@ using Org.BouncyCastle.Security;
 using Org.BouncyCastle.Ocsp;
 using Org.BouncyCastle.Asn1.X509;
 using Org.BouncyCastle.Asn1;
+using Org.BouncyCastle.Asn1.Ocsp;
 using System.Security.Cryptography.X509Certificates;
 using MELVATIA.Seguridad.Entidades;
 using MELVATIA.Seguridad.Entidades.Utilitarios;
@@ -54,6 +55,10 @@ namespace MELVATIA.Seguridad
                     OcspReqGenerator ocspRequestGenerator = new OcspReqGenerator();//Se genera la solicitud OCSP con el certificado del usuario y de la CA
                     X509Certificate x509Cert = new X509CertificateParser().ReadCertificate(clientCertificate.RawData);
                     ocspRequestGenerator.AddRequest(new CertificateID("1.3.14.3.2.26", caCert, x509Cert.SerialNumber));
+                    X509ExtensionsGenerator extensiones = new X509ExtensionsGenerator();//Se agrega un nonce para reconocer la respuesta a esta solicitud
+                    extensiones.AddExtension(OcspObjectIdentifiers.PkixOcspNonce, false, new DerOctetString(SecureRandom.GetNextBytes(new SecureRandom(), 16)));
+                    X509Extensions extensionesSolicitud = extensiones.Generate();
+                    ocspRequestGenerator.SetRequestExtensions(extensionesSolicitud);
                     OcspReq ocspRequest = ocspRequestGenerator.Generate();
                     byte[] ocspRequestBytes = ocspRequest.GetEncoded();
                     string url = ObtenerURL(clientCertificate);//Se obtiene la URl del OCSP;
@@ -84,7 +89,7 @@ namespace MELVATIA.Seguridad
                         foreach (SingleResp resp in responses)
                         {
                             CertificateID certId = resp.GetCertID();
-                            if (certificateID.Equals(certId))
+                            if (certificateID.Equals(certId) && EsRespuestaVigente(basicResponse, resp, extensionesSolicitud))
                             {
                                 object certificateStatus = resp.GetCertStatus();//Se prueba si el certificado está revocado
                                 if (certificateStatus == CertificateStatus.Good)
@@ -174,6 +179,25 @@ namespace MELVATIA.Seguridad
                 }
             }
             return false;
+        }
+
+        /// <summary>
+        /// Método que verifica que la respuesta OCSP sea actual: el nonce, si el respondedor lo devuelve, debe ser el de la solicitud,
+        /// y las fechas de actualización deben incluir el momento actual (con cinco minutos de tolerancia)
+        /// </summary>
+        /// <param name="respuesta">Respuesta OCSP básica</param>
+        /// <param name="resp">Respuesta del certificado</param>
+        /// <param name="extensionesSolicitud">Extensiones de la solicitud, con su nonce</param>
+        /// <returns>true si la respuesta es actual</returns>
+        private bool EsRespuestaVigente(BasicOcspResp respuesta, SingleResp resp, X509Extensions extensionesSolicitud)
+        {
+            Asn1OctetString nonce = respuesta.GetExtensionValue(OcspObjectIdentifiers.PkixOcspNonce);
+            if (nonce != null && !nonce.Equals(extensionesSolicitud.GetExtension(OcspObjectIdentifiers.PkixOcspNonce).Value))
+            {
+                return false;
+            }
+            DateTime ahora = DateTime.UtcNow;
+            return resp.ThisUpdate <= ahora.AddMinutes(5) && (resp.NextUpdate == null || resp.NextUpdate.Value >= ahora.AddMinutes(-5));
         }
 
         /// <summary>

@@ -54,7 +54,7 @@ namespace MELVATIA.Seguridad
         /// <para>recursos definidos para el usuario se encuentren dentro de los recursos permitidos.</para>
         /// </summary>
         /// <param name="contextoAutorizacion">Contiene el recurso solicitado y el usuario con sus reclamos.</param>
-        /// <returns>Verdadero</returns>
+        /// <returns>Verdadero si el tipo del recurso está en las políticas o es la página de mensajes</returns>
         public override bool CheckAccess(AuthorizationContext contextoAutorizacion)
         {
             bool accesoValido = false;
@@ -73,7 +73,7 @@ namespace MELVATIA.Seguridad
 
             if (temp != null && temp.Length > 0)
             {
-                if (!_listaPoliticasUsuario.Contains(temp[temp.Length - 1].ToUpper()))
+                if (_listaPoliticasUsuario.Contains(temp[temp.Length - 1].ToUpper()))
                 {
                     accesoValido = true;
                 }
@@ -81,9 +81,9 @@ namespace MELVATIA.Seguridad
 
             if (!accesoValido)
             {
-                // obtiene la página de mensajes; el acceso se concede de todas formas
+                // obtiene la página de mensajes, a la que siempre se permite el acceso
                 string mensaje = ProveedorConfiguracion.Actual.PaginaAdministracionMensajes.Replace("~", "");
-                accesoValido = true;
+                accesoValido = aux.Equals(mensaje, StringComparison.OrdinalIgnoreCase);
             }
 
             return accesoValido;

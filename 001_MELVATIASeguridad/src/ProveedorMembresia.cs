@@ -126,7 +126,7 @@ namespace MELVATIA.Seguridad
                     Convert.ToDateTime(usuario.FechaUltimoInicioSesion), //ultloglogon
                     DateTime.Now.AddDays(-1), //ultActivacion
                      UltCambioClave //ult camvio pass
-                    , DateTime.Now.AddDays(-10) //ultimo bloqueo
+                    , ultBloqueo //ultimo bloqueo
                     );
             }
             return mu;
@@ -412,6 +412,10 @@ namespace MELVATIA.Seguridad
             if (lstUsuario != null && lstUsuario.Count > 0)
             {
                 usuario = lstUsuario.First();
+            }
+            else
+            {
+                usuario = null;
             }
 
             return GetMembershipUserFromAspnetUser(nombreUsuario, usuario);

@@ -95,7 +95,7 @@ namespace MELVATIA.Seguridad
                     {
                         isFirst = false;
                     }
-                    sUrlValue += HttpContext.Current.Server.UrlEncode(httpKeyValue.Key.ToString()) + "=" + HttpContext.Current.Server.UrlEncode(httpKeyValue.Value.ToString());
+                    sUrlValue += HttpContext.Current.Server.UrlEncode(httpKeyValue.Key.ToString()) + "=" + HttpContext.Current.Server.UrlEncode(httpKeyValue.Value != null ? httpKeyValue.Value.ToString() : "");
                 }
             }
             return sUrlValue;
@@ -120,7 +120,7 @@ namespace MELVATIA.Seguridad
                     {
                         isFirst = false;
                     }
-                    sUrlValue += httpKeyValue.Key.ToString() + "=" + httpKeyValue.Value.ToString();
+                    sUrlValue += httpKeyValue.Key.ToString() + "=" + (httpKeyValue.Value != null ? httpKeyValue.Value.ToString() : "");
                 }
             }
             return sUrlValue;
@@ -172,7 +172,7 @@ namespace MELVATIA.Seguridad
                     }
                     return null;
                 }
-                return this.localQueryString[name].ToString();
+                return this.localQueryString[name] != null ? this.localQueryString[name].ToString() : null;
 
             }
             set
@@ -181,7 +181,7 @@ namespace MELVATIA.Seguridad
                 {
                     this.localQueryString = new SortedList();
                 }
-                if (this.localQueryString[name] == null)
+                if (!this.localQueryString.ContainsKey(name))
                 {
                     this.localQueryString.Add(name, value);
                 }
@@ -233,9 +233,10 @@ namespace MELVATIA.Seguridad
         public static Acciones Accion(Page pagina)
         {
             Acciones resultado = Acciones.Ninguna;
-            if (pagina.Request.QueryString["accion"] != null)
+            int accion;
+            if (int.TryParse(pagina.Request.QueryString["accion"], out accion))
             {
-                resultado = (Acciones)Convert.ToInt32(pagina.Request.QueryString["accion"]);
+                resultado = (Acciones)accion;
             }
             return resultado;
         }

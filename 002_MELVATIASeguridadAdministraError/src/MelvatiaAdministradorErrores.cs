@@ -15,12 +15,11 @@ namespace MELVATIA.Seguridad.AdministraErrores
     /// </summary>
     public class MelvatiaAdministradorErrores
     {
-        /// <summary>
-        /// One static instance shared by every call to guardaXml, so concurrent fallbacks write to
-        /// and return the same message object.
-        /// </summary>
-        private static readonly IMensaje ImensajeRetorno = ContenedorTipos.ObtenerInstancia<IMensaje>();
         private IMensaje Imensaje;
+        /// <summary>
+        /// Serializes the load, append and save of the daily XML file.
+        /// </summary>
+        private static readonly object bloqueoXml = new object();
         private readonly static string sourceEventLog = "MELVATIA_Seguridad";
 
         /// <summary>
@@ -52,9 +51,9 @@ namespace MELVATIA.Seguridad.AdministraErrores
                     error.Usuario = Ientidad.Bitacora.Usuario;
 
                     error.NombreClase = clase;
-                    // TargetSite is null for an exception that was never thrown, and then this
-                    // line throws into the catch.
-                    error.NombreMetodo = ex.TargetSite.ToString();
+                    // TargetSite is null for an exception that was never thrown; the method name
+                    // is then empty.
+                    error.NombreMetodo = Convert.ToString(ex.TargetSite);
                     error.TipoError = melvatiaError.codigo;
 
                     using (MelvatiaPxyError proxyError = new MelvatiaPxyError())
@@ -79,13 +78,13 @@ namespace MELVATIA.Seguridad.AdministraErrores
                     idRecurso = Convert.ToInt32(Ientidad.Recurso);
                 }
 
-                // Parameter Imensaje is replaced by the shared fallback message, so the caller's
+                // Parameter Imensaje is replaced by a new fallback message, so the caller's
                 // object is left unchanged here.
                 Imensaje = guardaXml(
                     melvatiaError, Ientidad.Bitacora.Aplicacion,
                    Ientidad.Bitacora.Entidad, idRecurso,
                    Ientidad.Bitacora.Usuario,
-                   clase, ex.TargetSite.ToString(), melvatiaError.codigo);
+                   clase, Convert.ToString(ex.TargetSite), melvatiaError.codigo);
                 throw new MelvatiaExcepcion(Imensaje);
             }
         }
@@ -121,7 +120,7 @@ namespace MELVATIA.Seguridad.AdministraErrores
                     error.Usuario = Ientidad.Bitacora.Usuario;
 
                     error.NombreClase = clase;
-                    error.NombreMetodo = ex.TargetSite.ToString();
+                    error.NombreMetodo = Convert.ToString(ex.TargetSite);
                     error.TipoError = melvatiaError.codigo;
 
                     using (MelvatiaPxyError proxyError = new MelvatiaPxyError())
@@ -149,7 +148,7 @@ namespace MELVATIA.Seguridad.AdministraErrores
                     melvatiaError, Ientidad.Bitacora.Aplicacion,
                    Ientidad.Bitacora.Entidad, idRecurso,
                    Ientidad.Bitacora.Usuario,
-                   clase, ex.TargetSite.ToString(), melvatiaError.codigo);
+                   clase, Convert.ToString(ex.TargetSite), melvatiaError.codigo);
                 return Imensaje;
             }
         }
@@ -203,7 +202,8 @@ namespace MELVATIA.Seguridad.AdministraErrores
             int? melvatiaUsuario, string melvatiaNombreClase, string melvatiaNombreMetodo, TiposMensaje melvatiaTipoError)
         {
             // The user message is derived from the error type before any logging, so a logging
-            // failure below still leaves it set.
+            // failure below still leaves it set. Each call gets its own message.
+            IMensaje ImensajeRetorno = ContenedorTipos.ObtenerInstancia<IMensaje>();
             ImensajeRetorno.Descripcion = ImensajeRetorno.parseoErrorCodigo(melvatiaTipoError, 0, 0, 0);
             ImensajeRetorno.Codigo = melvatiaTipoError;
 
@@ -240,11 +240,12 @@ namespace MELVATIA.Seguridad.AdministraErrores
 
             if ("true".Equals(permisoXmlError) || "True".Equals(permisoXmlError))
             {
-                XDocument myDoc = cargarXDocument(TabErrorXml);
-                myDoc.Root.Add(myElement);
-                // Load, append and save are not synchronized, so parallel fallbacks on the same
-                // day can overwrite each other's entries.
-                myDoc.Save(TabErrorXml);
+                lock (bloqueoXml)
+                {
+                    XDocument myDoc = cargarXDocument(TabErrorXml);
+                    myDoc.Root.Add(myElement);
+                    myDoc.Save(TabErrorXml);
+                }
             }
             return ImensajeRetorno;
         }

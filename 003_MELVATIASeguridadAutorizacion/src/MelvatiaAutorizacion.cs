@@ -105,9 +105,9 @@ namespace MELVATIA.Seguridad.Autorizacion
                 // Identity Foundation claims principal; only the first identity is read.
                 IClaimsPrincipal oInformacionAD = (IClaimsPrincipal)Thread.CurrentPrincipal;
                 IClaimsIdentity oUsuarioAD = oInformacionAD.Identities[0];
-                // The identity's string form is the only key used to look the user up in the
+                // The identity's name is the only key used to look the user up in the
                 // service.
-                oUsuarioPrincipal.IdentificacionUsuario = oUsuarioAD.ToString();
+                oUsuarioPrincipal.IdentificacionUsuario = oUsuarioAD.Name;
 
                 using (MelvatiaPxyUsuario oProxyUsuario = new MelvatiaPxyUsuario())
                 {

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
 using System.ServiceModel.Configuration;
+using System.Threading.Tasks;
 using System.Xml.Linq;
 using MELVATIA.Seguridad.AdministraErrores;
 using MELVATIA.Seguridad.BitacoraTransacciones;
@@ -45,15 +46,27 @@ namespace MELVATIA.Seguridad.Tests
                 Assert.Empty(Directory.GetFiles(ruta));
 
                 Configuracion.Fijar("PermisoGuardaXmlError", "true");
-                Registrar(TiposMensaje.ExcepcionNoControlada, bitacora);
+                Parallel.For(0, 8, i => Registrar(TiposMensaje.ExcepcionNoControlada, bitacora));
                 Configuracion.Fijar("PermisoGuardaXmlError", "false");
             }
-            XElement error = XDocument.Load(Directory.GetFiles(ruta).Single()).Root.Elements("Error").Single();
+            XElement[] errores = XDocument.Load(Directory.GetFiles(ruta).Single()).Root.Elements("Error").ToArray();
+            Assert.Equal(8, errores.Length);
+            XElement error = errores[0];
             Assert.Equal("SIAP", (string)error.Element("Cod_Sistema"));
             Assert.Equal("1", (string)error.Element("Cod_Recurso"));
             Assert.Equal("7", (string)error.Element("Nom_Usuario"));
             Assert.Equal("boom", (string)error.Element("Des_Mensaje_Error"));
             Assert.Equal("ExcepcionNoControlada", (string)error.Element("Cod_Error_Interno"));
+        }
+
+        [Fact]
+        public void RegistrarErrorConExcepcionNoLanzadaUsaElRespaldo()
+        {
+            IEntidad entidad = new MelvatiaUsuario { Bitacora = new MelvatiaBitacora { Aplicacion = "SIAP", Entidad = 3, Usuario = 7 } };
+            IMensaje mensaje = MelvatiaAdministradorErrores.RegistrarError(entidad, new MelvatiaMensaje { Codigo = TiposMensaje.Estandar }, new InvalidOperationException("sin lanzar"), "Pruebas");
+            Assert.Equal("No se pudo completar la operación. Por favor intente más tarde.", mensaje.Descripcion);
+            MelvatiaExcepcion excepcion = Assert.Throws<MelvatiaExcepcion>(() => MelvatiaAdministradorErrores.RegistrarErrorLanzarExcepcion(entidad, new MelvatiaMensaje { Codigo = TiposMensaje.Estandar }, new InvalidOperationException("sin lanzar"), "Pruebas"));
+            Assert.Equal(TiposMensaje.Estandar, excepcion.Mensaje.Codigo);
         }
 
         [Fact]

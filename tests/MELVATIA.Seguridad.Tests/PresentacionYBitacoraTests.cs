@@ -81,6 +81,7 @@ namespace MELVATIA.Seguridad.Tests
             armado["a"] = "2";
             Assert.Equal("Mensajes.aspx?x=1&a=2&b=a+b", armado.ObtenerUrl());
             Assert.Equal("a=2&b=a b", armado.GetParameters());
+            Assert.Null(armado["c"]);
         }
 
         [Fact]

@@ -61,7 +61,6 @@ namespace MELVATIA.Seguridad.Tests
             public ClaimsIdentityCollection Identities { get; } = new ClaimsIdentityCollection();
             public IIdentity Identity { get { return this; } }
             public bool IsInRole(string rol) { return false; }
-            public override string ToString() { return Name; }
         }
 
         public ProveedoresTests()
@@ -76,6 +75,14 @@ namespace MELVATIA.Seguridad.Tests
             Assert.True(proveedor.ValidateUser("jsolis", "Clave2025"));
             Assert.False(proveedor.ValidateUser("jsolis", "Otra2025"));
             Assert.Throws<MelvatiaExcepcion>(() => proveedor.ValidateUser("pbloqueado", "Clave2025"));
+        }
+
+        [Fact]
+        public void GetUserDaElUsuarioRegistradoYNuloSiNoExiste()
+        {
+            ProveedorMembresia proveedor = new ProveedorMembresia();
+            Assert.Equal("jsolis@correo.example", proveedor.GetUser("jsolis", false).Email);
+            Assert.Null(proveedor.GetUser("noexiste", false));
         }
 
         [Fact]

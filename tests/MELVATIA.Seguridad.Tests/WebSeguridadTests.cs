@@ -4,6 +4,7 @@ using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Http;
 using System.Net.Sockets;
 using System.ServiceModel;
 using System.ServiceModel.Configuration;
@@ -25,7 +26,7 @@ using X509Certificate2 = System.Security.Cryptography.X509Certificates.X509Certi
 
 namespace MELVATIA.Seguridad.Tests
 {
-    public class WebSeguridadTests
+    public class WebSeguridadTests : IClassFixture<ServiciosSeguridad>
     {
         [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
         private class ServicioRecursos : IMelvatiaWcfRecurso
@@ -113,6 +114,18 @@ namespace MELVATIA.Seguridad.Tests
         }
 
         [Fact]
+        public void ProveedorAutorizacionSoloPermiteLaPoliticaDelSitioYLaPaginaDeMensajes()
+        {
+            HttpClient cliente = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = false }) { BaseAddress = new Uri(ConfigurationManager.AppSettings["UrlEjemplo"]) };
+            cliente.GetAsync("Ingresar.aspx?usuario=jsolis&UrlAplicacion=Mensajes.aspx").Wait();
+            Assert.Equal(HttpStatusCode.OK, cliente.GetAsync("Mensajes.aspx").Result.StatusCode);
+            Assert.Equal(HttpStatusCode.OK, cliente.GetAsync("Home/Index").Result.StatusCode);
+            HttpResponseMessage negada = cliente.GetAsync("Otro.txt").Result;
+            Assert.Equal(HttpStatusCode.Redirect, negada.StatusCode);
+            Assert.Contains("Ingresar.aspx", negada.Headers.Location.ToString());
+        }
+
+        [Fact]
         public void ProveedorConfiguracionLeeSusAtributosYLaAplicacion()
         {
             string archivo = Path.Combine(Path.GetTempPath(), "melvatia-" + Guid.NewGuid().ToString("N") + ".config");
@@ -140,6 +153,7 @@ namespace MELVATIA.Seguridad.Tests
         private static class Autoridad
         {
             public static readonly Dictionary<int, CertificateStatus> Estados = new Dictionary<int, CertificateStatus>();
+            public static readonly HashSet<int> RespuestasVencidas = new HashSet<int>();
             public static readonly string Carpeta = Path.Combine(Path.GetTempPath(), "ca-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             private const string NombreCa = "CN=CA SINPE - PERSONA FISICA";
             private static readonly AsymmetricCipherKeyPair LlavesCa = Llaves();
@@ -187,7 +201,13 @@ namespace MELVATIA.Seguridad.Tests
                         HttpListenerContext contexto = escucha.GetContext();
                         BasicOcspRespGenerator generador = new BasicOcspRespGenerator(LlavesCa.Public);
                         foreach (Req solicitud in new OcspReq(contexto.Request.InputStream).GetRequestList())
-                            generador.AddResponse(solicitud.GetCertID(), Estados[solicitud.GetCertID().SerialNumber.IntValue]);
+                        {
+                            int serie = solicitud.GetCertID().SerialNumber.IntValue;
+                            if (RespuestasVencidas.Contains(serie))
+                                generador.AddResponse(solicitud.GetCertID(), Estados[serie], DateTime.UtcNow.AddDays(-2), DateTime.UtcNow.AddDays(-1), null);
+                            else
+                                generador.AddResponse(solicitud.GetCertID(), Estados[serie]);
+                        }
                         BasicOcspResp basica = generador.Generate(new Asn1SignatureFactory("SHA256WithRSA", (FirmaAjena ? LlavesAjenas : LlavesCa).Private), null, DateTime.UtcNow);
                         byte[] respuesta = new OCSPRespGenerator().Generate(OcspRespStatus.Successful, basica).GetEncoded();
                         contexto.Response.OutputStream.Write(respuesta, 0, respuesta.Length);
@@ -197,10 +217,10 @@ namespace MELVATIA.Seguridad.Tests
                 return url;
             }
 
-            public static X509Certificate2 Certificado(int serie, CertificateStatus estado, int diasDesde = -1, int diasHasta = 30, string emisor = NombreCa)
+            public static X509Certificate2 Certificado(int serie, CertificateStatus estado, int diasDesde = -1, int diasHasta = 30, string emisor = NombreCa, string sujeto = "CN=USUARIO PRUEBA, SERIALNUMBER=CPF-2-0333-0444")
             {
                 Estados[serie] = estado;
-                return new X509Certificate2(Emitir(emisor, "CN=USUARIO PRUEBA", LlavesCa.Public, serie, DateTime.UtcNow.AddDays(diasDesde), DateTime.UtcNow.AddDays(diasHasta), Url).GetEncoded());
+                return new X509Certificate2(Emitir(emisor, sujeto, LlavesCa.Public, serie, DateTime.UtcNow.AddDays(diasDesde), DateTime.UtcNow.AddDays(diasHasta), Url).GetEncoded());
             }
         }
 
@@ -218,11 +238,13 @@ namespace MELVATIA.Seguridad.Tests
                 Assert.Equal(TiposMensaje.ERROR_VALIDACION_OCSP, ocsp.ValidacionOCSP(Autoridad.Certificado(13, CertificateStatus.Good)).Codigo);
                 Autoridad.FirmaAjena = false;
                 Assert.Equal(TiposMensaje.CERTIFICADOS_NO_ENCONTRADOS, ocsp.ValidacionOCSP(Autoridad.Certificado(14, CertificateStatus.Good, emisor: "CN=OTRA CA")).Codigo);
+                Autoridad.RespuestasVencidas.Add(15);
+                Assert.Equal(TiposMensaje.ERROR_VALIDACION_OCSP, ocsp.ValidacionOCSP(Autoridad.Certificado(15, CertificateStatus.Good)).Codigo);
             }
         }
 
         [Fact]
-        public void ValidarUsuarioFirmaDigitalRechazaCertificadosFueraDeSusFechas()
+        public void ValidarUsuarioFirmaDigitalRechazaCertificadosSinUsuarioOFueraDeSusFechas()
         {
             lock (Configuracion.Bloqueo)
             {
@@ -230,10 +252,14 @@ namespace MELVATIA.Seguridad.Tests
                 Configuracion.Fijar("validaCer", "true");
                 try
                 {
-                    Assert.Equal(TiposMensaje.Ok, new FirmaDigital().ValidarUsuarioFirmaDigital(Autoridad.Certificado(20, CertificateStatus.Good)).Codigo);
+                    IMensaje aceptado = new FirmaDigital().ValidarUsuarioFirmaDigital(Autoridad.Certificado(20, CertificateStatus.Good));
+                    Assert.Equal(TiposMensaje.Ok, aceptado.Codigo);
+                    Assert.Equal("jsolis", aceptado.Descripcion);
                     Assert.StartsWith("El certificado no es válido (Desde el ", Assert.Throws<ApplicationException>(() => new FirmaDigital().ValidarUsuarioFirmaDigital(Autoridad.Certificado(21, CertificateStatus.Good, -30, -1))).Message);
                     Assert.StartsWith("El certificado no es válido (Desde el ", Assert.Throws<ApplicationException>(() => new FirmaDigital().ValidarUsuarioFirmaDigital(Autoridad.Certificado(22, CertificateStatus.Good, 1, 30))).Message);
                     Assert.Throws<ApplicationException>(() => new FirmaDigital().ValidarUsuarioFirmaDigital(null));
+                    Assert.Equal(new MelvatiaMensaje().parseoErrorCodigo(TiposMensaje.CodigoUsuarioFirmaInexistente),
+                        Assert.Throws<ApplicationException>(() => new FirmaDigital().ValidarUsuarioFirmaDigital(Autoridad.Certificado(24, CertificateStatus.Good, sujeto: "CN=USUARIO PRUEBA"))).Message);
                 }
                 finally
                 {
