@@ -104,20 +104,30 @@ namespace MELVATIA.Seguridad.BitacoraAlertas
             
             Inotificacion.TipoNotificacion = new MelvatiaValorCatalogo();
             Inotificacion.TipoNotificacion.CodigoValor = Convert.ToInt32(ConfigurationManager.AppSettings["NotificacionCorreo"]);
+            bool enviado = false;
             try
             {
                 Inotificacion.IndicadorEnvio = true;
                 smtp.Send(correo);
+                enviado = true;
                 MelvatiaAdministraAlertas.ActualizarEstadoNotificacion(Inotificacion);              
                 
             }
             catch (Exception exc)
             {
-                Inotificacion.IndicadorEnvio = false;
-                Inotificacion.MensajeError = exc.Message;
-                MelvatiaAdministraAlertas.ActualizarEstadoNotificacion(Inotificacion);                
+                if (!enviado)
+                {
+                    Inotificacion.IndicadorEnvio = false;
+                    Inotificacion.MensajeError = exc.Message;
+                    MelvatiaAdministraAlertas.ActualizarEstadoNotificacion(Inotificacion);
+                }
                 Imensaje.Codigo = TiposMensaje.Error;
                 MelvatiaAdministradorErrores.RegistrarError((IEntidad)Iusuario, Imensaje, exc, "MelvatiaAdministraAlertas");                
+            }
+            finally
+            {
+                correo.Dispose();
+                smtp.Dispose();
             }
         }
 

@@ -15,10 +15,9 @@ namespace MELVATIA.Seguridad.BitacoraTransacciones
         #region Propiedades
 
         /// <summary>
-        /// Resolved once and shared by every instance and call, so setting Codigo on it changes
-        /// state seen by concurrent callers.
+        /// Resolved for each instance, so callers with their own instance do not share it.
         /// </summary>
-        static readonly IMensaje Imensaje = ContenedorTipos.ObtenerInstancia<IMensaje>();
+        readonly IMensaje Imensaje = ContenedorTipos.ObtenerInstancia<IMensaje>();
         #endregion
 
         #region Metodos
@@ -27,15 +26,15 @@ namespace MELVATIA.Seguridad.BitacoraTransacciones
         {
             try
             {
-                MelvatiaPxyTransaccion proxy = new MelvatiaPxyTransaccion();
-                return proxy.Consultar(Itransaccion, fechaInicio, fechaFinal);
+                using (MelvatiaPxyTransaccion proxy = new MelvatiaPxyTransaccion())
+                    return proxy.Consultar(Itransaccion, fechaInicio, fechaFinal);
             }
             catch (FaultException excepcionDeNegocio)
             {
                                 
                 Imensaje.Codigo = TiposMensaje.Estandar;
-                // The returned message is not used; the exception text comes from the shared
-                // Imensaje instead.
+                // The returned message is not used; the exception text comes from this
+                // instance's Imensaje instead.
                 IMensaje mensaje = MelvatiaAdministradorErrores.RegistrarError((IEntidad)Itransaccion, Imensaje, excepcionDeNegocio,"MelvatiaAdministraTransacciones");
                 // Only FaultException is translated into MelvatiaExcepcion; any other exception
                 // from the proxy propagates unchanged.

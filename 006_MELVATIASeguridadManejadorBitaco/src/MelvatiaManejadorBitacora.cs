@@ -33,8 +33,8 @@ namespace MELVATIA.Seguridad.ManejadorBitacora
             iEntidad.Bitacora.Maquina = hostAddress == "127.0.0.1" ? HttpContext.Current.Request.UserHostAddress : hostAddress;
 
             // A codigoUsuario of 0 means "resolve from the signed-in user". With no HttpContext
-            // user, the else branch stores 0.
-            if (codigoUsuario == 0 && HttpContext.Current.User != null)
+            // or no user, the else branch stores 0.
+            if (codigoUsuario == 0 && HttpContext.Current != null && HttpContext.Current.User != null)
             {
                 if (usoClaim)
                 {

@@ -124,9 +124,10 @@ namespace MELVATIA.Seguridad.ManejadorCache
             // The setting is read again on every call, so changing it takes effect without a
             // restart. A missing or unparsable value makes TryParse write false, which switches
             // caching off.
-            bool.TryParse(ConfigurationManager.AppSettings["PermiteCacheServicios"], out _permiteCacheServicios);
+            bool permiteCacheServicios;
+            bool.TryParse(ConfigurationManager.AppSettings["PermiteCacheServicios"], out permiteCacheServicios);
 
-            if (_permiteCacheServicios)
+            if (permiteCacheServicios)
             {
                 if (!Cache.Contains(llave))
                 {
@@ -160,9 +161,10 @@ namespace MELVATIA.Seguridad.ManejadorCache
         private static void Agregar(string llave, object objeto)
         {
             // With caching off, the object is dropped silently and later reads return default(T).
-            bool.TryParse(ConfigurationManager.AppSettings["PermiteCacheServicios"], out _permiteCacheServicios);
+            bool permiteCacheServicios;
+            bool.TryParse(ConfigurationManager.AppSettings["PermiteCacheServicios"], out permiteCacheServicios);
 
-            if (_permiteCacheServicios)
+            if (permiteCacheServicios)
             {
                 double minutosDuracion;
                 // Lifetime comes from MinutosCacheServicios and falls back to 60 minutes if that
@@ -178,9 +180,8 @@ namespace MELVATIA.Seguridad.ManejadorCache
 
                 if (Cache.Contains(llave))
                 {
-                    // Replacing through the indexer does not apply itemPolicy, so a replaced entry
-                    // does not get the computed expiration.
-                    Cache[llave] = objeto;
+                    // The replaced entry gets the computed expiration too.
+                    Cache.Set(llave, objeto, itemPolicy);
                 }
                 else
                 {

@@ -119,9 +119,10 @@ namespace MELVATIA.Seguridad.ManejadorCache
         {
             // The setting is read again on every call; a missing or invalid value leaves caching
             // switched off.
-            bool.TryParse(ConfigurationManager.AppSettings["PermiteCacheServicios"], out permiteCacheServicios);
+            bool permiteCache;
+            bool.TryParse(ConfigurationManager.AppSettings["PermiteCacheServicios"], out permiteCache);
 
-            if (permiteCacheServicios)
+            if (permiteCache)
             {
                 if (!cache.Contains(llave))
                 {
@@ -143,9 +144,10 @@ namespace MELVATIA.Seguridad.ManejadorCache
         /// <param name="objeto">objeto a consultar</param>
         private static void Agregar(string llave, object objeto)
         {
-            bool.TryParse(ConfigurationManager.AppSettings["PermiteCacheServicios"], out permiteCacheServicios);
+            bool permiteCache;
+            bool.TryParse(ConfigurationManager.AppSettings["PermiteCacheServicios"], out permiteCache);
 
-            if (permiteCacheServicios)
+            if (permiteCache)
             {
                 double minutosDuracion = 0;
                 // The setting falls back to 60 minutes when missing or not a number; "15" gives an

@@ -43,22 +43,23 @@ namespace MELVATIA.Seguridad.ManejadorDependencias
         {
             // 0. Inicializar objeto de retorno.
             T registro = default(T);
+            //Si la configuración no es nula y aún no ha sido cargada, la instancia puede estar en esa seccion
+            bool seccionPendiente = (ConfigurationManager.AppSettings["Configuracion"] != null) && (!Configuraciones.Contains(ConfigurationManager.AppSettings["Configuracion"]));
             //Si la instancia esta en el Container
-            if (Container.IsRegistered<T>())
+            if (seccionPendiente || Container.IsRegistered<T>())
             {
                 //Inicializa el string para obtener la configuración
                 string seccionConfigurada = ConfigurationManager.AppSettings["Configuracion"] ?? "unity";
 
                 //Si la configuración no es nula y aún no ha sido cargada, carga la seccion
-                if ((ConfigurationManager.AppSettings["Configuracion"] != null) && (!Configuraciones.Contains(ConfigurationManager.AppSettings["Configuracion"])))
+                if (seccionPendiente)
                     return ObtenerInstancia<T>(seccionConfigurada);
 
                 // Reached when no "Configuracion" setting exists or its section was already
                 // loaded.
                 registro = Container.Resolve<T>();
             }
-            // Gives default(T) when T is not registered. Registration is checked before the
-            // "Configuracion" section is loaded, so a type registered only there gives default(T).
+            // Gives default(T) when T is not registered.
             return registro;
         }
 

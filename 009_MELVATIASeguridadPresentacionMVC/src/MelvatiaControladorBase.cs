@@ -88,11 +88,12 @@ namespace MELVATIA.Seguridad.PresentacionMVC.Componentes
 
             ISistema sistema = ContenedorTipos.ObtenerInstancia<ISistema>();
             sistema.CodigoSistema = ObtenerCodigoSistemaPorDefecto();
-            _usuario.IdentificacionUsuario = nombreUsuario;
-            _recursos = ObtenerRecursosAutorizados(sistema, _usuario);
+            IUsuario usuario = ContenedorTipos.ObtenerInstancia<IUsuario>();
+            usuario.IdentificacionUsuario = nombreUsuario;
+            List<IRecurso> recursos = ObtenerRecursosAutorizados(sistema, usuario);
             var existe = false;
             var recursoSepar = nombreRecurso.Split('.');
-            existe = Existe(recursoSepar, _recursos, 0);
+            existe = Existe(recursoSepar, recursos, 0);
             return existe;
         }
 

@@ -10,13 +10,12 @@ namespace MELVATIA.Seguridad.PresentacionMVC.Componentes
     public static class MelvatiaHtmlExtensions
     {
 
-        private static List<IRecurso> _recursos;
-        private static string _nombreRecursoPadre;
-
         public static MvcHtmlString TextBoxSeguro(this HtmlHelper htmlHelper, string recursoPadre, string nombre, string value)
         {
             // Se cargan los recursos que fueron autorizados
-            htmlHelper.IniciarRecursos(recursoPadre);
+            var recursos = htmlHelper.IniciarRecursos(recursoPadre);
+            if (!recursos.Any(r => r.NombreRecurso == nombre))
+                return null;
             var tag = new TagBuilder("input");
             tag.Attributes["type"] = "text";
             tag.Attributes["name"] = nombre;
@@ -25,25 +24,29 @@ namespace MELVATIA.Seguridad.PresentacionMVC.Componentes
 
         }
 
-        private static void IniciarRecursos(this HtmlHelper htmlHelper, string recursoPadre)
+        private static List<IRecurso> IniciarRecursos(this HtmlHelper htmlHelper, string recursoPadre)
         {
-            if (_recursos == null || (_nombreRecursoPadre != null && _nombreRecursoPadre != recursoPadre))
+            // Los recursos autorizados del usuario se guardan en la solicitud, por recurso padre
+            var llave = "MelvatiaRecursos/" + recursoPadre;
+            var recursos = htmlHelper.ViewContext.HttpContext.Items[llave] as List<IRecurso>;
+            if (recursos == null)
             {
-                _nombreRecursoPadre = recursoPadre;
                 using (var proxy = new MelvatiaPxyRecurso())
                 {
                     var usuario = new MelvatiaUsuario {IdentificacionUsuario = htmlHelper.ViewContext.HttpContext.User.Identity.Name };
-                    var recurso = new MelvatiaRecurso {NombreRecurso = _nombreRecursoPadre };
+                    var recurso = new MelvatiaRecurso {NombreRecurso = recursoPadre };
 
-                    _recursos = proxy.ObtenerAutorizadosPorUsuarioRecurso(usuario, recurso).ToList();
+                    recursos = proxy.ObtenerAutorizadosPorUsuarioRecurso(usuario, recurso).ToList();
                 }
+                htmlHelper.ViewContext.HttpContext.Items[llave] = recursos;
             }
+            return recursos;
         }
 
         public static MvcHtmlString LabelSeguro(this HtmlHelper htmlHelper, string recursoPadre, string nombre, string value)
         {
-            htmlHelper.IniciarRecursos(recursoPadre);
-            if (_recursos.Any(r => r.NombreRecurso == nombre))
+            var recursos = htmlHelper.IniciarRecursos(recursoPadre);
+            if (recursos.Any(r => r.NombreRecurso == nombre))
             {            
                 TagBuilder tag = new TagBuilder("label");
                 tag.SetInnerText(value);
@@ -56,6 +59,8 @@ namespace MELVATIA.Seguridad.PresentacionMVC.Componentes
 
         public static MvcHtmlString ActionLinkSeguro(this HtmlHelper html, string recursoPadre, string action, string controller, string text)
         {
+            if (!html.IniciarRecursos(recursoPadre).Any(r => r.NombreRecurso == action))
+                return null;
             var url = UrlHelper.GenerateContentUrl("~/" + controller + "/" + action, html.ViewContext.HttpContext);
 
             var anchor = new TagBuilder("a");

@@ -65,14 +65,14 @@ namespace MELVATIA.Seguridad.PresentacionMVC.Componentes
                         return HttpContext.Current.Request.QueryString[name];
                     return null;
                 }
-                return _localQueryString[name].ToString();
+                return _localQueryString[name] != null ? _localQueryString[name].ToString() : null;
             }
             set
             {
                 if (_localQueryString == null)
                     _localQueryString = new SortedList();
 
-                if (_localQueryString[name] == null)
+                if (!_localQueryString.ContainsKey(name))
                     _localQueryString.Add(name, value);
                 else
                     _localQueryString[name] = value;
@@ -159,7 +159,7 @@ namespace MELVATIA.Seguridad.PresentacionMVC.Componentes
                         strUrl += "&";
                     else
                         firstRun = false;
-                    strUrl += HttpContext.Current.Server.UrlEncode(data.Key.ToString()) + "=" + HttpContext.Current.Server.UrlEncode(data.Value.ToString());
+                    strUrl += HttpContext.Current.Server.UrlEncode(data.Key.ToString()) + "=" + HttpContext.Current.Server.UrlEncode(data.Value != null ? data.Value.ToString() : "");
                 }
             }
             return strUrl;
@@ -177,7 +177,7 @@ namespace MELVATIA.Seguridad.PresentacionMVC.Componentes
                         strUrl += "&";
                     else
                         firstRun = false;
-                    strUrl += data.Key + "=" + data.Value.ToString();
+                    strUrl += data.Key + "=" + (data.Value != null ? data.Value.ToString() : "");
                 }
             }
             return strUrl;

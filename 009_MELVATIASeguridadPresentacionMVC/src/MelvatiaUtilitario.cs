@@ -36,7 +36,7 @@ namespace MELVATIA.Seguridad.PresentacionMVC.Componentes
                     break;
 
                 case SolvenorNombresServicio.WCFPERFIL_ROL:
-                    protocolo = (ConfigurationManager.AppSettings["IWcfRol_Protocolo"] != "netTcp") ? true : false;
+                    protocolo = (ConfigurationManager.AppSettings["IWcfPerfilRol_Protocolo"] != "netTcp") ? true : false;
                     nombreBinding = (protocolo) ? "basicHttpBinding_IWcfPerfilRol" : "netTcpBinding_IWcfPerfilRol";
                     break;
 

@@ -26,9 +26,12 @@ namespace MELVATIA.Seguridad.Tests
 
                 Configuracion.Fijar("MinutosCacheServicios", "0.002");
                 MelvatiaServicioCache.AgregarACache(Sistema, "Corto", "x");
+                MelvatiaServicioCache.AgregarACache("Reemplazado", "x");
+                MelvatiaServicioCache.AgregarACache("Reemplazado", "y");
                 Assert.Equal("x", MelvatiaServicioCache.ObtenerDeCache<string>("5/Corto"));
                 Thread.Sleep(300);
                 Assert.Null(MelvatiaServicioCache.ObtenerDeCache<string>("5/Corto"));
+                Assert.Null(MelvatiaServicioCache.ObtenerDeCache<string>("Reemplazado"));
                 Configuracion.Fijar("MinutosCacheServicios", "30");
             }
         }
@@ -56,6 +59,23 @@ namespace MELVATIA.Seguridad.Tests
             Assert.IsType<MelvatiaUsuario>(primero);
             Assert.NotSame(primero, ContenedorTipos.ObtenerInstancia<IUsuario>());
             Assert.Null(ContenedorTipos.ObtenerInstancia<IRol>());
+        }
+
+        [Fact]
+        public void ContenedorTiposCargaLaSeccionDelAjusteConfiguracion()
+        {
+            lock (Configuracion.Bloqueo)
+            {
+                Configuracion.Fijar("Configuracion", "unityPruebas");
+                try
+                {
+                    Assert.IsType<MelvatiaValorCatalogo>(ContenedorTipos.ObtenerInstancia<IValorCatalogo>());
+                }
+                finally
+                {
+                    Configuracion.Fijar("Configuracion", "unity");
+                }
+            }
         }
 
         [Fact]

@@ -48,6 +48,8 @@ namespace MELVATIA.Seguridad.Tests
             Assert.Equal(7, entidad.Bitacora.Usuario);
             Assert.Equal("Denuncias", entidad.Bitacora.Modulo);
             Assert.Null(MelvatiaManejadorBitacora.Inicializar("no es entidad"));
+            HttpContext.Current = null;
+            Assert.Equal(0, MelvatiaManejadorBitacora.Inicializar(new MelvatiaUsuario(), false, "equipo-7").Bitacora.Usuario);
         }
 
         [Fact]
@@ -82,6 +84,20 @@ namespace MELVATIA.Seguridad.Tests
             Assert.Equal("Mensajes.aspx?x=1&a=2&b=a+b", armado.ObtenerUrl());
             Assert.Equal("a=2&b=a b", armado.GetParameters());
             Assert.Null(armado["c"]);
+            Assert.Null(new PresentacionMVC.Componentes.TransporteParametros.TransporteParametros("Mensajes.aspx") { ["a"] = "1" }["c"]);
+            Assert.Null(new MelvatiaTransporteParametros("Mensajes.aspx") { ["a"] = "1" }["c"]);
+        }
+
+        [Fact]
+        public void ObtenerNombreBindingUsaElProtocoloDeCadaServicio()
+        {
+            lock (Configuracion.Bloqueo)
+            {
+                Configuracion.Fijar("IWcfRol_Protocolo", "netTcp");
+                Assert.Equal("netTcpBinding_IWcfRol", MelvatiaUtilitario.ObtenerNombreBinding(MelvatiaUtilitario.SolvenorNombresServicio.WCFROL));
+                Assert.Equal("basicHttpBinding_IWcfPerfilRol", MelvatiaUtilitario.ObtenerNombreBinding(MelvatiaUtilitario.SolvenorNombresServicio.WCFPERFIL_ROL));
+                Configuracion.Fijar("IWcfRol_Protocolo", "basicHttp");
+            }
         }
 
         [Fact]

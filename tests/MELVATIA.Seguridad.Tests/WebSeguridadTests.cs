@@ -113,11 +113,32 @@ namespace MELVATIA.Seguridad.Tests
             }
         }
 
+        /// <summary>
+        /// Cliente del sitio de ejemplo (./iniciar.sh) con la sesion del usuario dado.
+        /// </summary>
+        private static HttpClient ClienteEjemplo(string usuario)
+        {
+            HttpClient cliente = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = false }) { BaseAddress = new Uri(ConfigurationManager.AppSettings["UrlEjemplo"]) };
+            cliente.GetAsync("Ingresar.aspx?usuario=" + usuario + "&UrlAplicacion=Mensajes.aspx").Wait();
+            return cliente;
+        }
+
+        [Fact]
+        public void AyudantesSegurosMuestranSoloLoConcedidoACadaUsuario()
+        {
+            string amora = ClienteEjemplo("amora").GetStringAsync("Home/Index").Result;
+            string jsolis = ClienteEjemplo("jsolis").GetStringAsync("Home/Index").Result;
+            Assert.Contains("<label for=\"SIAImbGenerarInformeDenuncia\">", amora);
+            Assert.Contains("name=\"SIAImbGenerarInformeDenuncia\"", amora);
+            Assert.Contains("<label for=\"SIAImbRegistrarDenuncia\">", jsolis);
+            Assert.DoesNotContain("SIAImbGenerarInformeDenuncia\"", jsolis);
+            Assert.DoesNotContain("<span><span>MelvatiaExcepcion", jsolis);
+        }
+
         [Fact]
         public void ProveedorAutorizacionSoloPermiteLaPoliticaDelSitioYLaPaginaDeMensajes()
         {
-            HttpClient cliente = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = false }) { BaseAddress = new Uri(ConfigurationManager.AppSettings["UrlEjemplo"]) };
-            cliente.GetAsync("Ingresar.aspx?usuario=jsolis&UrlAplicacion=Mensajes.aspx").Wait();
+            HttpClient cliente = ClienteEjemplo("jsolis");
             Assert.Equal(HttpStatusCode.OK, cliente.GetAsync("Mensajes.aspx").Result.StatusCode);
             Assert.Equal(HttpStatusCode.OK, cliente.GetAsync("Home/Index").Result.StatusCode);
             HttpResponseMessage negada = cliente.GetAsync("Otro.txt").Result;

@@ -66,14 +66,14 @@ namespace MELVATIA.Seguridad.PresentacionMVC.Componentes.TransporteParametros
 						return HttpContext.Current.Request.QueryString[name];
 					return null;
 				}
-				return localQueryString[name].ToString();
+				return localQueryString[name] != null ? localQueryString[name].ToString() : null;
 			}
 			set
 			{
 				if (localQueryString == null)
 					localQueryString = new SortedList();
 
-				if (localQueryString[name] == null)
+				if (!localQueryString.ContainsKey(name))
 					localQueryString.Add(name, value);
 				else
 					localQueryString[name] = value;
@@ -125,9 +125,10 @@ namespace MELVATIA.Seguridad.PresentacionMVC.Componentes.TransporteParametros
 		public static Acciones Accion(Page page)
 		{
             Acciones accion = Acciones.Ninguna;
-			if(page.Request.QueryString["accion"] != null)
+			int valor;
+			if(int.TryParse(page.Request.QueryString["accion"], out valor))
 			{
-				accion = (Acciones) Convert.ToInt32(page.Request.QueryString["accion"]);
+				accion = (Acciones) valor;
 			}
 			return accion;
 		}
@@ -177,7 +178,7 @@ namespace MELVATIA.Seguridad.PresentacionMVC.Componentes.TransporteParametros
 					else
 						firstRun = false;
 					strUrl = strUrl + HttpContext.Current.Server.UrlEncode(data.Key.ToString());
-					strUrl = strUrl + "=" + HttpContext.Current.Server.UrlEncode(data.Value.ToString());
+					strUrl = strUrl + "=" + HttpContext.Current.Server.UrlEncode(data.Value != null ? data.Value.ToString() : "");
 				}
 			}
 			return strUrl;
@@ -196,7 +197,7 @@ namespace MELVATIA.Seguridad.PresentacionMVC.Componentes.TransporteParametros
 					else
 						firstRun = false;
 					strUrl = strUrl + data.Key.ToString();
-					strUrl = strUrl + "=" + data.Value.ToString();
+					strUrl = strUrl + "=" + (data.Value != null ? data.Value.ToString() : "");
 				}
 			}
 			return strUrl;

@@ -4,8 +4,9 @@
 <p>Usuario: <%= Html.Encode(User.Identity.Name) %></p>
 <p>LabelSeguro SIAImbRegistrarDenuncia: <%= Html.LabelSeguro("SIARegistrarDenuncias", "SIAImbRegistrarDenuncia", "Registrar denuncia") %></p>
 <p>LabelSeguro SIAImbGenerarInformeDenuncia: <%= Html.LabelSeguro("SIARegistrarDenuncias", "SIAImbGenerarInformeDenuncia", "Generar informe") %></p>
-<p>TextBoxSeguro: <%= Html.TextBoxSeguro("SIARegistrarDenuncias", "descripcion", "Texto de la denuncia") %></p>
+<p>TextBoxSeguro SIAImbGenerarInformeDenuncia: <%= Html.TextBoxSeguro("SIARegistrarDenuncias", "SIAImbGenerarInformeDenuncia", "Texto del informe") %></p>
 <p>ValidarRecurso REC4227.REC4231: <%= MelvatiaControladorBase.ValidarRecurso("REC4227.REC4231") %>, REC4227.REC4240: <%= MelvatiaControladorBase.ValidarRecurso("REC4227.REC4240") %></p>
-<p><%= Html.ActionLinkSeguro("SIARegistrarDenuncias", "Fallar", "Home", "MelvatiaExcepcion") %> <a href="<%= Url.Content("~/Romper.ashx") %>">Error no controlado</a></p>
+<p>ActionLinkSeguro Fallar (no es un recurso concedido): <%= Html.ActionLinkSeguro("SIARegistrarDenuncias", "Fallar", "Home", "MelvatiaExcepcion") %></p>
+<p><a href="<%= Url.Content("~/Home/Fallar") %>">MelvatiaExcepcion</a> <a href="<%= Url.Content("~/Romper.ashx") %>">Error no controlado</a></p>
 <% using (Html.BeginForm("CerrarSession", "Home")) { %><%= Html.AntiForgeryToken() %><input type="submit" value="Cerrar sesión" /><% } %>
 </body></html>

@@ -51,7 +51,7 @@ namespace MELVATIA.Seguridad.PresentacionMVC.Utilitarios
                 sw.WriteLine("Fecha:" + DateTime.Now.ToString());
                 sw.WriteLine("Mensaje :" + ex.Message);
                 sw.WriteLine("Fuente :" + ex.Source);
-                sw.WriteLine("TargetSite :" + ex.TargetSite.ToString());
+                sw.WriteLine("TargetSite :" + Convert.ToString(ex.TargetSite));
                 sw.WriteLine("StackTrace :" + ex.StackTrace);
                 sw.WriteLine("-----------ERROR-------------------------------------------------------------------------------------");
                 sw.Close();
