@@ -1008,7 +1008,7 @@ namespace MELVATIA.SIAP.Presentacion
                 Parametro = proxy.ConsultarParametroGeneral(Parametro)
                                         .FirstOrDefault();
             }
-            if (!Boolean.TryParse(Parametro.Valor, out IndicadorLineaReporte))
+            if (Parametro == null || !Boolean.TryParse(Parametro.Valor, out IndicadorLineaReporte))
             {
                 IndicadorLineaReporte = true;
             }

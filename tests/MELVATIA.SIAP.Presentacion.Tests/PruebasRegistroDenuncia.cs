@@ -58,7 +58,7 @@ namespace MELVATIA.SIAP.Presentacion.Tests
         [InlineData(true)]
         public void InsertarDenuncia_guarda_la_denuncia_sus_documentos_y_avisa_a_los_tramitadores(bool anonima)
         {
-            string referencia = Guid.NewGuid().ToString("N");
+            string referencia = Guid.NewGuid().ToString("N") + " compras & pagos";
             Assert.Equal(0, (int)AnfitrionPortal.CargarArchivo(sesion, "hechos.txt", Encoding.UTF8.GetBytes("hechos"))["Codigo"]);
             InsertarDocumento("Hechos");
 
@@ -69,6 +69,15 @@ namespace MELVATIA.SIAP.Presentacion.Tests
             Assert.Equal(anonima ? "0" : "1", Valor("SIA", "select count(*) from Denunciante where Codigo_Denuncia = @valor", (string)mensaje["Datos"]));
             Assert.Equal("Hechos", Valor("SIA", "select group_concat(Descripcion_Archivo) from Documento_Denuncia d join Denuncia n using (Codigo_Denuncia) where n.Referencia = @valor", referencia));
             Assert.NotEqual("0", Valor("SIA_SEGURIDAD", "select count(*) from Alerta where Asunto = @valor", "Denuncia " + numero + " para trámite"));
+            Assert.Contains("(" + referencia.Replace("&", "&amp;") + ")", Valor("SIA_SEGURIDAD", "select max(Mensaje) from Alerta where Asunto = @valor", "Denuncia " + numero + " para trámite"));
+        }
+
+        [Fact]
+        public void InsertarDenuncia_repetida_devuelve_el_codigo_del_registro()
+        {
+            string referencia = Guid.NewGuid().ToString("N");
+            Assert.Equal(0, (int)InsertarDenuncia(true, referencia)["Codigo"]);
+            Assert.Equal(8002, (int)InsertarDenuncia(true, referencia)["Codigo"]);
         }
 
         [Theory]

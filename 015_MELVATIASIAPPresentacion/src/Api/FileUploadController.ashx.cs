@@ -25,8 +25,8 @@ namespace MELVATIA.SIAP.Presentacion.Api
         public IMensajeSia UploadFile()
         {
             IMensajeSia RespuestaMensaje = ContenedorTipos.ObtenerInstancia<IMensajeSia>();
-            string ArchivoSession = HttpContext.Current.Request.Params["variableSessionArchivo"];
-            string NombreArchivoSession = HttpContext.Current.Request.Params["variableSessionNombreArchivo"];
+            string ArchivoSession = LlaveSesion(Resources.RecursoEtiquetas.SessionArchivoDenuncia, HttpContext.Current.Request.Params["variableSessionArchivo"]);
+            string NombreArchivoSession = LlaveSesion(Resources.RecursoEtiquetas.SessionNombreArchivoDenuncia, HttpContext.Current.Request.Params["variableSessionNombreArchivo"]);
             try 
             {
                 if (HttpContext.Current.Request.Files.AllKeys.Any())
@@ -88,10 +88,18 @@ namespace MELVATIA.SIAP.Presentacion.Api
         [System.Web.Http.HttpPost()]
         public void ClearFile()
         {
-            string ArchivoSession = HttpContext.Current.Request.Params["variableSessionArchivo"];
-            string NombreArchivoSession = HttpContext.Current.Request.Params["variableSessionNombreArchivo"];
+            string ArchivoSession = LlaveSesion(Resources.RecursoEtiquetas.SessionArchivoDenuncia, HttpContext.Current.Request.Params["variableSessionArchivo"]);
+            string NombreArchivoSession = LlaveSesion(Resources.RecursoEtiquetas.SessionNombreArchivoDenuncia, HttpContext.Current.Request.Params["variableSessionNombreArchivo"]);
             HttpContext.Current.Session[ArchivoSession] = null;
             HttpContext.Current.Session[NombreArchivoSession] = null;
+        }
+
+        /// <summary>
+        /// Mantiene el nombre de la variable de sesión que envía el cliente entre las del archivo de la denuncia
+        /// </summary>
+        private static string LlaveSesion(string prefijo, string nombre)
+        {
+            return nombre != null && nombre.StartsWith(prefijo) ? nombre : prefijo + nombre;
         }
 
         private IFormatos ValidarFormato(string Formato)
@@ -128,8 +136,8 @@ namespace MELVATIA.SIAP.Presentacion.Api
         public IMensajeSia CargarArchivo()
         {
             IMensajeSia RespuestaMensaje = ContenedorTipos.ObtenerInstancia<IMensajeSia>();
-            string ArchivoSession = HttpContext.Current.Request.Params["variableSessionArchivo"];
-            string NombreArchivoSession = HttpContext.Current.Request.Params["variableSessionNombreArchivo"];
+            string ArchivoSession = LlaveSesion(Resources.RecursoEtiquetas.SessionArchivoDenuncia, HttpContext.Current.Request.Params["variableSessionArchivo"]);
+            string NombreArchivoSession = LlaveSesion(Resources.RecursoEtiquetas.SessionNombreArchivoDenuncia, HttpContext.Current.Request.Params["variableSessionNombreArchivo"]);
             try
             {
                 if (HttpContext.Current.Request.Files.AllKeys.Any())

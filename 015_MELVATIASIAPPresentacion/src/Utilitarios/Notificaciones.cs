@@ -78,9 +78,9 @@ namespace MELVATIA.SIAP.Presentacion.Utilitarios
 
                 mensaje = oAlerta.MensajeAlerta;
                 mensaje = mensaje.Replace("{sistema}", nombreSistema);
-                mensaje = mensaje.Replace("{denunciante}", nombreDenunciante);
+                mensaje = mensaje.Replace("{denunciante}", HttpUtility.HtmlEncode(nombreDenunciante));
                 mensaje = mensaje.Replace("{numeroDenuncia}", numeroDenuncia);
-                mensaje = mensaje.Replace("{referencia}", referencia);
+                mensaje = mensaje.Replace("{referencia}", HttpUtility.HtmlEncode(referencia));
                 mensaje = mensaje.Replace("{opcionSistema}", Resources.RecursoEtiquetas.EtqOpcionMenuDenuncia);
 
 

@@ -252,7 +252,7 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
                 {
                     IParametroGeneral correo = GetCorreoDefectoDenucia();
 
-                    if (correo.Valor != null && !CorreoValido(correo.Valor))
+                    if (correo.Valor == null || !CorreoValido(correo.Valor))
                     {
                         correo.Valor = "denuncias@correo.example";
                         IndicadorCorreoDefecto = true;
@@ -292,6 +292,10 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
                 {
                     mensajeSia.Descripcion = TiposMensajeControlado.Informacion;
                     mensajeSia.Descripcion += string.Format(Recursos.Recursos.DenunciaRegistradaCorrectamente);
+                }
+                else
+                {
+                    return mensajeSia;
                 }
 
                 if (IndicadorCorreoDefecto)
@@ -713,6 +717,10 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
                 }
 
                 param = ((formatoArchivocDB.Where(r => r.Extension.ToLower().Equals(formatoArchivo))).ToList()).FirstOrDefault();
+                if (param == null)
+                {
+                    return null;
+                }
 
                 if (tamanno < param.TamannoMaximo)
                 {
