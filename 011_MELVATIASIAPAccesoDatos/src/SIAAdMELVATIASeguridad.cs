@@ -29,6 +29,7 @@ namespace MELVATIA.SIAP.AccesoDatos
 
         // Se cambia constante por variable
         private static readonly string sourceEventLog = "MELVATIA_Seguridad";
+        private static readonly object bloqueoXml = new object();
 
         //# endRegion
 
@@ -300,7 +301,7 @@ namespace MELVATIA.SIAP.AccesoDatos
             List<IRecurso> listaRecursosAutorizados = new List<IRecurso>();
             
             IRecurso recurso = ContenedorTipos.ObtenerInstancia<IRecurso>();
-            recurso.CodigoRecurso = iSistema.Recurso;
+            recurso.CodigoRecurso = iSistema?.Recurso;
 
             SqlDatabase database = new SqlDatabase(ConfigurationManager.ConnectionStrings["SIA_SEGURIDAD"].ConnectionString);
             using (DbCommand command = database.GetStoredProcCommand("Obtener_Recursos_Autorizados_Por_Consecutivo"))
@@ -480,7 +481,7 @@ namespace MELVATIA.SIAP.AccesoDatos
             IValorCatalogo valorCatalogo = ContenedorTipos.ObtenerInstancia<IValorCatalogo>();
 
             IRecurso recurso = ContenedorTipos.ObtenerInstancia<IRecurso>();
-            recurso.CodigoRecurso = Isistema.Recurso;
+            recurso.CodigoRecurso = Isistema?.Recurso;
 
             SqlDatabase database = new SqlDatabase(ConfigurationManager.ConnectionStrings["SIA_SEGURIDAD"].ConnectionString);
             using (DbCommand command = database.GetStoredProcCommand("Obtener_Sistema"))
@@ -488,7 +489,7 @@ namespace MELVATIA.SIAP.AccesoDatos
                 try
                 {
                     // A null input is replaced by an empty instance so that CodigoSistema can be
-                    // read. This happens after Isistema.Recurso has already been read above.
+                    // read. Isistema?.Recurso above has then given a null resource.
                     if (Isistema == null) { Isistema = ContenedorTipos.ObtenerInstancia<ISistema>(); }
 
                     database.AddInParameter(command, "@piCodigo_Sistema", SqlDbType.Int, Isistema.CodigoSistema);
@@ -821,17 +822,21 @@ namespace MELVATIA.SIAP.AccesoDatos
                 RegistrarEventLog( listaErrors.ToString(), source );
 
                 // Se guarda el archivo xml con los errores (si el parámetro respectivo está definido y es true)
-                if (rutaXml.Equals("true") || rutaXml.Equals("True"))
+                if ("true".Equals(rutaXml) || "True".Equals(rutaXml))
                 {
-                    // Si el documento de errores existe lo carga; sino lo crea                
-                    XDocument docHs = CargarDocumentoXml(RutaNombreErrores);
+                    // Carga, agrega y guarda de un error a la vez
+                    lock (bloqueoXml)
+                    {
+                        // Si el documento de errores existe lo carga; sino lo crea                
+                        XDocument docHs = CargarDocumentoXml(RutaNombreErrores);
 
-                    // Se carga el documento existente                
-                    if (docHs.Root != null)
-                        docHs.Root.Add(listaErrors);
+                        // Se carga el documento existente                
+                        if (docHs.Root != null)
+                            docHs.Root.Add(listaErrors);
 
-                    // Se guarda el archivo con todos los errores
-                    docHs.Save(RutaNombreErrores);
+                        // Se guarda el archivo con todos los errores
+                        docHs.Save(RutaNombreErrores);
+                    }
                 }
             }
             catch (Exception)

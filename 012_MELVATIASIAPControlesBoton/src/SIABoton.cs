@@ -92,10 +92,11 @@ namespace MELVATIA.SIAP.Controles.Boton
 		protected void Page_Load(object sender, EventArgs e)
 		{	
 			this.EnsureChildControls();
-			// The two URLs are sent as custom HTML attributes so the client script can read them;
-			// an unset URL is sent as an empty string, not omitted.
-			this.Attributes.Add("ImageUrlDisabled",ImageUrlDisabled);
-			this.Attributes.Add("ImageUrlEnabled",ImageUrlEnabled);
+			// The two URLs are sent as custom HTML attributes so the client script can read them,
+			// resolved for the client (an app-relative "~/" path included); an unset URL is sent
+			// as an empty string, not omitted.
+			this.Attributes.Add("ImageUrlDisabled",ResolveClientUrl(ImageUrlDisabled));
+			this.Attributes.Add("ImageUrlEnabled",ResolveClientUrl(ImageUrlEnabled));
 		}
 
 		protected override void OnLoad(EventArgs e)

@@ -62,8 +62,8 @@ namespace MELVATIA.SIAP.Entidades
             {
                 if (EstadoDenuncia != null)
                 {
-                    // Takes the catalogue code CodigoCampoCodificado, not the detail's Codigo.
-                    return EstadoDenuncia.CodigoCampoCodificado;
+                    // Takes the detail's own Codigo, the code of this state.
+                    return EstadoDenuncia.Codigo;
                 }
                 else
                 {

@@ -28,8 +28,7 @@ namespace MELVATIA.SIAP.Entidades
         public IDetalleCampoCodificado TipoIdentificacion { get; set; }
 
         /// <summary>
-        /// Uses the detail's own Codigo, unlike SIADenuncia.EstadoDenunciaCodigo, which reads
-        /// CodigoCampoCodificado.
+        /// Uses the detail's own Codigo, as SIADenuncia.EstadoDenunciaCodigo does.
         /// </summary>
         public int? CodigoTipoIdentificacion
         {

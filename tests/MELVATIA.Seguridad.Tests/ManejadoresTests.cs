@@ -85,11 +85,11 @@ namespace MELVATIA.Seguridad.Tests
             Directory.CreateDirectory(carpeta);
             File.WriteAllText(Path.Combine(carpeta, "Boton.aspx"),
                 "<%@ Page Language=\"C#\" %>\n<%@ Register Assembly=\"MELVATIA.SIAP.Controles.Boton\" Namespace=\"MELVATIA.SIAP.Controles.Boton\" TagPrefix=\"sia\" %>\n" +
-                "<html><body><form runat=\"server\"><sia:SIABoton ID=\"btn\" runat=\"server\" ImageUrl=\"a.png\" ImageUrlEnabled=\"activo.png\" ImageUrlDisabled=\"inactivo.png\" /></form></body></html>");
+                "<html><body><form runat=\"server\"><sia:SIABoton ID=\"btn\" runat=\"server\" ImageUrl=\"a.png\" ImageUrlEnabled=\"~/img/activo.png\" ImageUrlDisabled=\"inactivo.png\" /></form></body></html>");
             AnfitrionWeb anfitrion = AnfitrionWeb.Crear(carpeta);
 
             string html = anfitrion.Procesar("Boton.aspx", "");
-            Assert.Contains("ImageUrlEnabled=\"activo.png\"", html);
+            Assert.Contains("ImageUrlEnabled=\"img/activo.png\"", html);
             Assert.Contains("ImageUrlDisabled=\"inactivo.png\"", html);
             Match script = Regex.Match(html, "<script src=\"/?(WebResource\\.axd)\\?([^\"]+)\"");
             Assert.True(script.Success, html);

@@ -62,7 +62,7 @@ namespace MELVATIA.SIAP.AccesoDatos.Utilitarios
         {
             IAdMELVATIASeguridad adMELVATIASeguridad = ContenedorTipos.ObtenerInstancia<IAdMELVATIASeguridad>();
 
-            // With no operation name given, the caller's module and method are recorded instead.
+            // With no operation name given, the caller's class and method are recorded instead.
             operacion = (operacion == null || operacion.Length == 0) ? ObtenerClaseMetodoLlamada() : operacion;
 
             try
@@ -110,7 +110,7 @@ namespace MELVATIA.SIAP.AccesoDatos.Utilitarios
                 SIAP.Entidades.Interfaces.IMelvatiaError iError = ContenedorTipos.ObtenerInstancia<SIAP.Entidades.Interfaces.IMelvatiaError>();
                 iError.Error = new MelvatiaErrorEnvio(ex, iMensaje.Codigo);
                 iError.Entidad = Convert.ToInt32(ConfigurationManager.AppSettings["CodigoEntidad"]);
-                iError.Usuario = iEntidadServicio.Bitacora.Usuario;
+                iError.Usuario = iEntidadServicio.Bitacora?.Usuario;
                 /* DATOS DEL RECURSO */
                 iError.Recurso = iEntidadServicio.Recurso;
                 // Frame 0 of a trace built from the exception is the method where it was thrown,
@@ -138,8 +138,8 @@ namespace MELVATIA.SIAP.AccesoDatos.Utilitarios
 
             if (methodBase != null)
             {
-                // Module is the module name, such as an assembly file name, not a class name.
-                return methodBase.Module + "." + methodBase.Name;
+                // The class that declares the calling method, then the method.
+                return methodBase.ReflectedType + "." + methodBase.Name;
             }
 
             return string.Empty;
@@ -169,7 +169,7 @@ namespace MELVATIA.SIAP.AccesoDatos.Utilitarios
                 SIAP.Entidades.Interfaces.IMelvatiaError iError = ContenedorTipos.ObtenerInstancia<SIAP.Entidades.Interfaces.IMelvatiaError>();
                 iError.Error = new MelvatiaErrorEnvio(ex, iMensaje.Codigo);
                 iError.Entidad = Convert.ToInt32(ConfigurationManager.AppSettings["CodigoEntidad"]);
-                iError.Usuario = entidad.Bitacora.Usuario;
+                iError.Usuario = entidad.Bitacora?.Usuario;
                 /* DATOS DEL RECURSO */
                 iError.Recurso = entidad.Recurso;
                 iError.NombreClase = stackTrace.GetFrame(0).GetMethod().ReflectedType.FullName;
@@ -209,17 +209,12 @@ namespace MELVATIA.SIAP.AccesoDatos.Utilitarios
                 string[] parse = ex.Message.Split(':');
                 if (parse.Length > 1)
                 {
-                    // This checks the current value, 50000, not the parsed number, so any integer
-                    // after the colon is accepted even if it is not defined in the enum.
-                    if (Enum.IsDefined(typeof(Tiposmensaje), tiposMensaje))
+                    int tiposMensajeInt;
+                    // A surrounding space or non-numeric text makes TryParse fail and keeps
+                    // 50000, and so does a number that is not defined in the enum.
+                    if (int.TryParse(parse[1], out tiposMensajeInt) && Enum.IsDefined(typeof(Tiposmensaje), tiposMensajeInt))
                     {
-                        int tiposMensajeInt;
-                        // A surrounding space or non-numeric text makes TryParse fail and keeps
-                        // 50000.
-                        if (int.TryParse(parse[1], out tiposMensajeInt))
-                        {
-                            tiposMensaje = (Tiposmensaje)tiposMensajeInt;
-                        }
+                        tiposMensaje = (Tiposmensaje)tiposMensajeInt;
                     }
                     else
                     {

@@ -64,7 +64,7 @@ namespace MELVATIA.SIAP.Presentacion.Utilitarios
         private static string ObtenerClaseMetodoLlamada()
         {
             MethodBase oMethod = new StackTrace(2).GetFrame(0).GetMethod();
-            return oMethod != null ? oMethod.Module + "." + oMethod.Name : string.Empty;
+            return oMethod != null ? oMethod.ReflectedType + "." + oMethod.Name : string.Empty;
         }
 
         public static DateTime ObtenerControlarTiempoSesion()
