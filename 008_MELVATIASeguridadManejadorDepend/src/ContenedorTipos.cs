@@ -45,7 +45,7 @@ namespace MELVATIA.Seguridad.ManejadorDependencias
             T registro = default(T);
             //Si la configuración no es nula y aún no ha sido cargada, la instancia puede estar en esa seccion
             bool seccionPendiente = (ConfigurationManager.AppSettings["Configuracion"] != null) && (!Configuraciones.Contains(ConfigurationManager.AppSettings["Configuracion"]));
-            //Si la instancia esta en el Container
+            //Si la seccion esta pendiente o la instancia esta en el Container
             if (seccionPendiente || Container.IsRegistered<T>())
             {
                 //Inicializa el string para obtener la configuración

@@ -99,7 +99,7 @@ namespace MELVATIA.SIAP.Presentacion.Api
         /// </summary>
         private static string LlaveSesion(string prefijo, string nombre)
         {
-            return nombre != null && nombre.StartsWith(prefijo) ? nombre : prefijo + nombre;
+            return nombre != null && nombre.StartsWith(prefijo, StringComparison.Ordinal) ? nombre : prefijo + nombre;
         }
 
         private IFormatos ValidarFormato(string Formato)
