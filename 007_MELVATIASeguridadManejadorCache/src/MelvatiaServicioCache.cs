@@ -24,10 +24,6 @@ namespace MELVATIA.Seguridad.ManejadorCache
         /// </summary>
         private static readonly double MinutosCacheServicios = 60.0;
 
-        /// <summary>
-        /// valor que define si permite el cache
-        /// </summary>
-        private static bool _permiteCacheServicios;
 
         /// <summary>
         /// funcion que obtiene del cache

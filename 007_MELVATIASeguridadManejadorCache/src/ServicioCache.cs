@@ -22,10 +22,6 @@ namespace MELVATIA.Seguridad.ManejadorCache
         /// </summary>
         private static double minutosCacheServicios = 60.0;
 
-        /// <summary>
-        /// valor que define si permite el cache
-        /// </summary>
-        private static bool permiteCacheServicios = false;
 
         /// <summary>
         /// funcion que obtiene del cache

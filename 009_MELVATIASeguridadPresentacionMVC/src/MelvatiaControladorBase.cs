@@ -17,7 +17,6 @@ namespace MELVATIA.Seguridad.PresentacionMVC.Componentes
     [MelvatiaManejoError]
     public class MelvatiaControladorBase : Controller
     {
-        private static List<IRecurso> _recursos;
         private static string _nombreRecursoPadre;
 
         protected override void Execute(RequestContext requestContext)
@@ -34,7 +33,6 @@ namespace MELVATIA.Seguridad.PresentacionMVC.Componentes
                 return httpContext;
             }
         }
-        private static readonly IUsuario _usuario = ContenedorTipos.ObtenerInstancia<IUsuario>();
         protected override void OnActionExecuting(ActionExecutingContext filterContext)
         {
             var reqContext = RouteTable.Routes.GetRouteData(httpContext);
@@ -42,8 +40,6 @@ namespace MELVATIA.Seguridad.PresentacionMVC.Componentes
             var rvd = urlHelper.RequestContext.RouteData.Values;
             var controller = rvd["controller"].ToString();
             var action = rvd["action"].ToString();
-            //Llenado el Usuario en Sesion
-            _usuario.IdentificacionUsuario = HttpContext.User.Identity.Name;
             if (_nombreRecursoPadre == controller)
             {
                 base.OnActionExecuting(filterContext);
