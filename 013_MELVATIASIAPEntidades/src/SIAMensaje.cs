@@ -969,16 +969,16 @@ namespace MELVATIA.SIAP.Entidades
         /// <summary>
         /// Obtiene la instancia de la IMensaje de la capa INfraestructura Seguridad según la IMensajeSia pasado en el parámetro
         /// </summary>
-        /// <param name="ImensajeSia">Mensaje de SIAFI</param>
+        /// <param name="mensajeSia">Mensaje de SIAFI</param>
         /// <returns>Objeto de tipo IMensaje</returns>
-        public static IMensaje ObtenerInstanciaMensajeSeguridadx(IMensajeSia ImensajeSia)
+        public static IMensaje ObtenerInstanciaMensajeSeguridadx(IMensajeSia mensajeSia)
         {
             // Only Descripcion is copied. The code of the SIA message is not carried over, so the
             // security-layer message keeps whatever code its fresh instance starts with.
             IMensaje imensaje = ContenedorTipos.ObtenerInstancia<IMensaje>();
             // A null argument throws here. The container instance has already been created at this
             // point.
-            imensaje.Descripcion = ImensajeSia.Descripcion;
+            imensaje.Descripcion = mensajeSia.Descripcion;
             return imensaje;
         }
 
@@ -987,17 +987,17 @@ namespace MELVATIA.SIAP.Entidades
         /// pasada en el parámetro
         /// </summary>
         /// <returns>Objeto de tipo IMensajeSia</returns>
-        public static IMensajeSia ObtenerInstanciaMensajeSiax(IMensaje ImensajeSeg)
+        public static IMensajeSia ObtenerInstanciaMensajeSiax(IMensaje mensajeSeguridad)
         {
             // A fresh instance comes from the container each time, so the result never aliases the
             // argument.
             IMensajeSia imensaje = ContenedorTipos.ObtenerInstancia<IMensajeSia>();
             // The code is copied first because the description below is derived from it.
-            imensaje.Codigo = (Tiposmensaje)ImensajeSeg.Codigo;
+            imensaje.Codigo = (Tiposmensaje)mensajeSeguridad.Codigo;
             // Any description in the source message is discarded and rebuilt from the code with
             // the default framework arguments, all zero. The new text therefore depends only on
             // the code and the current resources.
-            imensaje.Descripcion = imensaje.parseoErrorCodigo((Tiposmensaje)ImensajeSeg.Codigo, TiposMensaje.ErrorLogicaNegocio, 0, 0, 0);
+            imensaje.Descripcion = imensaje.parseoErrorCodigo((Tiposmensaje)mensajeSeguridad.Codigo, TiposMensaje.ErrorLogicaNegocio, 0, 0, 0);
             return imensaje;
         }
 
