@@ -112,7 +112,7 @@ namespace MELVATIA.SIAP.Entidades
             {
                 if (FechaResolucion.HasValue)
                 {
-                    return new DateTime(FechaResolucion.Value.Year, FechaResolucion.Value.Month, FechaResolucion.Value.Day); ;
+                    return new DateTime(FechaResolucion.Value.Year, FechaResolucion.Value.Month, FechaResolucion.Value.Day);
                 }
                 else
                 {
@@ -135,7 +135,7 @@ namespace MELVATIA.SIAP.Entidades
             {
                 if (FechaDenuncia.HasValue)
                 {
-                    return new DateTime(FechaDenuncia.Value.Year, FechaDenuncia.Value.Month, FechaDenuncia.Value.Day); ;
+                    return new DateTime(FechaDenuncia.Value.Year, FechaDenuncia.Value.Month, FechaDenuncia.Value.Day);
                 }
                 else
                 {
@@ -217,7 +217,7 @@ namespace MELVATIA.SIAP.Entidades
             {
                 if (FechaAdicion.HasValue)
                 {
-                    return new DateTime(FechaAdicion.Value.Year, FechaAdicion.Value.Month, FechaAdicion.Value.Day); ;
+                    return new DateTime(FechaAdicion.Value.Year, FechaAdicion.Value.Month, FechaAdicion.Value.Day);
                 }
                 else
                 {

@@ -98,7 +98,7 @@ namespace MELVATIA.SIAP.Entidades
             {
                 if (FechaAdicion.HasValue)
                 {
-                    return new DateTime(FechaAdicion.Value.Year, FechaAdicion.Value.Month, FechaAdicion.Value.Day); ;
+                    return new DateTime(FechaAdicion.Value.Year, FechaAdicion.Value.Month, FechaAdicion.Value.Day);
                 }
                 else
                 {

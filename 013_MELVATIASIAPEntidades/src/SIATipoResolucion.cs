@@ -57,7 +57,7 @@ namespace MELVATIA.SIAP.Entidades
             get
             {
                 // The type detail code is null when there is no detail.
-                return (TipoDetalle != null) ? TipoDetalle.Codigo : (int?)null;
+                return (TipoDetalle != null) ? TipoDetalle.Codigo : null;
             }
         }
 
