@@ -971,7 +971,7 @@ namespace MELVATIA.SIAP.Entidades
         /// </summary>
         /// <param name="mensajeSia">Mensaje de SIAFI</param>
         /// <returns>Objeto de tipo IMensaje</returns>
-        public static IMensaje ObtenerInstanciaMensajeSeguridadx(IMensajeSia mensajeSia)
+        public static IMensaje ObtenerInstanciaMensajeSeguridad(IMensajeSia mensajeSia)
         {
             // Only Descripcion is copied. The code of the SIA message is not carried over, so the
             // security-layer message keeps whatever code its fresh instance starts with.
@@ -987,7 +987,7 @@ namespace MELVATIA.SIAP.Entidades
         /// pasada en el parámetro
         /// </summary>
         /// <returns>Objeto de tipo IMensajeSia</returns>
-        public static IMensajeSia ObtenerInstanciaMensajeSiax(IMensaje mensajeSeguridad)
+        public static IMensajeSia ObtenerInstanciaMensajeSia(IMensaje mensajeSeguridad)
         {
             // A fresh instance comes from the container each time, so the result never aliases the
             // argument.

@@ -80,7 +80,7 @@ namespace MELVATIA.SIAP.Presentacion.Api
                 ImensajeError.Codigo = TiposMensaje.Fallo;
                 IEntidad iEntidadError = ContenedorTipos.ObtenerInstancia<IEntidad>();
                 MelvatiaManejadorBitacora.Inicializar(iEntidadError, true, "127.0.0.1", 0);
-                RespuestaMensaje = SIAMensaje.ObtenerInstanciaMensajeSiax(MelvatiaAdministradorErrores.RegistrarError(iEntidadError, ImensajeError, ex, "FileUploadController"));
+                RespuestaMensaje = SIAMensaje.ObtenerInstanciaMensajeSia(MelvatiaAdministradorErrores.RegistrarError(iEntidadError, ImensajeError, ex, "FileUploadController"));
             }
             return RespuestaMensaje;
         }
@@ -190,7 +190,7 @@ namespace MELVATIA.SIAP.Presentacion.Api
                 mensajeError.Codigo = TiposMensaje.Fallo;
                 IEntidad entidadError = ContenedorTipos.ObtenerInstancia<IEntidad>();
                 MelvatiaManejadorBitacora.Inicializar(entidadError, true, "127.0.0.1", 0);
-                RespuestaMensaje = SIAMensaje.ObtenerInstanciaMensajeSiax(MelvatiaAdministradorErrores.RegistrarError(entidadError, mensajeError, ex, "FileUploadController"));
+                RespuestaMensaje = SIAMensaje.ObtenerInstanciaMensajeSia(MelvatiaAdministradorErrores.RegistrarError(entidadError, mensajeError, ex, "FileUploadController"));
             }
             return RespuestaMensaje;
         }
