@@ -32,7 +32,7 @@ namespace MELVATIA.Seguridad.BitacoraAlertas
             catch (Exception exc)
             {
                 Imensaje.Codigo = TiposMensaje.Error;
-                var IMsj=MelvatiaAdministradorErrores.RegistrarError((IEntidad)Inotificacion, Imensaje, exc, "MelvatiaAdministraAlertas");
+                var IMsj=MelvatiaAdministradorErrores.RegistrarError(Inotificacion, Imensaje, exc, "MelvatiaAdministraAlertas");
                 indicadorEnvio = false;
                 throw (new Exception(IMsj.Descripcion));
                 
@@ -53,7 +53,7 @@ namespace MELVATIA.Seguridad.BitacoraAlertas
             catch (Exception exc)
             {
                 Imensaje.Codigo = TiposMensaje.Error;
-                var IMsj = MelvatiaAdministradorErrores.RegistrarError((IEntidad)Inotificacion, Imensaje, exc, "MelvatiaAdministraAlertas");
+                var IMsj = MelvatiaAdministradorErrores.RegistrarError(Inotificacion, Imensaje, exc, "MelvatiaAdministraAlertas");
                 indicadorEnvio = false;
                 throw (new Exception(IMsj.Descripcion));
 
@@ -122,7 +122,7 @@ namespace MELVATIA.Seguridad.BitacoraAlertas
                     MelvatiaAdministraAlertas.ActualizarEstadoNotificacion(Inotificacion);
                 }
                 Imensaje.Codigo = TiposMensaje.Error;
-                MelvatiaAdministradorErrores.RegistrarError((IEntidad)Iusuario, Imensaje, exc, "MelvatiaAdministraAlertas");                
+                MelvatiaAdministradorErrores.RegistrarError(Iusuario, Imensaje, exc, "MelvatiaAdministraAlertas");                
             }
             finally
             {
