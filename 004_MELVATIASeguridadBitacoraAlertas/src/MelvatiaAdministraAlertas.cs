@@ -51,9 +51,7 @@ namespace MELVATIA.Seguridad.BitacoraAlertas
 		
 		private static string ObtenerCodigoSistema()
 		{
-			string codigoSistema;
-			codigoSistema = ConfigurationManager.AppSettings["CodigoSistema"];
-			return codigoSistema;
+			return ConfigurationManager.AppSettings["CodigoSistema"];
 		}
 		
 		

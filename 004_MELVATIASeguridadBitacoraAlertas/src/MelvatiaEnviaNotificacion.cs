@@ -97,9 +97,7 @@ namespace MELVATIA.Seguridad.BitacoraAlertas
             smtp.Host = Inotificacion.Sistema.Ip_Smtp;
             smtp.EnableSsl = Inotificacion.Sistema.IndicadorSSL;
             smtp.Credentials = new NetworkCredential(Inotificacion.Sistema.Usuario_Servidor, DecodificarClave(Inotificacion.Sistema.Pass_Servidor));
-            int port;
-            port = Inotificacion.Sistema.PuertoSmtp != null ? Convert.ToInt32(Inotificacion.Sistema.PuertoSmtp) : smtp.Port;
-            smtp.Port = port;
+            smtp.Port = Inotificacion.Sistema.PuertoSmtp != null ? Convert.ToInt32(Inotificacion.Sistema.PuertoSmtp) : smtp.Port;
            
             
             Inotificacion.TipoNotificacion = new MelvatiaValorCatalogo();
