@@ -32,9 +32,9 @@ namespace MELVATIA.Seguridad.BitacoraAlertas
             catch (Exception exc)
             {
                 Imensaje.Codigo = TiposMensaje.Error;
-                var IMsj=MelvatiaAdministradorErrores.RegistrarError(Inotificacion, Imensaje, exc, "MelvatiaAdministraAlertas");
+                var mensajeError=MelvatiaAdministradorErrores.RegistrarError(Inotificacion, Imensaje, exc, "MelvatiaAdministraAlertas");
                 indicadorEnvio = false;
-                throw (new Exception(IMsj.Descripcion));
+                throw (new Exception(mensajeError.Descripcion));
                 
             }
             return indicadorEnvio;
@@ -53,9 +53,9 @@ namespace MELVATIA.Seguridad.BitacoraAlertas
             catch (Exception exc)
             {
                 Imensaje.Codigo = TiposMensaje.Error;
-                var IMsj = MelvatiaAdministradorErrores.RegistrarError(Inotificacion, Imensaje, exc, "MelvatiaAdministraAlertas");
+                var mensajeError = MelvatiaAdministradorErrores.RegistrarError(Inotificacion, Imensaje, exc, "MelvatiaAdministraAlertas");
                 indicadorEnvio = false;
-                throw (new Exception(IMsj.Descripcion));
+                throw (new Exception(mensajeError.Descripcion));
 
             }
             return indicadorEnvio;
