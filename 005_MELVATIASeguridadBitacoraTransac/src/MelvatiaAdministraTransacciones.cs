@@ -35,7 +35,7 @@ namespace MELVATIA.Seguridad.BitacoraTransacciones
                 Imensaje.Codigo = TiposMensaje.Estandar;
                 // The returned message is not used; the exception text comes from this
                 // instance's Imensaje instead.
-                IMensaje mensaje = MelvatiaAdministradorErrores.RegistrarError((IEntidad)Itransaccion, Imensaje, excepcionDeNegocio,"MelvatiaAdministraTransacciones");
+                MelvatiaAdministradorErrores.RegistrarError((IEntidad)Itransaccion, Imensaje, excepcionDeNegocio,"MelvatiaAdministraTransacciones");
                 // Only FaultException is translated into MelvatiaExcepcion; any other exception
                 // from the proxy propagates unchanged.
                 throw new MelvatiaExcepcion(Imensaje.Descripcion);
