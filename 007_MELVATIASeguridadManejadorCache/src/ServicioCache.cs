@@ -57,8 +57,7 @@ namespace MELVATIA.Seguridad.ManejadorCache
         public static object ObtenerDeCache(string nombreCache)
         {
             // The name is used unchanged as the key.
-            string llave = nombreCache;
-            return Obtener(llave);
+            return Obtener(nombreCache);
         }
         /// <summary>
         /// función que agrega a cache.
@@ -87,8 +86,7 @@ namespace MELVATIA.Seguridad.ManejadorCache
         /// <param name="objeto">objeto a consultar</param>
         public static void AgregarACache(string nombreCache, object objeto)
         {
-            string llave = nombreCache; 
-            Agregar(llave, objeto);
+            Agregar(nombreCache, objeto);
         }
         /// <summary>
         /// función que remueve informacion del cache.
