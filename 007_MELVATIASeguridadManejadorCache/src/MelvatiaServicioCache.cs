@@ -166,8 +166,8 @@ namespace MELVATIA.Seguridad.ManejadorCache
                 // Lifetime comes from MinutosCacheServicios and falls back to 60 minutes if that
                 // setting is missing or not a number. A setting of "30" makes the entry expire 30
                 // minutes after it is added.
-                bool myTryConvert = double.TryParse(ConfigurationManager.AppSettings["MinutosCacheServicios"], out minutosDuracion);
-                if (!myTryConvert)
+                bool minutosConfigurados = double.TryParse(ConfigurationManager.AppSettings["MinutosCacheServicios"], out minutosDuracion);
+                if (!minutosConfigurados)
                 {
                     minutosDuracion = MinutosCacheServicios;
                 }

@@ -146,8 +146,8 @@ namespace MELVATIA.Seguridad.ManejadorCache
                 double minutosDuracion = 0;
                 // The setting falls back to 60 minutes when missing or not a number; "15" gives an
                 // entry that lives 15 minutes from now.
-                bool myTryConvert = double.TryParse(ConfigurationManager.AppSettings["MinutosCacheServicios"], out minutosDuracion);
-                if (!myTryConvert)
+                bool minutosConfigurados = double.TryParse(ConfigurationManager.AppSettings["MinutosCacheServicios"], out minutosDuracion);
+                if (!minutosConfigurados)
                 {
                     minutosDuracion = minutosCacheServicios;
                 }
