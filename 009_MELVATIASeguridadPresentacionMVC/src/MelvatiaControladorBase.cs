@@ -29,8 +29,7 @@ namespace MELVATIA.Seguridad.PresentacionMVC.Componentes
         {
             get
             {
-                var httpContext = new HttpContextWrapper(System.Web.HttpContext.Current);
-                return httpContext;
+                return new HttpContextWrapper(System.Web.HttpContext.Current);
             }
         }
         protected override void OnActionExecuting(ActionExecutingContext filterContext)
@@ -87,20 +86,15 @@ namespace MELVATIA.Seguridad.PresentacionMVC.Componentes
             IUsuario usuario = ContenedorTipos.ObtenerInstancia<IUsuario>();
             usuario.IdentificacionUsuario = nombreUsuario;
             List<IRecurso> recursos = ObtenerRecursosAutorizados(sistema, usuario);
-            var existe = false;
             var recursoSepar = nombreRecurso.Split('.');
-            existe = Existe(recursoSepar, recursos, 0);
-            return existe;
+            return Existe(recursoSepar, recursos, 0);
         }
 
         public static bool ValidarRecurso(string nombreRecurso)
         {
-            var existe = false;
             var nombreUsuario = System.Web.HttpContext.Current.User.Identity.Name;
 
-            existe = ValidarRecurso(nombreRecurso, nombreUsuario);
-
-            return existe;
+            return ValidarRecurso(nombreRecurso, nombreUsuario);
         }
 
         private static bool Existe(string[] busqueda, IEnumerable<IRecurso> recursos, int i)
@@ -149,8 +143,7 @@ namespace MELVATIA.Seguridad.PresentacionMVC.Componentes
 
         public string ObtenerIdentificacionUsuario()
         {
-            var nombreUsuario = System.Web.HttpContext.Current.User.Identity.Name;
-            return nombreUsuario;
+            return System.Web.HttpContext.Current.User.Identity.Name;
         }
     }
 }

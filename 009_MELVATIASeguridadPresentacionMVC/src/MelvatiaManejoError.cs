@@ -23,8 +23,7 @@ namespace MELVATIA.Seguridad.PresentacionMVC.Componentes
 				InicializarBitacora(entidad);
 				mensaje.Codigo = TiposMensaje.Error;
 			}
-			var result = CreateActionResult(filterContext, mensaje);
-			filterContext.Result = result;
+			filterContext.Result = CreateActionResult(filterContext, mensaje);
 			filterContext.ExceptionHandled = true;
 			filterContext.HttpContext.Response.Clear();
             filterContext.HttpContext.Response.StatusCode = (int)mensaje.Codigo;
@@ -35,14 +34,13 @@ namespace MELVATIA.Seguridad.PresentacionMVC.Componentes
 		{
 			var controllerContext =
 				new ControllerContext(filterContext.RequestContext, filterContext.Controller);
-			string v = "Error";
 			string controllerName = (string)filterContext.RouteData.Values["controller"];
             string actionName = (string)filterContext.RouteData.Values["action"];
             var hi = new HandleErrorInfo(filterContext.Exception, controllerName, actionName);
             
 			var result = new ViewResult
 			{
-                ViewName = v, 
+                ViewName = "Error", 
 				ViewData = new ViewDataDictionary<HandleErrorInfo>(hi)
 			};
 

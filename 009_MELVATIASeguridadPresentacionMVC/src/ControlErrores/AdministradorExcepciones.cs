@@ -19,7 +19,6 @@ namespace MELVATIA.Seguridad.PresentacionMVC.Componentes.ControlErrores
         /// </summary>
         public static void ManejarExcepcion(Exception excepcionCapturada, MelvatiaExcepcion excepcionCapa)
         {
-            Exception excepcion = excepcionCapturada;
             // A null configuration counts as handling enabled, so errors are wrapped when no
             // configuration is loaded.
             if (ProveedorConfiguracion.Actual != null && !ProveedorConfiguracion.Actual.Aplicacion.AdministrarErrores)
@@ -27,15 +26,15 @@ namespace MELVATIA.Seguridad.PresentacionMVC.Componentes.ControlErrores
                 throw excepcionCapturada;
             }
 
-            if (EsControlada(excepcion))
+            if (EsControlada(excepcionCapturada))
             {
-                LanzarExcepcion(excepcion, excepcionCapa);
+                LanzarExcepcion(excepcionCapturada, excepcionCapa);
             }
             else
             {
                 // Unexpected faults reach the user only as the generic internal-error text; the
                 // original message is not carried into the new exception.
-                LanzarExcepcion(ERROR_INTERNO_SISTEMA, TIP_MSJ_ERROR, excepcion, excepcionCapa);
+                LanzarExcepcion(ERROR_INTERNO_SISTEMA, TIP_MSJ_ERROR, excepcionCapturada, excepcionCapa);
             }
         }
 
