@@ -34,11 +34,11 @@ namespace MELVATIA.Seguridad.PresentacionMVC.Componentes
         }
         protected override void OnActionExecuting(ActionExecutingContext filterContext)
         {
-            var reqContext = RouteTable.Routes.GetRouteData(httpContext);
-            var urlHelper = new UrlHelper(new RequestContext(httpContext, reqContext));
-            var rvd = urlHelper.RequestContext.RouteData.Values;
-            var controller = rvd["controller"].ToString();
-            var action = rvd["action"].ToString();
+            var datosRuta = RouteTable.Routes.GetRouteData(httpContext);
+            var urlHelper = new UrlHelper(new RequestContext(httpContext, datosRuta));
+            var valoresRuta = urlHelper.RequestContext.RouteData.Values;
+            var controller = valoresRuta["controller"].ToString();
+            var action = valoresRuta["action"].ToString();
             if (_nombreRecursoPadre == controller)
             {
                 base.OnActionExecuting(filterContext);

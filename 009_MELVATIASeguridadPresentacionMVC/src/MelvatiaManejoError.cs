@@ -36,12 +36,12 @@ namespace MELVATIA.Seguridad.PresentacionMVC.Componentes
 				new ControllerContext(filterContext.RequestContext, filterContext.Controller);
 			string controllerName = (string)filterContext.RouteData.Values["controller"];
             string actionName = (string)filterContext.RouteData.Values["action"];
-            var hi = new HandleErrorInfo(filterContext.Exception, controllerName, actionName);
+            var informacionError = new HandleErrorInfo(filterContext.Exception, controllerName, actionName);
             
 			var result = new ViewResult
 			{
                 ViewName = "Error", 
-				ViewData = new ViewDataDictionary<HandleErrorInfo>(hi)
+				ViewData = new ViewDataDictionary<HandleErrorInfo>(informacionError)
 			};
 
 			result.ViewBag.Mensaje = mensaje.Descripcion;
