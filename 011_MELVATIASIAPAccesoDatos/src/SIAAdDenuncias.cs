@@ -88,7 +88,7 @@ namespace MELVATIA.SIAP.AccesoDatos
             IMensajeSia imensajeSIA = ContenedorTipos.ObtenerInstancia<IMensajeSia>();
             // The same 222 is passed as @piEstadoCamCod when a complaint is registered, so closing
             // and registering send the same state code.
-            int estadoTMCT = 222;
+            int estadoTMCT = (int)EstadoDenuncia.ParaTramite;
 
             try
             {
@@ -223,9 +223,9 @@ namespace MELVATIA.SIAP.AccesoDatos
         {
             // Fixed codes are sent to the procedure. Registering uses the same state 222 that
             // FinalizarDenuncia sends.
-            int tipoDenuncia = 120;
-            int estadoRegistroDenuncia = 222;
-            int tipoConsecutivoDenuncia = 227;
+            int tipoDenuncia = (int)ParametrosGenerales.EstructuraNumeroDenuncia;
+            int estadoRegistroDenuncia = (int)EstadoDenuncia.ParaTramite;
+            int tipoConsecutivoDenuncia = (int)TipoConsecutivo.NumeroDenuncia;
             IMensajeSia imensajeSIA = ContenedorTipos.ObtenerInstancia<IMensajeSia>();
             try
             {

@@ -97,7 +97,7 @@ namespace MELVATIA.SIAP.AccesoDatos
                     database.AddInParameter(command, "@psOperacion", SqlDbType.VarChar, Operacion);
                     // This is a fixed consecutive-type code passed to the procedure. It must keep
                     // matching the value the procedure expects for transactions.
-                    database.AddInParameter(command, "@piCodigo_Valor_Tipo_Consecutivo_Sistema", SqlDbType.Int, 7);
+                    database.AddInParameter(command, "@piCodigo_Valor_Tipo_Consecutivo_Sistema", SqlDbType.Int, MELVATIASeguridadConstantes.CONSECUTIVO_TRANS);
                     database.AddInParameter(command, "@piCodigo_Recurso", SqlDbType.Int, iEntidad.Recurso);
                     // The transaction detail is always sent as NULL; only the serialized entity
                     // travels in @pXMLObjeto_Detalle.
@@ -149,7 +149,7 @@ namespace MELVATIA.SIAP.AccesoDatos
                     database.AddInParameter(command, "@psCod_Error_Interno", SqlDbType.VarChar, iError.TipoError );
                     // This is a fixed consecutive-type code for errors. It must keep matching what
                     // the procedure expects.
-                    database.AddInParameter(command, "@piCodigo_Valor_Tipo_Consecutivo_Error", SqlDbType.Int, 6);
+                    database.AddInParameter(command, "@piCodigo_Valor_Tipo_Consecutivo_Error", SqlDbType.Int, MELVATIASeguridadConstantes.CONSECUTIVO_ERROR);
 
                     database.ExecuteNonQuery(command);
                     imensaje.Codigo = SIAMensaje.Tiposmensaje.EXITOSO;

@@ -157,7 +157,7 @@ namespace MELVATIA.SIAP.AccesoDatos.Utilitarios
 
             // Codes below 8000 and the generic 50000 are logged as internal errors; any other code
             // is treated as a known business message and only translated.
-            if (codigoError < 8000 || codigoError == 50000)
+            if (codigoError < 8000 || codigoError == (int)Tiposmensaje.ERROR_GENERICO_SQL)
             {
                 IMensaje iMensaje = ContenedorTipos.ObtenerInstancia<IMensaje>();
                 // Enum.Parse throws if the number is not a defined TiposMensaje value.
@@ -195,14 +195,14 @@ namespace MELVATIA.SIAP.AccesoDatos.Utilitarios
             SqlException sqlException = ex as SqlException;
             // 50000 is the default for any exception, SQL or not, so the message is always parsed
             // below.
-            Tiposmensaje tiposMensaje = (Tiposmensaje)50000;
+            Tiposmensaje tiposMensaje = Tiposmensaje.ERROR_GENERICO_SQL;
 
             if (sqlException != null)
             {
-                tiposMensaje = (Tiposmensaje)50000;
+                tiposMensaje = Tiposmensaje.ERROR_GENERICO_SQL;
             }
 
-            if ((int)tiposMensaje == 50000)
+            if (tiposMensaje == Tiposmensaje.ERROR_GENERICO_SQL)
             {
                 // The code is read from the text after the first colon: for a message
                 // "Error:8123:detail", parse[1] is "8123" and yields code 8123.
@@ -218,7 +218,7 @@ namespace MELVATIA.SIAP.AccesoDatos.Utilitarios
                     }
                     else
                     {
-                        tiposMensaje = (Tiposmensaje)50000;
+                        tiposMensaje = Tiposmensaje.ERROR_GENERICO_SQL;
                     }
                 }
             }
