@@ -65,8 +65,7 @@ namespace MELVATIA.SIAP.AccesoDatos
                 throw new MelvatiaExcepcion(excepcion.Descripcion);
             }
 
-            var data = new ComprimirDescomprimir().Comprimir(expFuncionario);
-            return data;
+            return new ComprimirDescomprimir().Comprimir(expFuncionario);
         }
 
         public byte[] ConsultarExpedientesFuncionariosDisponibles(string codigosExpedientes)
@@ -106,8 +105,7 @@ namespace MELVATIA.SIAP.AccesoDatos
                 throw new MelvatiaExcepcion(excepcion.Descripcion);
             }
 
-            var data2 = new ComprimirDescomprimir().Comprimir(expFuncionario);
-            return data2;
+            return new ComprimirDescomprimir().Comprimir(expFuncionario);
         }
 
         public List<IExpedienteFuncionario> ConsultarExpedienteFuncionarioSupervisorAsistente(IExpedienteFuncionario IexpFuncionario)
@@ -240,8 +238,7 @@ namespace MELVATIA.SIAP.AccesoDatos
                 throw new MelvatiaExcepcion(excepcion.Descripcion);
             }
 
-            var data = new ComprimirDescomprimir().Comprimir(expFuncionarios);
-            return data;
+            return new ComprimirDescomprimir().Comprimir(expFuncionarios);
         }
 
         public byte[] ConsultarFuncionariosPorRoles(IExpedienteFuncionario IexpFuncionario)
@@ -309,8 +306,7 @@ namespace MELVATIA.SIAP.AccesoDatos
                 throw new MelvatiaExcepcion(excepcion.Descripcion);
             }
 
-            var data = new ComprimirDescomprimir().Comprimir(expFuncionarios);
-            return data;
+            return new ComprimirDescomprimir().Comprimir(expFuncionarios);
         }
     }
 }

@@ -276,7 +276,7 @@ namespace MELVATIA.SIAP.AccesoDatos
                     }
                     
                     // Se registra la transaccion de la operación
-                    Utilitario.RegistrarTransaccion((IEntidad)iUsuario, MelvatiaTransaccion.ACCIONES.Consulta, "SIAAdMELVATIASeguridad.ConsultarUsuariosRoles");
+                    Utilitario.RegistrarTransaccion(iUsuario, MelvatiaTransaccion.ACCIONES.Consulta, "SIAAdMELVATIASeguridad.ConsultarUsuariosRoles");
                 }
                 catch (Exception ex)
                 {
