@@ -88,7 +88,7 @@ namespace MELVATIA.SIAP.AccesoDatos
             IMensajeSia imensajeSIA = ContenedorTipos.ObtenerInstancia<IMensajeSia>();
             // The same 222 is passed as @piEstadoCamCod when a complaint is registered, so closing
             // and registering send the same state code.
-            int estadoTMCT = (int)EstadoDenuncia.ParaTramite;
+            int estadoParaTramite = (int)EstadoDenuncia.ParaTramite;
 
             try
             {
@@ -100,7 +100,7 @@ namespace MELVATIA.SIAP.AccesoDatos
                 {
                     //Parametros de entrada
                     baseDatos.AddInParameter(dbCommand, "@piCodigoDenuncia", SqlDbType.Int, iDenuncia.CodigoDenuncia);
-                    baseDatos.AddInParameter(dbCommand, "@piEstadoCamCodTramite", SqlDbType.Int, estadoTMCT);
+                    baseDatos.AddInParameter(dbCommand, "@piEstadoCamCodTramite", SqlDbType.Int, estadoParaTramite);
                     // Bitacora must not be null here. If it is, the NullReferenceException is
                     // caught and returned as an error message rather than thrown.
                     baseDatos.AddInParameter(dbCommand, "@piUsuarioAdicion", SqlDbType.Int, iDenuncia.Bitacora.Usuario);
@@ -223,7 +223,7 @@ namespace MELVATIA.SIAP.AccesoDatos
         {
             // Fixed codes are sent to the procedure. Registering uses the same state 222 that
             // FinalizarDenuncia sends.
-            int tipoDenuncia = (int)ParametrosGenerales.EstructuraNumeroDenuncia;
+            int parametroNumeroDenuncia = (int)ParametrosGenerales.EstructuraNumeroDenuncia;
             int estadoRegistroDenuncia = (int)EstadoDenuncia.ParaTramite;
             int tipoConsecutivoDenuncia = (int)TipoConsecutivo.NumeroDenuncia;
             IMensajeSia imensajeSIA = ContenedorTipos.ObtenerInstancia<IMensajeSia>();
@@ -238,7 +238,7 @@ namespace MELVATIA.SIAP.AccesoDatos
                     // The complaint number is at most 50 characters. A longer value from the
                     // procedure would be cut to this size.
                     baseDatos.AddOutParameter(dbCommand, "@psNumeroDenuncia", SqlDbType.VarChar, 50);
-                    baseDatos.AddInParameter(dbCommand, "@piCodParGenNombreDenuncia", SqlDbType.Int, tipoDenuncia);
+                    baseDatos.AddInParameter(dbCommand, "@piCodParGenNombreDenuncia", SqlDbType.Int, parametroNumeroDenuncia);
                     baseDatos.AddInParameter(dbCommand, "@piEstadoCamCod", SqlDbType.Int, estadoRegistroDenuncia);
                     baseDatos.AddInParameter(dbCommand, "@pbIndicadorAnonima", SqlDbType.Bit, iDenuncia.IndicadorAnonima);
                     baseDatos.AddInParameter(dbCommand, "@pdtFechaDenuncia", SqlDbType.DateTime, iDenuncia.FechaDenuncia);

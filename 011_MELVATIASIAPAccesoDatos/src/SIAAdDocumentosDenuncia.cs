@@ -419,9 +419,9 @@ namespace MELVATIA.SIAP.AccesoDatos
         /// <summary>
         /// Consulta los formatos  
         /// </summary>
-        /// <param name="IFormatos">Objeto que contiene los datos del formato</param>
+        /// <param name="iFormatos">Objeto que contiene los datos del formato</param>
         /// <returns>Lista con los formatos de acuerdo al filtro</returns>
-        public List<IFormatos> ConsultarFormatosPapelTrabajo(IFormatos IFormatos)
+        public List<IFormatos> ConsultarFormatosPapelTrabajo(IFormatos iFormatos)
         {
             IMensajeSia lMensajeSia = ContenedorTipos.ObtenerInstancia<IMensajeSia>();
             List<IFormatos> lFormatos = new List<IFormatos>();
@@ -433,10 +433,10 @@ namespace MELVATIA.SIAP.AccesoDatos
                 {
                     // All four filter values go to the procedure as they are. How empty or null
                     // filters match is decided in the procedure.
-                    lsqlDatabase.AddInParameter(lcmdSIAad, "@piCodigoFormato", SqlDbType.Int, IFormatos.CodigoFormato);
-                    lsqlDatabase.AddInParameter(lcmdSIAad, "@psDescripcion", SqlDbType.VarChar, IFormatos.Descripcion);
-                    lsqlDatabase.AddInParameter(lcmdSIAad, "@psFormato", SqlDbType.VarChar, IFormatos.Extension);
-                    lsqlDatabase.AddInParameter(lcmdSIAad, "@pbtIndicadorActivo", SqlDbType.Bit, IFormatos.IndicadorActivo);
+                    lsqlDatabase.AddInParameter(lcmdSIAad, "@piCodigoFormato", SqlDbType.Int, iFormatos.CodigoFormato);
+                    lsqlDatabase.AddInParameter(lcmdSIAad, "@psDescripcion", SqlDbType.VarChar, iFormatos.Descripcion);
+                    lsqlDatabase.AddInParameter(lcmdSIAad, "@psFormato", SqlDbType.VarChar, iFormatos.Extension);
+                    lsqlDatabase.AddInParameter(lcmdSIAad, "@pbtIndicadorActivo", SqlDbType.Bit, iFormatos.IndicadorActivo);
 
 
                     using (IDataReader ldrSIAad = lsqlDatabase.ExecuteReader(lcmdSIAad))
@@ -494,7 +494,7 @@ namespace MELVATIA.SIAP.AccesoDatos
                 }
                 // This log runs after the command is disposed, but only if every row was read
                 // without error.
-                Utilitario.RegistrarTransaccion(IFormatos, MelvatiaTransaccion.ACCIONES.CONSULTAR,
+                Utilitario.RegistrarTransaccion(iFormatos, MelvatiaTransaccion.ACCIONES.CONSULTAR,
                     "SIAAdDocumentosDenuncia.ConsultarFormatosPapelTrabajo");
                 // Formats are returned uncompressed, unlike the document queries in this class.
                 return lFormatos;
@@ -504,7 +504,7 @@ namespace MELVATIA.SIAP.AccesoDatos
             {
                 // As with the other queries, failures surface as MelvatiaExcepcion carrying only
                 // the description.
-                throw new MelvatiaExcepcion(Utilitario.AdministrarExcepcionAccesoDatos(ex, IFormatos,
+                throw new MelvatiaExcepcion(Utilitario.AdministrarExcepcionAccesoDatos(ex, iFormatos,
                     "SIAAdDocumentosDenuncia.ConsultarFormatosPapelTrabajo").Descripcion);
             }
         }

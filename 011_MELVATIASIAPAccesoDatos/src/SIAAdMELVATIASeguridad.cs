@@ -25,7 +25,7 @@ namespace MELVATIA.SIAP.AccesoDatos
     {
         //# Region Variables
 
-        readonly IMensajeSia Imensaje = ContenedorTipos.ObtenerInstancia<IMensajeSia>();
+        readonly IMensajeSia mensajeError = ContenedorTipos.ObtenerInstancia<IMensajeSia>();
 
         // Se cambia constante por variable
         private static readonly string sourceEventLog = "MELVATIA_Seguridad";
@@ -163,11 +163,11 @@ namespace MELVATIA.SIAP.AccesoDatos
                 // writes it to the event log and, when enabled, to the daily XML file. Any
                 // exception thrown by that fallback leaves this method uncaught.
                 this.GuardarDocumentoXml(iError.Error, iError.Sistema, iError.Entidad, iError.Recurso, iError.Usuario, iError.NombreClase, iError.NombreMetodo, (SIAMensaje.Tiposmensaje)iError.TipoError);
-                // The fallback reuses the instance field Imensaje instead of a new message, so
+                // The fallback reuses the instance field mensajeError instead of a new message, so
                 // every call on this object that reaches this branch returns and overwrites the
                 // same object.
-                Imensaje.Codigo = (SIAMensaje.Tiposmensaje)iError.TipoError;
-                return Imensaje;
+                mensajeError.Codigo = (SIAMensaje.Tiposmensaje)iError.TipoError;
+                return mensajeError;
             }
         }
 
@@ -362,7 +362,7 @@ namespace MELVATIA.SIAP.AccesoDatos
         /// <returns>retorna el recurso de tipo IRecurso</returns>
         public IRecurso ObtenerRecurso(IRecurso Irecurso)
         {
-            IRecurso iRecurso = null;
+            IRecurso recursoEncontrado = null;
             List<IRecurso> lista = new List<IRecurso>();
 
             IRecurso recurso = ContenedorTipos.ObtenerInstancia<IRecurso>();
@@ -457,13 +457,13 @@ namespace MELVATIA.SIAP.AccesoDatos
                     // First() throws InvalidOperationException when no row came back. The catch
                     // turns that into an MelvatiaExcepcion, so this method never returns null for
                     // an unknown code. When several rows come back, only the first is kept.
-                    iRecurso = lista.First();
+                    recursoEncontrado = lista.First();
                 }
                 catch (Exception ex)
                 {
                     throw new MelvatiaExcepcion(Utilitario.AdministrarExcepcionAccesoDatos(ex, Irecurso, "SIAAdMELVATIASeguridad.ObtenerSistema").Descripcion);
                 }
-                return iRecurso;
+                return recursoEncontrado;
             }
         }
 
@@ -782,7 +782,7 @@ namespace MELVATIA.SIAP.AccesoDatos
             try
             {
                 // Se obtiene el indicador de guardado del xml
-                string rutaXml = ConfigurationManager.AppSettings["PermisoGuardaXmlError"];
+                string permisoGuardaXml = ConfigurationManager.AppSettings["PermisoGuardaXmlError"];
                 // One timestamp is used for both the file name and Fecha_Registro, so an entry
                 // always lands in the file for the day it records.
                 DateTime fechaRegistro = DateTime.Now;
@@ -793,14 +793,14 @@ namespace MELVATIA.SIAP.AccesoDatos
                 // day.
                 RutaNombreErrores = RutaNombreErrores + "\\" + "LogErrors_" + fechaRegistro.Day + "_" + fechaRegistro.Month + "_" + fechaRegistro.Year + ".xml";
                 
-                // This overwrites the description on the shared Imensaje, which RegistrarError
+                // This overwrites the description on the shared mensajeError, which RegistrarError
                 // then returns to its caller.
-                Imensaje.Descripcion = Imensaje.parseoErrorCodigo(codigoTipoError, TiposMensaje.Nada, 0, 0, 0);
+                mensajeError.Descripcion = mensajeError.parseoErrorCodigo(codigoTipoError, TiposMensaje.Nada, 0, 0, 0);
 
                 // Missing system, entity, resource or user codes are written as "Sin Definir" so
                 // that each element always has content. The user code is stored in the element
                 // named Error.
-                XElement listaErrors = new XElement("Nom_Usuario",
+                XElement elementoError = new XElement("Nom_Usuario",
                                     new XElement("Cod_Sistema", codigoSistema != null ? codigoSistema : "Sin Definir"),
                                     new XElement("Cod_Entidad", codigoEntidad != null ? codigoEntidad.ToString() : "Sin Definir"),
                                     new XElement("Cod_Recurso", codigoRecurso != null ? codigoRecurso.ToString() : "Sin Definir"),
@@ -819,23 +819,23 @@ namespace MELVATIA.SIAP.AccesoDatos
                 string source = ConfigurationManager.AppSettings["SourceEventLog"] ?? sourceEventLog;
                 // The event log is written before the file and whatever the file setting is.
                 // RegistrarEventLog swallows its own failures, so it never stops the file step.
-                RegistrarEventLog( listaErrors.ToString(), source );
+                RegistrarEventLog( elementoError.ToString(), source );
 
                 // Se guarda el archivo xml con los errores (si el parámetro respectivo está definido y es true)
-                if ("true".Equals(rutaXml) || "True".Equals(rutaXml))
+                if ("true".Equals(permisoGuardaXml) || "True".Equals(permisoGuardaXml))
                 {
                     // Carga, agrega y guarda de un error a la vez
                     lock (bloqueoXml)
                     {
                         // Si el documento de errores existe lo carga; sino lo crea                
-                        XDocument docHs = CargarDocumentoXml(RutaNombreErrores);
+                        XDocument documentoErrores = CargarDocumentoXml(RutaNombreErrores);
 
                         // Se carga el documento existente                
-                        if (docHs.Root != null)
-                            docHs.Root.Add(listaErrors);
+                        if (documentoErrores.Root != null)
+                            documentoErrores.Root.Add(elementoError);
 
                         // Se guarda el archivo con todos los errores
-                        docHs.Save(RutaNombreErrores);
+                        documentoErrores.Save(RutaNombreErrores);
                     }
                 }
             }
@@ -876,26 +876,26 @@ namespace MELVATIA.SIAP.AccesoDatos
         /// <returns>retorna el documento de errores</returns>
         private static XDocument CargarDocumentoXml(string nombreArchivo)
         {
-            XDocument docHs;
+            XDocument documentoErrores;
             try
             {
                 // Any load failure starts a new document, whether the file is missing or its
                 // contents are not valid XML. If the file existed, its earlier entries are
                 // replaced when it is saved.
-                docHs = XDocument.Load(nombreArchivo);
+                documentoErrores = XDocument.Load(nombreArchivo);
             }
             catch (Exception)
             {
                 // The root element is named MelvatiaErrors, and each error is appended beneath it
                 // as one Nom_Usuario element.
                 XElement xml = new XElement("MelvatiaErrors");
-                docHs = new XDocument(new XDeclaration("1.0", "utf-8", "yes"), xml);
+                documentoErrores = new XDocument(new XDeclaration("1.0", "utf-8", "yes"), xml);
                 // The empty document is written immediately, so the file exists even if the later
                 // save fails.
-                docHs.Save(nombreArchivo);
+                documentoErrores.Save(nombreArchivo);
             }
 
-            return docHs;
+            return documentoErrores;
         }
         //# endregion
     }

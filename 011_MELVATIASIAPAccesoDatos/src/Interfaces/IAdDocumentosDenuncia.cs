@@ -17,7 +17,7 @@
 
         IMensajeSia EliminarDocumento(IDocumentoDenuncia iDocumentoDenuncia);
 
-        IMensajeSia InsertarDocumento(IDocumentoDenuncia IDocumentoDenuncia);
+        IMensajeSia InsertarDocumento(IDocumentoDenuncia iDocumentoDenuncia);
 
         byte[] ConsultarDocsDenuncias(IDocumentoDenuncia iDocumentoDenuncia);
 
@@ -28,6 +28,6 @@
         /// </summary>
         byte[] ObtenerDocumentosInformeDefecto(IDocumentoDenuncia iDocDenuncia);
 
-        List<IFormatos> ConsultarFormatosPapelTrabajo(IFormatos IFormatos);
+        List<IFormatos> ConsultarFormatosPapelTrabajo(IFormatos iFormatos);
     }
 }

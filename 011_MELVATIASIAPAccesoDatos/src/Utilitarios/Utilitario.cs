@@ -23,13 +23,13 @@ namespace MELVATIA.SIAP.AccesoDatos.Utilitarios
         public static string ObtenerTextoHtml(string htmlString)
         {
             //To remove extra content and HTML tags
-            string pattern1 = @"<.*?>";
+            string patronEtiquetas = @"<.*?>";
             // Script and style blocks are removed first, because the generic tag pattern below
             // would strip only their tags and leave the script or style body behind as text.
-            Regex RegularExpressions1 = new Regex(@"(\<script(.+?)\</script\>)|(\<style(.+?)\</style\>)", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+            Regex regexScriptEstilo = new Regex(@"(\<script(.+?)\</script\>)|(\<style(.+?)\</style\>)", RegexOptions.Singleline | RegexOptions.IgnoreCase);
 
-            htmlString = RegularExpressions1.Replace(htmlString, string.Empty);
-            htmlString = Regex.Replace(htmlString, pattern1, string.Empty);
+            htmlString = regexScriptEstilo.Replace(htmlString, string.Empty);
+            htmlString = Regex.Replace(htmlString, patronEtiquetas, string.Empty);
             // In multiline mode this deletes lines holding only whitespace, along with their line
             // breaks, that the tag removal left behind.
             htmlString = Regex.Replace(htmlString, @"^\s+$[\r\n]*", string.Empty, RegexOptions.Multiline);
