@@ -85,7 +85,7 @@ namespace MELVATIA.SIAP.Controles.Boton
             // The resource name must match the embedded script's manifest name exactly, or the URL
             // points at nothing and the image swap never happens on the client.
             String js = this.Page.ClientScript.GetWebResourceUrl(this.GetType(), "MELVATIA.SIAP.Controles.Boton.SIABoton.js");
-            this.Page.ClientScript.RegisterClientScriptInclude(this.GetType(), "tooltip", js);
+            this.Page.ClientScript.RegisterClientScriptInclude(this.GetType(), "SIABoton", js);
 			this.EnsureChildControls();
 		}
 
