@@ -284,18 +284,18 @@ namespace MELVATIA.SIAP.LogicaNegocios
             // it holds users 3 and 5, in first-seen order.
             StringBuilder sb = new StringBuilder();
             char[] delimiter = { ',' };
-            string[] guidsUsu = destinariosCC.Split(delimiter);
+            string[] codigosUsuario = destinariosCC.Split(delimiter);
             List<MelvatiaUsuario> usuarios = new List<MelvatiaUsuario>();
 
             sb.Append("<Usuarios>");
-            foreach (var obj in guidsUsu)
+            foreach (var codigo in codigosUsuario)
             {
                 // Duplicate codes are dropped here. A value that is not numeric or lies outside
                 // Int16 throws before any XML is returned.
-                if (!usuarios.Any(x => x.CodigoUsuario == Convert.ToInt16(obj)))
+                if (!usuarios.Any(x => x.CodigoUsuario == Convert.ToInt16(codigo)))
                 {
                     MelvatiaUsuario usuario = new MelvatiaUsuario();
-                    usuario.CodigoUsuario= Convert.ToInt16(obj);
+                    usuario.CodigoUsuario= Convert.ToInt16(codigo);
                     usuarios.Add(usuario);
                 }
             }
@@ -321,17 +321,17 @@ namespace MELVATIA.SIAP.LogicaNegocios
             // first-seen order.
             StringBuilder sb = new StringBuilder();
             char[] delimiter = { ',' };
-            string[] guidsUsu = destinariosPara.Split(delimiter);
+            string[] codigosUsuario = destinariosPara.Split(delimiter);
             List<MelvatiaUsuario> usuarios = new List<MelvatiaUsuario>();
 
             sb.Append("<Usuarios>");
-            foreach (var obj in guidsUsu)
+            foreach (var codigo in codigosUsuario)
             {
                 // The linear Any check makes deduplication quadratic in the number of recipients.
-                if (!usuarios.Any(x => x.CodigoUsuario == Convert.ToInt16(obj)))
+                if (!usuarios.Any(x => x.CodigoUsuario == Convert.ToInt16(codigo)))
                 {
                     MelvatiaUsuario usuario = new MelvatiaUsuario();
-                    usuario.CodigoUsuario = Convert.ToInt16(obj);
+                    usuario.CodigoUsuario = Convert.ToInt16(codigo);
                     usuarios.Add(usuario);
                 }
             }
