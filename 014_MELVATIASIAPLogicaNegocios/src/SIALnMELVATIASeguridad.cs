@@ -357,7 +357,7 @@ namespace MELVATIA.SIAP.LogicaNegocios
             {
                 // Dividing by 1024.0 * 1024.0 turns bytes into megabytes as a double; 2,097,152
                 // bytes add 2.0. An attachment with null content throws here.
-                tamAdjuntos += Convert.ToDouble(adj.ImagenAdjunto.Length / (1024.0 * 1024.0));
+                tamAdjuntos += adj.ImagenAdjunto.Length / (1024.0 * 1024.0);
                 // The limit is inclusive: a total equal to the limit also fails.
                 if (tamAdjuntos >= Convert.ToDouble(tamanioMaximo))
                 {
