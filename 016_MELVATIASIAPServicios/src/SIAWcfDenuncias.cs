@@ -18,11 +18,9 @@ namespace MELVATIA.SIAP.Servicios
 
         public byte[] ConsultarDenuncia(IDenuncia iDenuncia)
         {
-            byte[] denuncia;
             try
             {
-                denuncia = _lnDenuncias.ConsultarDenuncia(iDenuncia);
-                return denuncia;
+                return _lnDenuncias.ConsultarDenuncia(iDenuncia);
             }
             catch (MelvatiaExcepcion x)
             {
@@ -32,11 +30,9 @@ namespace MELVATIA.SIAP.Servicios
 
         public byte[] ObtenerDatosInformeDefecto(IDenuncia iDenuncia)
         {
-            byte[] informeDefecto;
             try
             {
-                informeDefecto = _lnDenuncias.ObtenerDatosInformeDefecto(iDenuncia);
-                return informeDefecto;
+                return _lnDenuncias.ObtenerDatosInformeDefecto(iDenuncia);
             }
             catch (MelvatiaExcepcion x)
             {
@@ -46,11 +42,9 @@ namespace MELVATIA.SIAP.Servicios
 
         public byte[] ConsultarDenunciante(IDenunciante iDenunciante)
         {
-            byte[] denunciante;
             try
             {
-                denunciante = _lnDenuncias.ConsultarDenunciante(iDenunciante);
-                return denunciante;
+                return _lnDenuncias.ConsultarDenunciante(iDenunciante);
             }
             catch (MelvatiaExcepcion x)
             {
@@ -60,11 +54,9 @@ namespace MELVATIA.SIAP.Servicios
 
         public IMensajeSia FinalizarDenuncia(IDenuncia iDenuncia)
         {
-            IMensajeSia resultado;
             try
             {
-                resultado = _lnDenuncias.FinalizarDenuncia(iDenuncia);
-                return resultado;
+                return _lnDenuncias.FinalizarDenuncia(iDenuncia);
             }
             catch (MelvatiaExcepcion x)
             {
@@ -74,11 +66,9 @@ namespace MELVATIA.SIAP.Servicios
 
         public IMensajeSia InsertarDenuncia(IDenuncia iDenuncia)
         {
-            IMensajeSia iMensaje;
             try
             {
-                iMensaje = _lnDenuncias.InsertarDenuncia(iDenuncia);
-                return iMensaje;
+                return _lnDenuncias.InsertarDenuncia(iDenuncia);
             }
             catch (MelvatiaExcepcion x)
             {
@@ -88,11 +78,9 @@ namespace MELVATIA.SIAP.Servicios
 
         public byte[] ConsultarDenunciaNotificacion(IDenuncia iDenuncia)
         {
-            byte[] denunciaNotificacion;
             try
             {
-                denunciaNotificacion = _lnDenuncias.ConsultarDenunciaNotificacion(iDenuncia);
-                return denunciaNotificacion;
+                return _lnDenuncias.ConsultarDenunciaNotificacion(iDenuncia);
             }
             catch (MelvatiaExcepcion x)
             {

@@ -22,11 +22,9 @@ namespace MELVATIA.SIAP.Servicios
 
         public IMensajeSia ActualizarDocumento(IDocumentoDenuncia iDocumentoDenuncia)
         {
-            IMensajeSia iMensaje;
             try
             {
-                iMensaje = lnDocumentosDenuncia.ActualizarDocumento(iDocumentoDenuncia);
-                return iMensaje;
+                return lnDocumentosDenuncia.ActualizarDocumento(iDocumentoDenuncia);
             }
             catch (MelvatiaExcepcion x)
             {
@@ -36,11 +34,9 @@ namespace MELVATIA.SIAP.Servicios
 
         public IMensajeSia ActualizarIndActivo(IDocumentoDenuncia iDocumentoDenuncia)
         {
-            IMensajeSia iMensaje;
             try
             {
-                iMensaje = lnDocumentosDenuncia.ActualizarIndActivo(iDocumentoDenuncia);
-                return iMensaje;
+                return lnDocumentosDenuncia.ActualizarIndActivo(iDocumentoDenuncia);
             }
             catch (MelvatiaExcepcion x)
             {
@@ -50,11 +46,9 @@ namespace MELVATIA.SIAP.Servicios
 
         public IMensajeSia EliminarDocumento(IDocumentoDenuncia iDocumentoDenuncia)
         {
-            IMensajeSia iMensaje;
             try
             {
-                iMensaje = lnDocumentosDenuncia.EliminarDocumento(iDocumentoDenuncia);
-                return iMensaje;
+                return lnDocumentosDenuncia.EliminarDocumento(iDocumentoDenuncia);
             }
             catch (MelvatiaExcepcion x)
             {
@@ -64,11 +58,9 @@ namespace MELVATIA.SIAP.Servicios
 
         public IMensajeSia InsertarDocumento(IDocumentoDenuncia iDocumentoDenuncia)
         {
-            IMensajeSia iMensaje;
             try
             {
-                iMensaje = lnDocumentosDenuncia.InsertarDocumento(iDocumentoDenuncia);
-                return iMensaje;
+                return lnDocumentosDenuncia.InsertarDocumento(iDocumentoDenuncia);
             }
             catch (MelvatiaExcepcion x)
             {
@@ -78,11 +70,9 @@ namespace MELVATIA.SIAP.Servicios
 
         public byte[] ConsultarDocsDenuncias(IDocumentoDenuncia iDocumentoDenuncia)
         {
-            byte[] docsDenuncias;
             try
             {
-                docsDenuncias = lnDocumentosDenuncia.ConsultarDocsDenuncias(iDocumentoDenuncia);
-                return docsDenuncias;
+                return lnDocumentosDenuncia.ConsultarDocsDenuncias(iDocumentoDenuncia);
             }
             catch (MelvatiaExcepcion x)
             {
@@ -92,11 +82,9 @@ namespace MELVATIA.SIAP.Servicios
 
         public byte[] ObtenerDocumentoDenuncia(IDocumentoDenuncia iDocumentoDenuncia)
         {
-            byte[] documentoDenuncia;
             try
             {
-                documentoDenuncia = lnDocumentosDenuncia.ObtenerDocumentoDenuncia(iDocumentoDenuncia);
-                return documentoDenuncia;
+                return lnDocumentosDenuncia.ObtenerDocumentoDenuncia(iDocumentoDenuncia);
             }
             catch (MelvatiaExcepcion x)
             {
@@ -106,11 +94,9 @@ namespace MELVATIA.SIAP.Servicios
 
         public byte[] ObtenerDocumentosInformeDefecto(IDocumentoDenuncia iDocDenuncia)
         {
-            byte[] documentosInformeDefecto;
             try
             {
-                documentosInformeDefecto = lnDocumentosDenuncia.ObtenerDocumentosInformeDefecto(iDocDenuncia);
-                return documentosInformeDefecto;
+                return lnDocumentosDenuncia.ObtenerDocumentosInformeDefecto(iDocDenuncia);
             }
             catch (MelvatiaExcepcion x)
             {
