@@ -72,15 +72,15 @@ namespace MELVATIA.SIAP.Servicios.Utilitarios
 
                 // A fresh entity carries only the Bitacora of the caller's entity to the audit
                 // client. The full entity goes in the serialized text instead.
-                IEntidad n = ContenedorTipos.ObtenerInstancia<IEntidad>();
+                IEntidad entidad = ContenedorTipos.ObtenerInstancia<IEntidad>();
 
-                n.Bitacora = IentidadServicio.Bitacora;
+                entidad.Bitacora = IentidadServicio.Bitacora;
 
                 //Guardar la informción completa de la entidad
                 if (entidadSerializada == null || entidadSerializada.Length == 0)
-                    MelvatiaAdministraTransacciones.Enviar(n, (int)accion, operacion, Irecurso, SIAP.Entidades.Utilitario.Utilitario.ObtenerTextoTagsCorrectos(IentidadServicio.Serializar()));
+                    MelvatiaAdministraTransacciones.Enviar(entidad, (int)accion, operacion, Irecurso, SIAP.Entidades.Utilitario.Utilitario.ObtenerTextoTagsCorrectos(IentidadServicio.Serializar()));
                 else
-                    MelvatiaAdministraTransacciones.Enviar(n, (int)accion, operacion, Irecurso, SIAP.Entidades.Utilitario.Utilitario.ObtenerTextoTagsCorrectos(entidadSerializada));
+                    MelvatiaAdministraTransacciones.Enviar(entidad, (int)accion, operacion, Irecurso, SIAP.Entidades.Utilitario.Utilitario.ObtenerTextoTagsCorrectos(entidadSerializada));
             }
             catch (Exception ex)
             {

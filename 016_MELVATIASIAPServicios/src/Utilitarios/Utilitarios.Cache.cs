@@ -9,10 +9,10 @@ namespace MELVATIA.SIAP.Servicios.Utilitarios
         /// </summary>
         public static bool UsoCache()
         {
-            var conteoCache = ConfigurationManager.AppSettings["PermiteCacheServicios"];
-            if (!string.IsNullOrEmpty(conteoCache))
+            var permiteCache = ConfigurationManager.AppSettings["PermiteCacheServicios"];
+            if (!string.IsNullOrEmpty(permiteCache))
             {
-                if (conteoCache.Equals("True") || conteoCache.Equals("true"))
+                if (permiteCache.Equals("True") || permiteCache.Equals("true"))
                 {
                     return true;
                 }
