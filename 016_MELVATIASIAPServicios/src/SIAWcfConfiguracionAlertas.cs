@@ -17,7 +17,7 @@ namespace MELVATIA.SIAP.Servicios
             List<IConfiguracionAlerta> lstConfAlerta;
             try
             {
-                var lstConfiguracionAlerta = MelvatiaServicioCache.ObtenerDeCache<List<IConfiguracionAlerta>>("Alertas");
+                var lstConfiguracionAlerta = MelvatiaServicioCache.ObtenerDeCache<List<IConfiguracionAlerta>>(LlavesCache.Alertas);
                 if (lstConfiguracionAlerta == null)
                 {
                     var lnConfiguracionAlerta = ContenedorTipos.ObtenerInstancia<ILnConfiguracionAlerta>();
@@ -30,7 +30,7 @@ namespace MELVATIA.SIAP.Servicios
                         ConfiguracionAlerta.Recurso = Iconfiguracion.Recurso;
 
                         lstConfAlerta = lnConfiguracionAlerta.ConsultarAlertasEnvioCorreo(ConfiguracionAlerta);
-                        MelvatiaServicioCache.AgregarACache("Alertas", lstConfAlerta);
+                        MelvatiaServicioCache.AgregarACache(LlavesCache.Alertas, lstConfAlerta);
                         if (Iconfiguracion.CodigoAlerta != null)
                         {
                             int Cod_Alerta = System.Convert.ToInt32(Iconfiguracion.CodigoAlerta);

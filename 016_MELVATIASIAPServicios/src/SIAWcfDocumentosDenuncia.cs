@@ -108,7 +108,7 @@ namespace MELVATIA.SIAP.Servicios
         {
             try
             {
-                var lstFormatosPapelTrabajo = MelvatiaServicioCache.ObtenerDeCache<List<IFormatos>>("FormatosPapelTrabajo");
+                var lstFormatosPapelTrabajo = MelvatiaServicioCache.ObtenerDeCache<List<IFormatos>>(LlavesCache.FormatosPapelTrabajo);
                 List<IFormatos> formatosPapelTrabajo;
                 if (lstFormatosPapelTrabajo == null)
                 {
@@ -119,7 +119,7 @@ namespace MELVATIA.SIAP.Servicios
                         iFormatoPapel.Bitacora = IFormatos.Bitacora;
                         iFormatoPapel.Recurso = IFormatos.Recurso;
                         formatosPapelTrabajo = lnDocumentosDenuncia.ConsultarFormatosPapelTrabajo(iFormatoPapel);
-                        MelvatiaServicioCache.AgregarACache("FormatosPapelTrabajo", formatosPapelTrabajo);
+                        MelvatiaServicioCache.AgregarACache(LlavesCache.FormatosPapelTrabajo, formatosPapelTrabajo);
                     }
                     else
                     {
