@@ -70,30 +70,30 @@ namespace MELVATIA.Seguridad
             bool continuaValidacion = true;
             Regex regexVocales = new Regex(@"([aeiouAEIOU])");
             Regex regexNumeros = new Regex(@"([0-9])");
-            IMensaje Imensaje = ContenedorTipos.ObtenerInstancia<IMensaje>();
+            IMensaje mensaje = ContenedorTipos.ObtenerInstancia<IMensaje>();
             if (parametros.NumLongitudMinimaClave != null && clave.Length < Convert.ToInt32(parametros.NumLongitudMinimaClave))
             {
                 continuaValidacion = false;
-                Imensaje.Descripcion = Imensaje.parseoErrorCodigo(TiposMensaje.CLAVE_CUMPLE_LONGITUD_MENOR, 0, (int)parametros.NumLongitudMinimaClave, 0);
-                throw new MelvatiaExcepcion(Imensaje.Descripcion);
+                mensaje.Descripcion = mensaje.parseoErrorCodigo(TiposMensaje.CLAVE_CUMPLE_LONGITUD_MENOR, 0, (int)parametros.NumLongitudMinimaClave, 0);
+                throw new MelvatiaExcepcion(mensaje.Descripcion);
             }
             if (parametros.NumLongitudMaximaClave != null && clave.Length > Convert.ToInt32(parametros.NumLongitudMaximaClave))
             {
                 continuaValidacion = false;
-                Imensaje.Descripcion = Imensaje.parseoErrorCodigo(TiposMensaje.CLAVE_CUMPLE_LONGITUD_MAYOR, 0, 0, (int)parametros.NumLongitudMaximaClave);
-                throw new MelvatiaExcepcion(Imensaje.Descripcion);
+                mensaje.Descripcion = mensaje.parseoErrorCodigo(TiposMensaje.CLAVE_CUMPLE_LONGITUD_MAYOR, 0, 0, (int)parametros.NumLongitudMaximaClave);
+                throw new MelvatiaExcepcion(mensaje.Descripcion);
             }
             if (parametros.IndPermitirVocalesEnClave != null && !Convert.ToBoolean(parametros.IndPermitirVocalesEnClave) && regexVocales.Matches(clave).Count > 0)
             {
                 continuaValidacion = false;
-                Imensaje.Descripcion = Imensaje.parseoErrorCodigo(TiposMensaje.CLAVE_INCLUIR_VOCALES, 0, 0, 0);
-                throw new MelvatiaExcepcion(Imensaje.Descripcion);
+                mensaje.Descripcion = mensaje.parseoErrorCodigo(TiposMensaje.CLAVE_INCLUIR_VOCALES, 0, 0, 0);
+                throw new MelvatiaExcepcion(mensaje.Descripcion);
             }
             if (parametros.IndPermitirNumerosEnClave != null && !Convert.ToBoolean(parametros.IndPermitirNumerosEnClave) && regexNumeros.Matches(clave).Count > 0)
             {
                 continuaValidacion = false;
-                Imensaje.Descripcion = Imensaje.parseoErrorCodigo(TiposMensaje.CLAVE_INCLUIR_NUMERO, 0, 0, 0);
-                throw new MelvatiaExcepcion(Imensaje.Descripcion);
+                mensaje.Descripcion = mensaje.parseoErrorCodigo(TiposMensaje.CLAVE_INCLUIR_NUMERO, 0, 0, 0);
+                throw new MelvatiaExcepcion(mensaje.Descripcion);
             }
             return continuaValidacion;
         }

@@ -25,7 +25,7 @@ namespace MELVATIA.Seguridad
         /// <summary>
         /// Interface para manejar el objeto Tipo Mensaje
         /// </summary>
-        private IMensaje Imensaje = ContenedorTipos.ObtenerInstancia<IMensaje>();
+        private IMensaje mensaje = ContenedorTipos.ObtenerInstancia<IMensaje>();
 
         /// <summary>
         /// Valida un usuario que está intentando ingresar al Centro de Recursos por medio de su firma digital
@@ -37,24 +37,24 @@ namespace MELVATIA.Seguridad
             if (certificado != null)
             { 
 
-                var ldaUsuario = ContenedorTipos.ObtenerInstancia<IUsuario>();
-                ldaUsuario = VerficarUsuarioFirmaDigital(certificado);
+                var usuario = ContenedorTipos.ObtenerInstancia<IUsuario>();
+                usuario = VerficarUsuarioFirmaDigital(certificado);
                 //Validamos que el usuario exista en el ManejadorSeguridad
-                if (ldaUsuario == null)
+                if (usuario == null)
                 {
-                    Imensaje.Codigo = TiposMensaje.CodigoUsuarioFirmaInexistente;
-                    Imensaje.Descripcion = Imensaje.parseoErrorCodigo(Imensaje.Codigo);
-                    throw new ApplicationException(Imensaje.Descripcion);
+                    mensaje.Codigo = TiposMensaje.CodigoUsuarioFirmaInexistente;
+                    mensaje.Descripcion = mensaje.parseoErrorCodigo(mensaje.Codigo);
+                    throw new ApplicationException(mensaje.Descripcion);
                 }
 
                 //Lee el archivo config para verificar si se debe validar al certificado o no
 
-                string bandera = ConfigurationManager.AppSettings["validaCer"];
-                if (bandera != null && Convert.ToBoolean(bandera))
+                string validaCertificado = ConfigurationManager.AppSettings["validaCer"];
+                if (validaCertificado != null && Convert.ToBoolean(validaCertificado))
                 {
                     if (!ValidarCertificado(certificado))
                     {
-                        throw new ApplicationException(Imensaje.Descripcion);
+                        throw new ApplicationException(mensaje.Descripcion);
                     }
                 }
                 else
@@ -62,27 +62,27 @@ namespace MELVATIA.Seguridad
                     EventLog.WriteEntry(Log, "Se omite la doble validación del certificado en el STS");
                 }
 
-                Imensaje = AutenticarUsuarioFirmaDigital(certificado);
+                mensaje = AutenticarUsuarioFirmaDigital(certificado);
 
-                if (Imensaje.Codigo == TiposMensaje.Ok)
+                if (mensaje.Codigo == TiposMensaje.Ok)
                 {
-                    Imensaje.Codigo = TiposMensaje.Ok;
-                    Imensaje.Descripcion = ldaUsuario.IdentificacionUsuario;
+                    mensaje.Codigo = TiposMensaje.Ok;
+                    mensaje.Descripcion = usuario.IdentificacionUsuario;
                     
                 }
                 else
                 {
-                    throw new ApplicationException(Imensaje.Descripcion);
+                    throw new ApplicationException(mensaje.Descripcion);
                 }
                
             }
             else
             {
-                Imensaje.Codigo = TiposMensaje.CodigoCertificadoEnNulo;
-                Imensaje.Descripcion = Imensaje.parseoErrorCodigo(Imensaje.Codigo);
-                throw new ApplicationException(Imensaje.Descripcion);
+                mensaje.Codigo = TiposMensaje.CodigoCertificadoEnNulo;
+                mensaje.Descripcion = mensaje.parseoErrorCodigo(mensaje.Codigo);
+                throw new ApplicationException(mensaje.Descripcion);
             }
-            return Imensaje;
+            return mensaje;
 
         }
 
@@ -94,7 +94,7 @@ namespace MELVATIA.Seguridad
         /// <returns>Usuario asociado al certificado, o nulo si no existe</returns>
         private IUsuario VerficarUsuarioFirmaDigital(X509Certificate2 certificado)
         {
-            var ldaUsuario = ContenedorTipos.ObtenerInstancia<IUsuario>();
+            var usuarioConsulta = ContenedorTipos.ObtenerInstancia<IUsuario>();
             IUsuario usuarioCertificado = null;
             string[] trozosCertificado = certificado.Subject.Split(',');
 
@@ -105,11 +105,11 @@ namespace MELVATIA.Seguridad
                     string identificacion = trozosCertificado[i];
                         identificacion = identificacion.Replace("SERIALNUMBER=CPF-", "");
                         identificacion = identificacion.Replace("-", "");
-                        ldaUsuario.Identificacion = identificacion.Trim();
+                        usuarioConsulta.Identificacion = identificacion.Trim();
                   
                     using (MelvatiaPxyUsuario proxy = new MelvatiaPxyUsuario())
                     {
-                        usuarioCertificado = proxy.Consultar(ldaUsuario).FirstOrDefault();
+                        usuarioCertificado = proxy.Consultar(usuarioConsulta).FirstOrDefault();
                     }
 
                 }
@@ -128,15 +128,15 @@ namespace MELVATIA.Seguridad
         {
             if (certificado != null)
             {
-                Imensaje.Codigo = TiposMensaje.Ok;
-                Imensaje.Descripcion = Imensaje.parseoErrorCodigo(Imensaje.Codigo);
+                mensaje.Codigo = TiposMensaje.Ok;
+                mensaje.Descripcion = mensaje.parseoErrorCodigo(mensaje.Codigo);
             }
             else
             {
-                Imensaje.Codigo = TiposMensaje.CodigoCertificadoEnNulo;
-                Imensaje.Descripcion = Imensaje.parseoErrorCodigo(Imensaje.Codigo);
+                mensaje.Codigo = TiposMensaje.CodigoCertificadoEnNulo;
+                mensaje.Descripcion = mensaje.parseoErrorCodigo(mensaje.Codigo);
             }
-            return Imensaje;
+            return mensaje;
         }
 
    
@@ -153,14 +153,14 @@ namespace MELVATIA.Seguridad
             //Validamos que no esté expirado el certificado.
             if (DateTime.Compare(DateTime.Now, certificado.NotBefore) >= 0 && DateTime.Compare(DateTime.Now, certificado.NotAfter) <= 0)
             {
-                Imensaje = ValidarOSCP(certificado);
-                EventLog.WriteEntry(Log, "Validación OCSP " + Imensaje.Codigo + "-" + Imensaje.Descripcion);
-                if ((int)Imensaje.Codigo == -1)
+                mensaje = ValidarOSCP(certificado);
+                EventLog.WriteEntry(Log, "Validación OCSP " + mensaje.Codigo + "-" + mensaje.Descripcion);
+                if ((int)mensaje.Codigo == -1)
                 {
-                    Imensaje = ValidarCRL(certificado);
-                    EventLog.WriteEntry(Log, "Validación CRL " + Imensaje.Codigo + "-" + Imensaje.Descripcion);
+                    mensaje = ValidarCRL(certificado);
+                    EventLog.WriteEntry(Log, "Validación CRL " + mensaje.Codigo + "-" + mensaje.Descripcion);
                 }
-                if (Imensaje.Codigo == TiposMensaje.Ok)
+                if (mensaje.Codigo == TiposMensaje.Ok)
                 {
                     certificadoValido = true;
                 }
@@ -168,8 +168,8 @@ namespace MELVATIA.Seguridad
             }
             else
             {
-                Imensaje.Codigo = TiposMensaje.CodigoCertificadoCaduco;
-                Imensaje.Descripcion = "El certificado no es válido (Desde el " + certificado.NotBefore + " hasta el " + certificado.NotAfter + ")";
+                mensaje.Codigo = TiposMensaje.CodigoCertificadoCaduco;
+                mensaje.Descripcion = "El certificado no es válido (Desde el " + certificado.NotBefore + " hasta el " + certificado.NotAfter + ")";
                 certificadoValido = false;
             }
 

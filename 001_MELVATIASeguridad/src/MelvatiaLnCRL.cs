@@ -104,7 +104,7 @@ namespace MELVATIA.Seguridad
         /// <summary>
         /// Variable que contiene la instancia de manejador de  mensaje
         /// </summary>
-        private readonly IMensaje Imensaje = ContenedorTipos.ObtenerInstancia<IMensaje>();
+        private readonly IMensaje mensaje = ContenedorTipos.ObtenerInstancia<IMensaje>();
         #endregion
 
         #region Imports Dlls
@@ -613,25 +613,25 @@ namespace MELVATIA.Seguridad
             {
                 if (!chain.Build(certificado))
                 {
-                    Imensaje.Codigo = TiposMensaje.CERTIFICADO_TOKEN_INVALIDO;
-                    Imensaje.Descripcion = Imensaje.parseoErrorCodigo(Imensaje.Codigo, 0, 0, 0);
-                    return Imensaje;
+                    mensaje.Codigo = TiposMensaje.CERTIFICADO_TOKEN_INVALIDO;
+                    mensaje.Descripcion = mensaje.parseoErrorCodigo(mensaje.Codigo, 0, 0, 0);
+                    return mensaje;
                 }
                 if (ValidarCertCrl(certificado, ObtenerCrlUrl(certificado)))
                 {
-                    Imensaje.Codigo = TiposMensaje.CERTIFICADO_TOKEN_REVOCADO;
-                    Imensaje.Descripcion = Imensaje.parseoErrorCodigo(Imensaje.Codigo, 0, 0, 0);
-                    return Imensaje;
+                    mensaje.Codigo = TiposMensaje.CERTIFICADO_TOKEN_REVOCADO;
+                    mensaje.Descripcion = mensaje.parseoErrorCodigo(mensaje.Codigo, 0, 0, 0);
+                    return mensaje;
                 }
 
             }
             catch (Exception)
             {
-                Imensaje.Codigo = TiposMensaje.ERROR_DESCONOCIDO;
-                Imensaje.Descripcion = Imensaje.parseoErrorCodigo(Imensaje.Codigo, 0, 0, 0);
-                return Imensaje;
+                mensaje.Codigo = TiposMensaje.ERROR_DESCONOCIDO;
+                mensaje.Descripcion = mensaje.parseoErrorCodigo(mensaje.Codigo, 0, 0, 0);
+                return mensaje;
             }
-            return Imensaje;
+            return mensaje;
         }
 
 
@@ -753,8 +753,8 @@ namespace MELVATIA.Seguridad
             }
             catch
             {
-                Imensaje.Codigo = TiposMensaje.ERROR_DESCONOCIDO;
-                Imensaje.Descripcion = Imensaje.parseoErrorCodigo(Imensaje.Codigo, 0, 0, 0);
+                mensaje.Codigo = TiposMensaje.ERROR_DESCONOCIDO;
+                mensaje.Descripcion = mensaje.parseoErrorCodigo(mensaje.Codigo, 0, 0, 0);
                 return null;
             }
         }
@@ -775,8 +775,8 @@ namespace MELVATIA.Seguridad
             }
             catch
             {
-                Imensaje.Codigo = TiposMensaje.ERROR_DESCONOCIDO;
-                Imensaje.Descripcion = Imensaje.parseoErrorCodigo(Imensaje.Codigo, 0, 0, 0);
+                mensaje.Codigo = TiposMensaje.ERROR_DESCONOCIDO;
+                mensaje.Descripcion = mensaje.parseoErrorCodigo(mensaje.Codigo, 0, 0, 0);
                 return null;
             }
         }

@@ -26,7 +26,7 @@ namespace MELVATIA.Seguridad
         /// <summary>
         /// Variable que contiene la instancia de manejador de  mensaje
         /// </summary>
-        private readonly IMensaje Imensaje = ContenedorTipos.ObtenerInstancia<IMensaje>();
+        private readonly IMensaje mensaje = ContenedorTipos.ObtenerInstancia<IMensaje>();
         #endregion
 
         /// <summary>
@@ -40,8 +40,8 @@ namespace MELVATIA.Seguridad
             string certPath = ObtenerCertPath(clientCertificate);
             if (certPath == null)
             {
-                Imensaje.Codigo = TiposMensaje.CERTIFICADOS_NO_ENCONTRADOS;
-                Imensaje.Descripcion = Imensaje.parseoErrorCodigo(Imensaje.Codigo, 0, 0, 0);
+                mensaje.Codigo = TiposMensaje.CERTIFICADOS_NO_ENCONTRADOS;
+                mensaje.Descripcion = mensaje.parseoErrorCodigo(mensaje.Codigo, 0, 0, 0);
             }
             else
             {
@@ -81,9 +81,9 @@ namespace MELVATIA.Seguridad
                         BasicOcspResp basicResponse = (BasicOcspResp)ocspResponse.GetResponseObject();//Si la respuesta es exitosa se ubica un certificado en la corresponde
                         if (!EsFirmaOcspValida(basicResponse, caCert))
                         {
-                            Imensaje.Codigo = TiposMensaje.ERROR_VALIDACION_OCSP;
-                            Imensaje.Descripcion = Imensaje.parseoErrorCodigo(Imensaje.Codigo, 0, 0, 0);
-                            return Imensaje;
+                            mensaje.Codigo = TiposMensaje.ERROR_VALIDACION_OCSP;
+                            mensaje.Descripcion = mensaje.parseoErrorCodigo(mensaje.Codigo, 0, 0, 0);
+                            return mensaje;
                         }
                         SingleResp[] responses = basicResponse.Responses;
                         foreach (SingleResp resp in responses)
@@ -94,42 +94,42 @@ namespace MELVATIA.Seguridad
                                 object certificateStatus = resp.GetCertStatus();//Se prueba si el certificado está revocado
                                 if (certificateStatus == CertificateStatus.Good)
                                 {
-                                    Imensaje.Codigo = TiposMensaje.EXITO_SINPE;
-                                    Imensaje.Descripcion = Imensaje.parseoErrorCodigo(Imensaje.Codigo, 0, 0, 0);
+                                    mensaje.Codigo = TiposMensaje.EXITO_SINPE;
+                                    mensaje.Descripcion = mensaje.parseoErrorCodigo(mensaje.Codigo, 0, 0, 0);
                                 }
                                 else if (certificateStatus is RevokedStatus)
                                 {
-                                    Imensaje.Codigo = TiposMensaje.CERTIFICADO_OCSP_REVOCADO;
-                                    Imensaje.Descripcion = Imensaje.parseoErrorCodigo(Imensaje.Codigo, 0, 0, 0);
+                                    mensaje.Codigo = TiposMensaje.CERTIFICADO_OCSP_REVOCADO;
+                                    mensaje.Descripcion = mensaje.parseoErrorCodigo(mensaje.Codigo, 0, 0, 0);
                                 }
                                 else
                                 {
-                                    Imensaje.Codigo = TiposMensaje.CERTIFICADO_OCSP_DESCONOCIDO;
-                                    Imensaje.Descripcion = Imensaje.parseoErrorCodigo(Imensaje.Codigo, 0, 0, 0);
+                                    mensaje.Codigo = TiposMensaje.CERTIFICADO_OCSP_DESCONOCIDO;
+                                    mensaje.Descripcion = mensaje.parseoErrorCodigo(mensaje.Codigo, 0, 0, 0);
                                 }
                             }
                             else
                             {
-                                Imensaje.Codigo = TiposMensaje.ERROR_VALIDACION_OCSP;
-                                Imensaje.Descripcion = Imensaje.parseoErrorCodigo(Imensaje.Codigo, 0, 0, 0);
+                                mensaje.Codigo = TiposMensaje.ERROR_VALIDACION_OCSP;
+                                mensaje.Descripcion = mensaje.parseoErrorCodigo(mensaje.Codigo, 0, 0, 0);
                             }
                         }
                     }
                     else
                     {
-                        Imensaje.Codigo = TiposMensaje.ERROR_VALIDACION_OCSP;
-                        Imensaje.Descripcion = Imensaje.parseoErrorCodigo(Imensaje.Codigo, 0, 0, 0);
+                        mensaje.Codigo = TiposMensaje.ERROR_VALIDACION_OCSP;
+                        mensaje.Descripcion = mensaje.parseoErrorCodigo(mensaje.Codigo, 0, 0, 0);
                     }
                 }
                 catch (Exception ex)
                 {
                     EventLog.WriteEntry("Application", "Validaciòn OCSP " + ex);
-                    Imensaje.Codigo = TiposMensaje.ERROR_DESCONOCIDO;
-                    Imensaje.Descripcion = Imensaje.parseoErrorCodigo(Imensaje.Codigo, 0, 0, 0);
+                    mensaje.Codigo = TiposMensaje.ERROR_DESCONOCIDO;
+                    mensaje.Descripcion = mensaje.parseoErrorCodigo(mensaje.Codigo, 0, 0, 0);
                 }
             }
 
-            return Imensaje;
+            return mensaje;
 
         }
 

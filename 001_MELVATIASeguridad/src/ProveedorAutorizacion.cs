@@ -39,8 +39,8 @@ namespace MELVATIA.Seguridad
             {
                 XmlTextReader lectorTexto = new XmlTextReader(new StringReader(hijo.OuterXml));
                 lectorTexto.MoveToContent();
-                string hash = lectorTexto.GetAttribute(_nombreAtributoRecurso).ToUpper();
-                _listaPoliticasUsuario.Add(hash);
+                string recursoPolitica = lectorTexto.GetAttribute(_nombreAtributoRecurso).ToUpper();
+                _listaPoliticasUsuario.Add(recursoPolitica);
             }
 
             if(_listaPoliticasUsuario.Count <= 0)
@@ -66,14 +66,14 @@ namespace MELVATIA.Seguridad
             Uri recurso = new Uri(contextoAutorizacion.Resource.First().Value);
 
             // valida si se está intentando acceder a un recurso autorizado
-            string[] temp = null;
-            string aux = HttpContext.Current.Request.ApplicationPath == "/" ? recurso.AbsolutePath : recurso.AbsolutePath.Replace(HttpContext.Current.Request.ApplicationPath, string.Empty);
+            string[] partesArchivo = null;
+            string rutaRelativa = HttpContext.Current.Request.ApplicationPath == "/" ? recurso.AbsolutePath : recurso.AbsolutePath.Replace(HttpContext.Current.Request.ApplicationPath, string.Empty);
             if (recurso.Segments.Length > 0)
-                temp = recurso.Segments[recurso.Segments.Length - 1].Split('.');
+                partesArchivo = recurso.Segments[recurso.Segments.Length - 1].Split('.');
 
-            if (temp != null && temp.Length > 0)
+            if (partesArchivo != null && partesArchivo.Length > 0)
             {
-                if (_listaPoliticasUsuario.Contains(temp[temp.Length - 1].ToUpper()))
+                if (_listaPoliticasUsuario.Contains(partesArchivo[partesArchivo.Length - 1].ToUpper()))
                 {
                     accesoValido = true;
                 }
@@ -82,8 +82,8 @@ namespace MELVATIA.Seguridad
             if (!accesoValido)
             {
                 // obtiene la página de mensajes, a la que siempre se permite el acceso
-                string mensaje = ProveedorConfiguracion.Actual.PaginaAdministracionMensajes.Replace("~", "");
-                accesoValido = aux.Equals(mensaje, StringComparison.OrdinalIgnoreCase);
+                string paginaMensajes = ProveedorConfiguracion.Actual.PaginaAdministracionMensajes.Replace("~", "");
+                accesoValido = rutaRelativa.Equals(paginaMensajes, StringComparison.OrdinalIgnoreCase);
             }
 
             return accesoValido;

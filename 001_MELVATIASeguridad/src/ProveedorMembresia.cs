@@ -99,7 +99,7 @@ namespace MELVATIA.Seguridad
         /// <returns>MembershipUser</returns>
         private MembershipUser GetMembershipUserFromAspnetUser(string nombreUsuario, IUsuario usuario)
         {
-            MembershipUser mu = null;
+            MembershipUser usuarioMembresia = null;
 
             if (usuario != null)
             {
@@ -113,7 +113,7 @@ namespace MELVATIA.Seguridad
                 DateTime UltCambioClave = usuario.FechaCambioClave.HasValue ? usuario.FechaCambioClave.Value : new DateTime();
                 DateTime ultBloqueo = usuario.FecUltimoBloqueo.HasValue ? usuario.FecUltimoBloqueo.Value : new DateTime();
                    
-                mu = new MembershipUser(
+                usuarioMembresia = new MembershipUser(
                     this.Name,
                     nombreUsuario, //Nombre del usuario 
                     usuario.CodigoUsuario, // providerUserKey.
@@ -129,7 +129,7 @@ namespace MELVATIA.Seguridad
                     , ultBloqueo //ultimo bloqueo
                     );
             }
-            return mu;
+            return usuarioMembresia;
         }
         #endregion
         #region Propiedades

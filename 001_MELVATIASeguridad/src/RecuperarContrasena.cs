@@ -86,12 +86,12 @@ namespace MELVATIA.Seguridad
         /// <summary>
         /// Enviar Contraseña
         /// </summary>
-        /// <param name="Iusuario">Usuario al que se le envía la contraseña</param>
+        /// <param name="usuario">Usuario al que se le envía la contraseña</param>
         /// <returns>True si la notificación fue enviada</returns>
-        private bool EnviarContraseña(IUsuario Iusuario)
+        private bool EnviarContraseña(IUsuario usuario)
         {
-            bool presult = false;
-            string claveTemporal = GenerarContrasena(Iusuario.ParametrosSeguridad.NumLongitudMaximaClave.Value);
+            bool notificacionEnviada = false;
+            string claveTemporal = GenerarContrasena(usuario.ParametrosSeguridad.NumLongitudMaximaClave.Value);
             
             ISistema sistema = new MelvatiaSistema{CodigoSistema = Convert.ToInt32(codigoSistema)};
             using (MelvatiaPxySistema proxy = new MelvatiaPxySistema())
@@ -100,19 +100,19 @@ namespace MELVATIA.Seguridad
             }
             MelvatiaEnviaNotificacion enviaNotificacion = new MelvatiaEnviaNotificacion();
             
-            Iusuario.FechaCambioClave = DateTime.Now;
-            Iusuario.IndClaveBloqueada = false;
+            usuario.FechaCambioClave = DateTime.Now;
+            usuario.IndClaveBloqueada = false;
             //Asignar la clave actual = Password actual
-            Iusuario.ClaveActual = Iusuario.Clave;
-            Iusuario.Clave = claveTemporal;
+            usuario.ClaveActual = usuario.Clave;
+            usuario.Clave = claveTemporal;
             //Indica que la Clave esta Codificada
-            Iusuario.IndClaveActualCodificada = true;
-            Iusuario.NumMaximoClavesEnHistorico = Iusuario.ParametrosSeguridad.NumMaximoClavesEnHistorico.Value;
-            Iusuario.IndClaveBloqueada = true;
+            usuario.IndClaveActualCodificada = true;
+            usuario.NumMaximoClavesEnHistorico = usuario.ParametrosSeguridad.NumMaximoClavesEnHistorico.Value;
+            usuario.IndClaveBloqueada = true;
             int resultado = 0;
             using (MelvatiaPxyAutenticacion proxy = new MelvatiaPxyAutenticacion())
             {
-                resultado = proxy.Modificar(Iusuario);
+                resultado = proxy.Modificar(usuario);
             }
             if (resultado > 0)
             {
@@ -120,13 +120,13 @@ namespace MELVATIA.Seguridad
                 List<ISistema> lstSistemas;
                 using (MelvatiaPxySistema proxy = new MelvatiaPxySistema())
                 {
-                    lstSistemas = proxy.ConsultarSistemaUsuario(Iusuario).ToList();
+                    lstSistemas = proxy.ConsultarSistemaUsuario(usuario).ToList();
                 }
                 
                 INotificacion notificacion = ContenedorTipos.ObtenerInstancia<INotificacion>();
                 MelvatiaManejadorBitacora.Inicializar(notificacion);
                 notificacion.Usuario = ContenedorTipos.ObtenerInstancia<IUsuario>();
-                notificacion.Usuario.CodigoUsuario = Iusuario.CodigoUsuario;
+                notificacion.Usuario.CodigoUsuario = usuario.CodigoUsuario;
 
                 string strAsunto = string.Empty;
                 IValorCatalogo valorCatalogo = ContenedorTipos.ObtenerInstancia<IValorCatalogo>();
@@ -138,13 +138,13 @@ namespace MELVATIA.Seguridad
                 strAsunto = valorCatalogo.Valor;
 
                 notificacion.Asunto = strAsunto;
-                notificacion.Mensaje = GenerarCuerpoMensaje(Iusuario.Clave, Iusuario.IdentificacionUsuario, SistemasUsuario(lstSistemas));
-                notificacion.Destinatario = Iusuario.CodigoUsuario.ToString();
+                notificacion.Mensaje = GenerarCuerpoMensaje(usuario.Clave, usuario.IdentificacionUsuario, SistemasUsuario(lstSistemas));
+                notificacion.Destinatario = usuario.CodigoUsuario.ToString();
                 notificacion.Sistema = sistema;
                 notificacion.IndicadorEnvio = false;
-                presult = enviaNotificacion.Enviar(notificacion, false);
+                notificacionEnviada = enviaNotificacion.Enviar(notificacion, false);
             }
-            return presult;
+            return notificacionEnviada;
         }
         /// <summary>
         /// Cadena Sistemas del Usuario
