@@ -34,7 +34,7 @@ namespace MELVATIA.Seguridad
                 usuarioRegistrado.FechaCambioClave = DateTime.Now;
                 usuarioRegistrado.IndClaveBloqueada = false;
                 usuarioRegistrado.NumMaximoClavesEnHistorico = (int)usuarioRegistrado.ParametrosSeguridad.NumMaximoClavesEnHistorico;
-                usuario = (IUsuario)usuarioRegistrado;
+                usuario = usuarioRegistrado;
                 MelvatiaManejadorBitacora.Inicializar(usuario, false, "127.0.0.1", 0);
                 usuario.ClaveActual = claveActual;
                 usuario.Clave = claveNueva;

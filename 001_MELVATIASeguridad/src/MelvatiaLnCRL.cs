@@ -745,11 +745,9 @@ namespace MELVATIA.Seguridad
         {
             try
             {
-                string url = certificado.Extensions.Cast<X509Extension>()
+                return certificado.Extensions.Cast<X509Extension>()
                  .Where(extension => extension.Oid.Value.Equals(CERT_CRL_EXTENSION))
                  .Select(extension => ObtenerCrlUrlExtension(extension)).Single();
-
-                return url;
             }
             catch
             {

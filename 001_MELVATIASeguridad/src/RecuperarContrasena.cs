@@ -96,7 +96,7 @@ namespace MELVATIA.Seguridad
             ISistema sistema = new MelvatiaSistema{CodigoSistema = Convert.ToInt32(codigoSistema)};
             using (MelvatiaPxySistema proxy = new MelvatiaPxySistema())
             {
-                sistema = (MelvatiaSistema) proxy.Obtener(sistema);
+                sistema = proxy.Obtener(sistema);
             }
             MelvatiaEnviaNotificacion enviaNotificacion = new MelvatiaEnviaNotificacion();
             
@@ -128,16 +128,14 @@ namespace MELVATIA.Seguridad
                 notificacion.Usuario = ContenedorTipos.ObtenerInstancia<IUsuario>();
                 notificacion.Usuario.CodigoUsuario = usuario.CodigoUsuario;
 
-                string strAsunto = string.Empty;
                 IValorCatalogo valorCatalogo = ContenedorTipos.ObtenerInstancia<IValorCatalogo>();
                 valorCatalogo.CodigoValor = Convert.ToInt32(ConfigurationManager.AppSettings["AsuntoRecuperarClave"]);
                 using (MelvatiaPxyValorCatalogo proxy = new MelvatiaPxyValorCatalogo())
                 {
                     valorCatalogo = proxy.Obtener(valorCatalogo);
                 }
-                strAsunto = valorCatalogo.Valor;
 
-                notificacion.Asunto = strAsunto;
+                notificacion.Asunto = valorCatalogo.Valor;
                 notificacion.Mensaje = GenerarCuerpoMensaje(usuario.Clave, usuario.IdentificacionUsuario, SistemasUsuario(lstSistemas));
                 notificacion.Destinatario = usuario.CodigoUsuario.ToString();
                 notificacion.Sistema = sistema;
