@@ -155,7 +155,7 @@ namespace MELVATIA.Seguridad
             {
                 mensaje = ValidarOSCP(certificado);
                 EventLog.WriteEntry(Log, "Validación OCSP " + mensaje.Codigo + "-" + mensaje.Descripcion);
-                if ((int)mensaje.Codigo == -1)
+                if (mensaje.Codigo == TiposMensaje.ERROR_DESCONOCIDO)
                 {
                     mensaje = ValidarCRL(certificado);
                     EventLog.WriteEntry(Log, "Validación CRL " + mensaje.Codigo + "-" + mensaje.Descripcion);
