@@ -15,7 +15,7 @@ namespace MELVATIA.Seguridad.AdministraErrores
     /// </summary>
     public class MelvatiaAdministradorErrores
     {
-        private IMensaje Imensaje;
+        private IMensaje mensaje;
         /// <summary>
         /// Serializes the load, append and save of the daily XML file.
         /// </summary>
@@ -27,14 +27,14 @@ namespace MELVATIA.Seguridad.AdministraErrores
         /// there is no entity or Bitacora, and wraps the service's description otherwise. If the
         /// send fails, it throws instead of returning.
         /// </summary>
-        public static Exception RegistrarErrorLanzarExcepcion(IEntidad Ientidad, IMensaje Imensaje, Exception ex, string clase)
+        public static Exception RegistrarErrorLanzarExcepcion(IEntidad entidad, IMensaje mensaje, Exception ex, string clase)
         {
             // Built before the try so the catch block can still use its code in the fallback
             // record.
-            MelvatiaErrorEnvio melvatiaError = new MelvatiaErrorEnvio(ex, Imensaje.Codigo);
+            MelvatiaErrorEnvio melvatiaError = new MelvatiaErrorEnvio(ex, mensaje.Codigo);
             try
             {
-                if (Ientidad == null || Ientidad.Bitacora == null)
+                if (entidad == null || entidad.Bitacora == null)
                 {
                     // With no Bitacora there is nothing to identify the system or user, so nothing
                     // is logged.
@@ -45,10 +45,10 @@ namespace MELVATIA.Seguridad.AdministraErrores
                     IError error = ContenedorTipos.ObtenerInstancia<IError>();
 
                     error.Error = melvatiaError;
-                    error.Sistema = Ientidad.Bitacora.Aplicacion;
-                    error.Entidad = Ientidad.Bitacora.Entidad;
-                    error.Recurso = Ientidad.Recurso;
-                    error.Usuario = Ientidad.Bitacora.Usuario;
+                    error.Sistema = entidad.Bitacora.Aplicacion;
+                    error.Entidad = entidad.Bitacora.Entidad;
+                    error.Recurso = entidad.Recurso;
+                    error.Usuario = entidad.Bitacora.Usuario;
 
                     error.NombreClase = clase;
                     // TargetSite is null for an exception that was never thrown; the method name
@@ -59,11 +59,11 @@ namespace MELVATIA.Seguridad.AdministraErrores
                     using (MelvatiaPxyError proxyError = new MelvatiaPxyError())
                     {
 
-                        Imensaje.Descripcion = proxyError.Administrar(error);
-                        Imensaje.Codigo = melvatiaError.codigo;
+                        mensaje.Descripcion = proxyError.Administrar(error);
+                        mensaje.Codigo = melvatiaError.codigo;
                     }
 
-                    return new MelvatiaExcepcion(Imensaje.Descripcion);
+                    return new MelvatiaExcepcion(mensaje.Descripcion);
                 }
 
             }
@@ -71,21 +71,21 @@ namespace MELVATIA.Seguridad.AdministraErrores
             {
                 // Resource 1 is used when the entity carries no resource.
                 int idRecurso = 1;
-                // If Ientidad or Bitacora was null, control never reaches here from the early
+                // If entidad or Bitacora was null, control never reaches here from the early
                 // return. A failure inside the catch itself still escapes to the caller.
-                if (Ientidad.Recurso != null)
+                if (entidad.Recurso != null)
                 {
-                    idRecurso = Convert.ToInt32(Ientidad.Recurso);
+                    idRecurso = Convert.ToInt32(entidad.Recurso);
                 }
 
-                // Parameter Imensaje is replaced by a new fallback message, so the caller's
+                // Parameter mensaje is replaced by a new fallback message, so the caller's
                 // object is left unchanged here.
-                Imensaje = guardaXml(
-                    melvatiaError, Ientidad.Bitacora.Aplicacion,
-                   Ientidad.Bitacora.Entidad, idRecurso,
-                   Ientidad.Bitacora.Usuario,
+                mensaje = guardaXml(
+                    melvatiaError, entidad.Bitacora.Aplicacion,
+                   entidad.Bitacora.Entidad, idRecurso,
+                   entidad.Bitacora.Usuario,
                    clase, Convert.ToString(ex.TargetSite), melvatiaError.codigo);
-                throw new MelvatiaExcepcion(Imensaje);
+                throw new MelvatiaExcepcion(mensaje);
             }
         }
 
@@ -95,18 +95,18 @@ namespace MELVATIA.Seguridad.AdministraErrores
         /// Same flow as RegistrarErrorLanzarExcepcion, but it always returns a message and never
         /// throws from the fallback path.
         /// </summary>
-        public static IMensaje RegistrarError(IEntidad Ientidad, IMensaje Imensaje, Exception ex, string clase)
+        public static IMensaje RegistrarError(IEntidad entidad, IMensaje mensaje, Exception ex, string clase)
         {
-            MelvatiaErrorEnvio melvatiaError = new MelvatiaErrorEnvio(ex, Imensaje.Codigo);
+            MelvatiaErrorEnvio melvatiaError = new MelvatiaErrorEnvio(ex, mensaje.Codigo);
             try
             {
-                if (Ientidad == null || Ientidad.Bitacora == null)
+                if (entidad == null || entidad.Bitacora == null)
                 {
                     // Without Bitacora, the error is not logged at all and the user gets a generic
                     // message.
-                    Imensaje.Descripcion = "Ha ocurrido un error interno. Por favor intente más tarde o comuníquese con el administrador del sistema";
-                    Imensaje.Codigo = melvatiaError.codigo;
-                    return Imensaje;
+                    mensaje.Descripcion = "Ha ocurrido un error interno. Por favor intente más tarde o comuníquese con el administrador del sistema";
+                    mensaje.Codigo = melvatiaError.codigo;
+                    return mensaje;
 
                 }
                 else
@@ -114,10 +114,10 @@ namespace MELVATIA.Seguridad.AdministraErrores
                    MelvatiaError error = new MelvatiaError();
 
                     error.Error = melvatiaError;
-                    error.Sistema = Ientidad.Bitacora.Aplicacion;
-                    error.Entidad = Ientidad.Bitacora.Entidad;
-                    error.Recurso = Ientidad.Recurso;
-                    error.Usuario = Ientidad.Bitacora.Usuario;
+                    error.Sistema = entidad.Bitacora.Aplicacion;
+                    error.Entidad = entidad.Bitacora.Entidad;
+                    error.Recurso = entidad.Recurso;
+                    error.Usuario = entidad.Bitacora.Usuario;
 
                     error.NombreClase = clase;
                     error.NombreMetodo = Convert.ToString(ex.TargetSite);
@@ -128,28 +128,28 @@ namespace MELVATIA.Seguridad.AdministraErrores
 
                         // The service returns the user-facing description that replaces the
                         // caller's text.
-                        Imensaje.Descripcion  = proxyError.Administrar(error);
-                        Imensaje.Codigo = melvatiaError.codigo;
+                        mensaje.Descripcion  = proxyError.Administrar(error);
+                        mensaje.Codigo = melvatiaError.codigo;
                     }
 
-                    return Imensaje;
+                    return mensaje;
                 }
 
             }
             catch (Exception exg)
             {
                 int idRecurso = 1;
-                if (Ientidad.Recurso != null)
+                if (entidad.Recurso != null)
                 {
-                    idRecurso = Convert.ToInt32(Ientidad.Recurso);
+                    idRecurso = Convert.ToInt32(entidad.Recurso);
                 }
 
-                Imensaje = guardaXml(
-                    melvatiaError, Ientidad.Bitacora.Aplicacion,
-                   Ientidad.Bitacora.Entidad, idRecurso,
-                   Ientidad.Bitacora.Usuario,
+                mensaje = guardaXml(
+                    melvatiaError, entidad.Bitacora.Aplicacion,
+                   entidad.Bitacora.Entidad, idRecurso,
+                   entidad.Bitacora.Usuario,
                    clase, Convert.ToString(ex.TargetSite), melvatiaError.codigo);
-                return Imensaje;
+                return mensaje;
             }
         }
 
@@ -159,21 +159,21 @@ namespace MELVATIA.Seguridad.AdministraErrores
         /// </summary>
         private static string ObtenerDescripcionRespuesta(string sDatos)
         {
-            string myDatos = string.Empty;
+            string descripcion = string.Empty;
             if (sDatos != null && !sDatos.Equals(""))
             {
                 XElement datosE = XElement.Parse(sDatos);
-                XElement a = datosE.Element("Detalle");
-                if (a != null)
+                XElement detalle = datosE.Element("Detalle");
+                if (detalle != null)
                 {
-                    myDatos = a.Value;
+                    descripcion = detalle.Value;
                 }
             }
             else
             {
                 return "Ha ocurrido un error inesperado.Por favor intente más tarde.";
             }
-            return myDatos;
+            return descripcion;
 
         }
 
@@ -203,16 +203,16 @@ namespace MELVATIA.Seguridad.AdministraErrores
         {
             // The user message is derived from the error type before any logging, so a logging
             // failure below still leaves it set. Each call gets its own message.
-            IMensaje ImensajeRetorno = ContenedorTipos.ObtenerInstancia<IMensaje>();
-            ImensajeRetorno.Descripcion = ImensajeRetorno.parseoErrorCodigo(melvatiaTipoError, 0, 0, 0);
-            ImensajeRetorno.Codigo = melvatiaTipoError;
+            IMensaje mensajeRetorno = ContenedorTipos.ObtenerInstancia<IMensaje>();
+            mensajeRetorno.Descripcion = mensajeRetorno.parseoErrorCodigo(melvatiaTipoError, 0, 0, 0);
+            mensajeRetorno.Codigo = melvatiaTipoError;
 
             string permisoXmlError = ConfigurationManager.AppSettings["PermisoGuardaXmlError"];
             DateTime fechaActual = DateTime.Now;
             string RutaError = ConfigurationManager.AppSettings["RutaError"] ?? "Error\\";
             // Day and month are not zero-padded, for example 5 March 2024 gives
             // LogErrors_5_3_2024.xml.
-            string TabErrorXml = RutaError + "LogErrors_" + fechaActual.Day +
+            string archivoErrorXml = RutaError + "LogErrors_" + fechaActual.Day +
                 "_" + fechaActual.Month + "_" +
                 fechaActual.Year + ".xml";
 
@@ -233,21 +233,21 @@ namespace MELVATIA.Seguridad.AdministraErrores
                                        new XElement("Cod_Error_Interno", melvatiaTipoError)
                                    );
             // The config value overrides the built-in event source name.
-            string sourceLogEvent = ConfigurationManager.AppSettings["SourceEventLog"] ?? sourceEventLog;
+            string fuenteEventos = ConfigurationManager.AppSettings["SourceEventLog"] ?? sourceEventLog;
             // The event log is written first and always. The XML file is written only when the
             // setting is exactly "true" or "True".
-            RegistrarEventLog(myElement.ToString(), sourceLogEvent);
+            RegistrarEventLog(myElement.ToString(), fuenteEventos);
 
             if ("true".Equals(permisoXmlError) || "True".Equals(permisoXmlError))
             {
                 lock (bloqueoXml)
                 {
-                    XDocument myDoc = cargarXDocument(TabErrorXml);
+                    XDocument myDoc = cargarXDocument(archivoErrorXml);
                     myDoc.Root.Add(myElement);
-                    myDoc.Save(TabErrorXml);
+                    myDoc.Save(archivoErrorXml);
                 }
             }
-            return ImensajeRetorno;
+            return mensajeRetorno;
         }
 
         /// <summary>
