@@ -192,8 +192,7 @@ namespace MELVATIA.Seguridad.AdministraErrores
             else
             {
                 SqlException sqlException = (SqlException)ex;
-                codigoPorDefecto = sqlException.Number;
-                return codigoPorDefecto;
+                return sqlException.Number;
             }
 
         }
