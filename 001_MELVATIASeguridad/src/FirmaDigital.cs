@@ -141,7 +141,7 @@ namespace MELVATIA.Seguridad
 
    
        /// <summary>
-        /// Elmetodo se encarga de validar el certificado contra el OSCP y, si no se encuentra el servidor OCSP,
+        /// Elmetodo se encarga de validar el certificado contra el OCSP y, si no se encuentra el servidor OCSP,
         /// contra el CRL; retorna verdadero o falso
         /// </summary>
         /// <param name="certificado"></param>
@@ -153,7 +153,7 @@ namespace MELVATIA.Seguridad
             //Validamos que no esté expirado el certificado.
             if (DateTime.Compare(DateTime.Now, certificado.NotBefore) >= 0 && DateTime.Compare(DateTime.Now, certificado.NotAfter) <= 0)
             {
-                mensaje = ValidarOSCP(certificado);
+                mensaje = ValidarOCSP(certificado);
                 EventLog.WriteEntry(Log, "Validación OCSP " + mensaje.Codigo + "-" + mensaje.Descripcion);
                 if (mensaje.Codigo == TiposMensaje.ERROR_DESCONOCIDO)
                 {
@@ -178,14 +178,14 @@ namespace MELVATIA.Seguridad
         }
 
         /// <summary>
-        /// El método valida los certificados contra el OSCP
+        /// El método valida los certificados contra el OCSP
         /// </summary>
         /// <param name="certificado"></param>
         /// <returns>idMensaje</returns>
-        private IMensaje ValidarOSCP(X509Certificate2 certificado)
+        private IMensaje ValidarOCSP(X509Certificate2 certificado)
         {
-            var oscp = new MelvatiaLnOCSP();
-            return oscp.ValidacionOCSP(certificado);
+            var ocsp = new MelvatiaLnOCSP();
+            return ocsp.ValidacionOCSP(certificado);
         }
 
         /// <summary>
