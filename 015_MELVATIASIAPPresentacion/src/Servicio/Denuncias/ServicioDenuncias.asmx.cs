@@ -200,7 +200,7 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
                     Mensaje = client.FinalizarDenuncia(param);
                 }
 
-                if (Mensaje.Codigo == 0) // OK
+                if (Mensaje.Codigo == SIAMensaje.Tiposmensaje.EXITOSO)
                 {
                     Mensaje.Descripcion = TiposMensajeControlado.Informacion;
                     Mensaje.Descripcion += string.Format(Recursos.Recursos.MensajeDenunciaFinalizadaCorrectamente.Replace("{numeroDenuncia}", NumeroDenuncia));
@@ -226,7 +226,7 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
                 IMensajeSia mensajeSia = ContenedorTipos.ObtenerInstancia<IMensajeSia>();
                 if (!pagina.ValidarReCaptcha(Captcha))
                 {
-                    mensajeSia.Codigo = (SIAMensaje.Tiposmensaje)8125;
+                    mensajeSia.Codigo = SIAMensaje.Tiposmensaje.ERROR_CAPTCHA_INVALIDO;
                     return mensajeSia;
                 }
 
@@ -288,7 +288,7 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
                     mensajeSia = client.InsertarDenuncia(Denuncia);
                 }
 
-                if (mensajeSia.Codigo == 0) // OK
+                if (mensajeSia.Codigo == SIAMensaje.Tiposmensaje.EXITOSO)
                 {
                     mensajeSia.Descripcion = TiposMensajeControlado.Informacion;
                     mensajeSia.Descripcion += string.Format(Recursos.Recursos.DenunciaRegistradaCorrectamente);
@@ -803,16 +803,16 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
                 string txtClean = pagina.ObtenerTextoPlano(txtclean);
                 IMensajeSia respuesta = ContenedorTipos.ObtenerInstancia<IMensajeSia>();
                 MelvatiaManejadorBitacora.Inicializar(respuesta, true, "127.0.0.1", 0);
-                respuesta.Codigo = 0;
+                respuesta.Codigo = SIAMensaje.Tiposmensaje.EXITOSO;
 
                 if (txtClean.Length == 0)
                 {
-                    respuesta.Codigo = (SIAMensaje.Tiposmensaje)8092;
+                    respuesta.Codigo = SIAMensaje.Tiposmensaje.ERROR_REQUERIDO;
                     respuesta.Descripcion = Recursos.Recursos.EtqRequerido;
                 }
                 else if (txtClean.Length < valorMinimo)
                 {
-                    respuesta.Codigo = (SIAMensaje.Tiposmensaje)8093;
+                    respuesta.Codigo = SIAMensaje.Tiposmensaje.ERROR_VALIDAR_MINIMOS;
                     respuesta.Descripcion = string.Format(Recursos.Recursos.ValidacionMinimos, valorMinimo);
                 }
 
