@@ -81,7 +81,7 @@ namespace MELVATIA.SIAP.Presentacion
 
             IRecurso recurso = MelvatiaSeguridadRecursos.ObtenerPorConsecutivo(CodigosRecursos.SIAImbGenerarInformeDenuncia);
 
-            ((IEntidad)denuncia).Recurso = recurso?.CodigoRecurso;
+            denuncia.Recurso = recurso?.CodigoRecurso;
 
             byte[] denunciaGZip;
             using (SIAWcfDenunciasClient proxy = new SIAWcfDenunciasClient())
@@ -91,7 +91,7 @@ namespace MELVATIA.SIAP.Presentacion
 
             IDenuncia datosDenuncia = (IDenuncia)new ComprimirDescomprimir().Descomprimir(denunciaGZip);
 
-            MelvatiaSeguridadRecursos.RegistrarTransaccion((IEntidad)denuncia, ACCIONES.Consultar, Context.Request.FilePath + Context.Request.PathInfo);
+            MelvatiaSeguridadRecursos.RegistrarTransaccion(denuncia, ACCIONES.Consultar, Context.Request.FilePath + Context.Request.PathInfo);
 
             IEnumerable<XElement> itemInfoGeneral = Enumerable.Empty<XElement>();
             IEnumerable<XElement> itemInfoDenunciante = Enumerable.Empty<XElement>();
@@ -409,7 +409,7 @@ namespace MELVATIA.SIAP.Presentacion
         private void EncabezadoNumero1(Document Document, Boolean PrimeraPaginaDiferente, Boolean IndicadorPresentarLinea)
         {
             IConfiguracionTexto txtEncabezado = ContenedorTipos.ObtenerInstancia<IConfiguracionTexto>();
-            txtEncabezado.CodigoTexto = Convert.ToInt32(Convert.ToInt32(ConfiguracionTextos.EncabezadoReportes));
+            txtEncabezado.CodigoTexto = Convert.ToInt32(ConfiguracionTextos.EncabezadoReportes);
             txtEncabezado.IndicadorActivo = true;
             bool? LineaEncabezado = false;
             if (IndicadorPresentarLinea)
@@ -497,7 +497,7 @@ namespace MELVATIA.SIAP.Presentacion
         private void EncabezadoNumero2(Document Document, Boolean PrimeraPaginaDiferente, Boolean IndicadorPresentarLinea)
         {
             IConfiguracionTexto txtEncabezado = ContenedorTipos.ObtenerInstancia<IConfiguracionTexto>();
-            txtEncabezado.CodigoTexto = Convert.ToInt32(Convert.ToInt32(ConfiguracionTextos.EncabezadoReportes));
+            txtEncabezado.CodigoTexto = Convert.ToInt32(ConfiguracionTextos.EncabezadoReportes);
             txtEncabezado.IndicadorActivo = true;
             bool? LineaEncabezado = false;
             if (IndicadorPresentarLinea)
@@ -585,7 +585,7 @@ namespace MELVATIA.SIAP.Presentacion
         private void EncabezadoNumero3(Document Document, Boolean PrimeraPaginaDiferente, Boolean IndicadorPresentarLinea)
         {
             IConfiguracionTexto txtEncabezado = ContenedorTipos.ObtenerInstancia<IConfiguracionTexto>();
-            txtEncabezado.CodigoTexto = Convert.ToInt32(Convert.ToInt32(ConfiguracionTextos.EncabezadoReportes));
+            txtEncabezado.CodigoTexto = Convert.ToInt32(ConfiguracionTextos.EncabezadoReportes);
             txtEncabezado.IndicadorActivo = true;
             bool? LineaEncabezado = false;
             if (IndicadorPresentarLinea)
@@ -843,9 +843,9 @@ namespace MELVATIA.SIAP.Presentacion
             if (Formato == "1" || Formato == "3" || Formato == "4")
             {
                 IConfiguracionTexto ConfiguracionTextoEncabezado = ContenedorTipos.ObtenerInstancia<IConfiguracionTexto>();
-                ConfiguracionTextoEncabezado.CodigoTexto = Convert.ToInt32(Convert.ToInt32(ConfiguracionTextos.EncabezadoReportes));
+                ConfiguracionTextoEncabezado.CodigoTexto = Convert.ToInt32(ConfiguracionTextos.EncabezadoReportes);
                 IConfiguracionTexto txtEncabezado = ContenedorTipos.ObtenerInstancia<IConfiguracionTexto>();
-                txtEncabezado.CodigoTexto = Convert.ToInt32(Convert.ToInt32(ConfiguracionTextos.PiePaginaReportes));
+                txtEncabezado.CodigoTexto = Convert.ToInt32(ConfiguracionTextos.PiePaginaReportes);
                 txtEncabezado.IndicadorActivo = true;
                 using (SIAWcfConfiguracionTextos.SIAWcfConfiguracionTextosClient proxy = new SIAWcfConfiguracionTextos.SIAWcfConfiguracionTextosClient())
                 {

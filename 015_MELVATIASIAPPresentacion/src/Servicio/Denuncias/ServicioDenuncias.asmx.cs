@@ -61,10 +61,7 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
 
                 using (var client = new SIAWcfDenuncias.SIAWcfDenunciasClient())
                 {
-                    param =
-                    (MELVATIA.SIAP.Entidades.Interfaces.
-                    IDenunciante)
-                    new ComprimirDescomprimir().Descomprimir(client.ConsultarDenunciante(param));
+                    param = (IDenunciante)new ComprimirDescomprimir().Descomprimir(client.ConsultarDenunciante(param));
                 }
                 return param;
             }
@@ -339,9 +336,9 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
                 IDetalleCampoCodificado param = ContenedorTipos.ObtenerInstancia<IDetalleCampoCodificado>();
                 MelvatiaManejadorBitacora.Inicializar(param, true, "127.0.0.1", 0);
 
-                int codigoTipoCampoCodificado = Convert.ToInt32((int)CamposCodificados.EstadosDenuncia);
+                int codigoTipoCampoCodificado = (int)CamposCodificados.EstadosDenuncia;
 
-                param.CodigoCampoCodificado = Convert.ToInt32(codigoTipoCampoCodificado);
+                param.CodigoCampoCodificado = codigoTipoCampoCodificado;
 
                 List<IDetalleCampoCodificado> lstvalDetalleCampo = new List<IDetalleCampoCodificado>();
                 using (var client = new SIAWcfDetalleCampoCodificadoClient())
@@ -910,9 +907,7 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
 
                 using (var client = new SIAWcfDenuncias.SIAWcfDenunciasClient())
                 {
-                    param =  (MELVATIA.SIAP.Entidades.Interfaces.
-                    IDenuncia)
-                    new ComprimirDescomprimir().Descomprimir(client.ConsultarDenuncia(param));
+                    param = (IDenuncia)new ComprimirDescomprimir().Descomprimir(client.ConsultarDenuncia(param));
                 }
                 return param;
             }
