@@ -842,8 +842,6 @@ namespace MELVATIA.SIAP.Presentacion
             bool? LineaPiePagina = ObtenerLineaPiePaginaReportes();
             if (Formato == "1" || Formato == "3" || Formato == "4")
             {
-                IConfiguracionTexto ConfiguracionTextoEncabezado = ContenedorTipos.ObtenerInstancia<IConfiguracionTexto>();
-                ConfiguracionTextoEncabezado.CodigoTexto = Convert.ToInt32(ConfiguracionTextos.EncabezadoReportes);
                 IConfiguracionTexto txtEncabezado = ContenedorTipos.ObtenerInstancia<IConfiguracionTexto>();
                 txtEncabezado.CodigoTexto = Convert.ToInt32(ConfiguracionTextos.PiePaginaReportes);
                 txtEncabezado.IndicadorActivo = true;

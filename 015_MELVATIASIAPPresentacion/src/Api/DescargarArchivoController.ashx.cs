@@ -26,10 +26,8 @@ namespace MELVATIA.SIAP.Presentacion.Api
         public void DocumentoDenuncia()
         {
             string LlaveSesionRegistrosDocumento = LlavesSesion.DocumentosDenuncia + tabGui;
-            var request = Request;
             int Codigo = Convert.ToInt32(System.Web.HttpContext.Current.Request.QueryString["codigo"]);
             IDocumentoDenuncia Iarchivo = ContenedorTipos.ObtenerInstancia<IDocumentoDenuncia>();
-            IDocumentoDenuncia documento = ContenedorTipos.ObtenerInstancia<IDocumentoDenuncia>();
             if (SIASession.SessionHasValue(LlaveSesionRegistrosDocumento))
             {
                 var documentos = (List<IDocumentoDenuncia>)HttpContext.Current.Session[LlaveSesionRegistrosDocumento];
@@ -55,7 +53,6 @@ namespace MELVATIA.SIAP.Presentacion.Api
 
         public void DescargaArchivo(IArchivos Iarchivos, HttpRequest pRequest = null)
         {
-            DescargarArchivo FuncionDescargarArchivo = new DescargarArchivo();
             if (HttpContext.Current.Request.Browser.Type.Contains("Firefox"))
             {
                 Iarchivos.NombreArchivo = Iarchivos.NombreArchivo.Replace(" ", "_");

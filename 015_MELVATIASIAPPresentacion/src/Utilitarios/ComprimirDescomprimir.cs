@@ -26,8 +26,7 @@ namespace MELVATIA.SIAP.Presentacion.Utilitarios
                 using (var cs = new GZipStream(ms, CompressionMode.Decompress, true))
                 {
                     BinaryFormatter scSerializer = new BinaryFormatter { Binder = new MELVATIA.Seguridad.PresentacionMVC.Componentes.EnlazadorTiposPermitidos() };
-                    Object obj = scSerializer.Deserialize(cs);
-                    return obj;
+                    return scSerializer.Deserialize(cs);
                 }
             }
         }

@@ -23,7 +23,6 @@ namespace MELVATIA.SIAP.Presentacion.Utilitarios
         private static string GenerarCuerpoMensaje(MELVATIA.Seguridad.Entidades.Interfaces.ISistema Isistema, string mensaje)
         {
             string cuerpoMensaje = string.Empty;
-            Pagina clase = new Pagina();
             using (StreamReader streamReader = File.OpenText(HttpContext.Current.Server.MapPath("~/Utilitarios/PlantillasCorreo/NotificacionCreacionEstudioAuditoria.html")))//html
             {
                 cuerpoMensaje = streamReader.ReadToEnd();

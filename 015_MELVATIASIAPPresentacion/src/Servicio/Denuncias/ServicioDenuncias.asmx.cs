@@ -96,7 +96,6 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
                 Denuncias = (List<IDenuncia>)new ComprimirDescomprimir().Descomprimir(respuesta);
             }
 
-            string TipoEnte = "";
             bool? IndTipoEnte = false;
 
             foreach (IDenuncia item in Denuncias)
@@ -110,7 +109,6 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
                 Pagina pagina = new Pagina();
                 int CodigoUsuarioConectado = pagina.ObtenerCodigoUsuarioProcesos();
 
-                List<MELVATIA.Seguridad.Entidades.Interfaces.IUsuario> usuarios = new List<MELVATIA.Seguridad.Entidades.Interfaces.IUsuario>();
                 MELVATIA.Seguridad.Entidades.Interfaces.IUsuario param2 = ContenedorTipos.ObtenerInstancia<MELVATIA.Seguridad.Entidades.Interfaces.IUsuario>();
                 MelvatiaManejadorBitacora.Inicializar(param2, true, "127.0.0.1", 0);
                 ISIARol votRole = pagina.ObtenerCodigosRol();
@@ -130,13 +128,11 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
                     NombreSistema = "Denuncias Externas";
                 }
 
-                TipoEnte = NombreDenunciante;
-
                 foreach (var usuario in lstUsuarios)
                 {
                     if (usuario.CodigoUsuario != CodigoUsuarioConectado)
                     {
-                        Utilitarios.Notificaciones.EnviarNotificacionTramiteDenuncia(usuario.CodigoUsuario, NumeroDenuncia, Referencia, TipoEnte, NombreSistema);
+                        Utilitarios.Notificaciones.EnviarNotificacionTramiteDenuncia(usuario.CodigoUsuario, NumeroDenuncia, Referencia, NombreDenunciante, NombreSistema);
                     }
                 }
             }
@@ -162,7 +158,6 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
                 Pagina pagina = new Pagina();
                 int CodigoUsuarioConectado = pagina.ObtenerCodigoUsuarioProcesos();
 
-                List<MELVATIA.Seguridad.Entidades.Interfaces.IUsuario> usuarios = new List<MELVATIA.Seguridad.Entidades.Interfaces.IUsuario>();
                 MELVATIA.Seguridad.Entidades.Interfaces.IUsuario param2 = ContenedorTipos.ObtenerInstancia<MELVATIA.Seguridad.Entidades.Interfaces.IUsuario>();
                 MelvatiaManejadorBitacora.Inicializar(param2, true, "127.0.0.1", 0);
                 ISIARol votRole = pagina.ObtenerCodigosRol();
@@ -302,7 +297,6 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
 
                 if (SIASession.SessionHasValue(SessionLstDocumentosDenuncia))
                 {
-                    var Documentos = new List<IDocumentoDenuncia>();
                     foreach (var item in (List<IDocumentoDenuncia>)Session[SessionLstDocumentosDenuncia])
                     {
                         item.CodigoDenuncia = Convert.ToInt32(mensajeSia.Datos);
