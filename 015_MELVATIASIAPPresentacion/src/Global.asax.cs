@@ -5,8 +5,6 @@ using MELVATIA.SIAP.Presentacion.Utilitarios;
 using MELVATIA.SIAP.Presentacion.Recursos;
 using MELVATIA.SIAP.Entidades;
 using MELVATIA.SIAP.Entidades.Interfaces;
-using y = MELVATIA.Seguridad.ManejadorDependencias;
-using OWIN = MELVATIA.Seguridad.PresentacionMVC.Componentes;
 using MELVATIA.Seguridad.PresentacionMVC.Componentes;
 using System.Web.Http;
 using System.Web.Routing;

@@ -1,7 +1,7 @@
 using System;
 using MELVATIA.SIAP.Presentacion.Utilitarios;
 using MELVATIA.SIAP.Presentacion.Recursos;
-using y = MELVATIA.Seguridad.ManejadorDependencias;
+using MELVATIA.Seguridad.ManejadorDependencias;
 using MELVATIA.SIAP.Entidades.Interfaces;
 using MELVATIA.SIAP.Entidades;
 using System.Configuration;
@@ -125,7 +125,7 @@ namespace MELVATIA.SIAP.Presentacion
             {
                 // Sets the shared message instance from the dependency container to the Error
                 // type; a failure to resolve it propagates and stops the page load.
-                y.ContenedorTipos.ObtenerInstancia<IMensajeSia>().Codigo = MELVATIA.SIAP.Entidades.SIAMensaje.Tiposmensaje.ERROR_PRESENTACION;
+                ContenedorTipos.ObtenerInstancia<IMensajeSia>().Codigo = MELVATIA.SIAP.Entidades.SIAMensaje.Tiposmensaje.ERROR_PRESENTACION;
             }
             catch (Exception)
             {
