@@ -842,22 +842,22 @@ namespace MELVATIA.SIAP.Presentacion
             bool? LineaPiePagina = ObtenerLineaPiePaginaReportes();
             if (Formato == "1" || Formato == "3" || Formato == "4")
             {
-                IConfiguracionTexto txtEncabezado = ContenedorTipos.ObtenerInstancia<IConfiguracionTexto>();
-                txtEncabezado.CodigoTexto = Convert.ToInt32(ConfiguracionTextos.PiePaginaReportes);
-                txtEncabezado.IndicadorActivo = true;
+                IConfiguracionTexto txtPiePagina = ContenedorTipos.ObtenerInstancia<IConfiguracionTexto>();
+                txtPiePagina.CodigoTexto = Convert.ToInt32(ConfiguracionTextos.PiePaginaReportes);
+                txtPiePagina.IndicadorActivo = true;
                 using (SIAWcfConfiguracionTextos.SIAWcfConfiguracionTextosClient proxy = new SIAWcfConfiguracionTextos.SIAWcfConfiguracionTextosClient())
                 {
-                    txtEncabezado = proxy.ConsultarConfiguracionTexto(txtEncabezado)
+                    txtPiePagina = proxy.ConsultarConfiguracionTexto(txtPiePagina)
                                          .FirstOrDefault();
                 }
-                if ((txtEncabezado != null) && (!string.IsNullOrEmpty(txtEncabezado.Texto)))
+                if ((txtPiePagina != null) && (!string.IsNullOrEmpty(txtPiePagina.Texto)))
                 {
-                    txtEncabezado.Texto = txtEncabezado.Texto.Replace("{Entidad}", ObtenerSistemaActual().NombreEntidad);
+                    txtPiePagina.Texto = txtPiePagina.Texto.Replace("{Entidad}", ObtenerSistemaActual().NombreEntidad);
                 }
                 else
                 {
-                    txtEncabezado = ContenedorTipos.ObtenerInstancia<IConfiguracionTexto>();
-                    txtEncabezado.Texto = string.Empty;
+                    txtPiePagina = ContenedorTipos.ObtenerInstancia<IConfiguracionTexto>();
+                    txtPiePagina.Texto = string.Empty;
                 }
                 if (LineaPiePagina.Value)
                 {
@@ -882,7 +882,7 @@ namespace MELVATIA.SIAP.Presentacion
                         paragraphLine2.Format.AfterSpacing = 00;
                     }
                 }
-                htmldoc.LoadHtml(txtEncabezado.Texto);
+                htmldoc.LoadHtml(txtPiePagina.Texto);
                 foreach (HtmlNode item in htmldoc.DocumentNode.ChildNodes)
                 {
                     Paragraph parFooter = footer.AddParagraph();

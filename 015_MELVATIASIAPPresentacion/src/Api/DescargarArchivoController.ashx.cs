@@ -27,7 +27,7 @@ namespace MELVATIA.SIAP.Presentacion.Api
         {
             string LlaveSesionRegistrosDocumento = LlavesSesion.DocumentosDenuncia + tabGui;
             int Codigo = Convert.ToInt32(System.Web.HttpContext.Current.Request.QueryString["codigo"]);
-            IDocumentoDenuncia Iarchivo = ContenedorTipos.ObtenerInstancia<IDocumentoDenuncia>();
+            IDocumentoDenuncia archivo = ContenedorTipos.ObtenerInstancia<IDocumentoDenuncia>();
             if (SIASession.SessionHasValue(LlaveSesionRegistrosDocumento))
             {
                 var documentos = (List<IDocumentoDenuncia>)HttpContext.Current.Session[LlaveSesionRegistrosDocumento];
@@ -35,42 +35,42 @@ namespace MELVATIA.SIAP.Presentacion.Api
                 {
                     if (documentos[i].CodigoDocumentoDenuncia == Codigo)
                     {
-                        Iarchivo = documentos[i];
+                        archivo = documentos[i];
                         break;
                     }
                 }
             }
-            if(Iarchivo.NombreArchivo == null)
+            if(archivo.NombreArchivo == null)
             {
                 return;
             }
             IArchivos archivos = ContenedorTipos.ObtenerInstancia<IArchivos>();
-            archivos.NombreArchivo = Iarchivo.NombreArchivo;
-            archivos.Archivo = Iarchivo.Archivo;
-            archivos.Extension = Iarchivo.Formato.Descripcion;
+            archivos.NombreArchivo = archivo.NombreArchivo;
+            archivos.Archivo = archivo.Archivo;
+            archivos.Extension = archivo.Formato.Descripcion;
             this.DescargaArchivo(archivos);
         }
 
-        public void DescargaArchivo(IArchivos Iarchivos, HttpRequest pRequest = null)
+        public void DescargaArchivo(IArchivos archivos, HttpRequest pRequest = null)
         {
             if (HttpContext.Current.Request.Browser.Type.Contains("Firefox"))
             {
-                Iarchivos.NombreArchivo = Iarchivos.NombreArchivo.Replace(" ", "_");
+                archivos.NombreArchivo = archivos.NombreArchivo.Replace(" ", "_");
             }
             if (HttpContext.Current.Request.Browser.Type.Contains("Chrome"))
             {
-                Iarchivos.NombreArchivo = Iarchivos.NombreArchivo.Replace(",", "_");
+                archivos.NombreArchivo = archivos.NombreArchivo.Replace(",", "_");
             }
-            Iarchivos.NombreArchivo = EliminarCaracteresInvalidosNombreArchivo(Iarchivos.NombreArchivo);
-            byte[] arrayDatosArchivo = Iarchivos.Archivo;
-            Iarchivos.NombreArchivo = EliminarCaracteresInvalidosNombreArchivo(Iarchivos.NombreArchivo);
+            archivos.NombreArchivo = EliminarCaracteresInvalidosNombreArchivo(archivos.NombreArchivo);
+            byte[] arrayDatosArchivo = archivos.Archivo;
+            archivos.NombreArchivo = EliminarCaracteresInvalidosNombreArchivo(archivos.NombreArchivo);
             HttpContext.Current.Response.Buffer = true;
             HttpContext.Current.Response.Charset = "";
             HttpContext.Current.Response.Cache.SetCacheability(HttpCacheability.NoCache);
-            HttpContext.Current.Response.AddHeader("content-disposition", "attachment;filename=" + Iarchivos.NombreArchivo);
-            HttpContext.Current.Response.AddHeader("File-Name", Iarchivos.NombreArchivo);
-            HttpContext.Current.Response.AddHeader("Content-Type", ObtenerContentType(Iarchivos.Extension));
-            HttpContext.Current.Response.ContentType = ObtenerContentType(Iarchivos.Extension);
+            HttpContext.Current.Response.AddHeader("content-disposition", "attachment;filename=" + archivos.NombreArchivo);
+            HttpContext.Current.Response.AddHeader("File-Name", archivos.NombreArchivo);
+            HttpContext.Current.Response.AddHeader("Content-Type", ObtenerContentType(archivos.Extension));
+            HttpContext.Current.Response.ContentType = ObtenerContentType(archivos.Extension);
             HttpContext.Current.Response.BinaryWrite(arrayDatosArchivo);
             HttpContext.Current.Response.Flush();
             HttpContext.Current.Response.End();

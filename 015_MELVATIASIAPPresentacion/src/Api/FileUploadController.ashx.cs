@@ -76,11 +76,11 @@ namespace MELVATIA.SIAP.Presentacion.Api
             }
             catch(Exception ex)
             {
-                IMensaje ImensajeError = ContenedorTipos.ObtenerInstancia<IMensaje>();
-                ImensajeError.Codigo = TiposMensaje.Fallo;
-                IEntidad iEntidadError = ContenedorTipos.ObtenerInstancia<IEntidad>();
-                MelvatiaManejadorBitacora.Inicializar(iEntidadError, true, "127.0.0.1", 0);
-                RespuestaMensaje = SIAMensaje.ObtenerInstanciaMensajeSia(MelvatiaAdministradorErrores.RegistrarError(iEntidadError, ImensajeError, ex, "FileUploadController"));
+                IMensaje mensajeError = ContenedorTipos.ObtenerInstancia<IMensaje>();
+                mensajeError.Codigo = TiposMensaje.Fallo;
+                IEntidad entidadError = ContenedorTipos.ObtenerInstancia<IEntidad>();
+                MelvatiaManejadorBitacora.Inicializar(entidadError, true, "127.0.0.1", 0);
+                RespuestaMensaje = SIAMensaje.ObtenerInstanciaMensajeSia(MelvatiaAdministradorErrores.RegistrarError(entidadError, mensajeError, ex, "FileUploadController"));
             }
             return RespuestaMensaje;
         }
@@ -120,15 +120,15 @@ namespace MELVATIA.SIAP.Presentacion.Api
             return null;
         }
 
-        private IFormatos ValidarTamano(IFormatos Iformato, int Tamano)
+        private IFormatos ValidarTamano(IFormatos formatoArchivo, int Tamano)
         {
-            if (((Tamano / 1024.0) / 1024.0) < Iformato.TamannoMaximo)
+            if (((Tamano / 1024.0) / 1024.0) < formatoArchivo.TamannoMaximo)
             {
-                return Iformato;
+                return formatoArchivo;
             }
             IFormatos formato = ContenedorTipos.ObtenerInstancia<IFormatos>();
             formato.CodigoFormato = null;
-            formato.TamannoMaximo = Iformato.TamannoMaximo;
+            formato.TamannoMaximo = formatoArchivo.TamannoMaximo;
             return formato;
         }
 

@@ -28,8 +28,8 @@ namespace MELVATIA.SIAP.Presentacion.Utilitarios
             operacion = operacion == null || operacion.Length == 0 ? ObtenerClaseMetodoLlamada() : operacion;
             try
             {
-                IRecurso oIrecurso = ContenedorTipos.ObtenerInstancia<IRecurso>();
-                oIrecurso.CodigoRecurso = iEntidadServicio?.Recurso;
+                IRecurso oRecurso = ContenedorTipos.ObtenerInstancia<IRecurso>();
+                oRecurso.CodigoRecurso = iEntidadServicio?.Recurso;
 
                 IEntidad oEntidad = ContenedorTipos.ObtenerInstancia<IEntidad>();
                 oEntidad.Bitacora = iEntidadServicio.Bitacora;
@@ -46,7 +46,7 @@ namespace MELVATIA.SIAP.Presentacion.Utilitarios
                 }
                 using (var _svcseguridad = new SIAWcfMELVATIASeguridadClient())
                 {
-                    _svcseguridad.RegistrarTransaccion(oEntidad, (int)accion, operacion, oIrecurso, entidadSerializada);
+                    _svcseguridad.RegistrarTransaccion(oEntidad, (int)accion, operacion, oRecurso, entidadSerializada);
                 }
 
             }
@@ -79,8 +79,8 @@ namespace MELVATIA.SIAP.Presentacion.Utilitarios
         {
             try
             {
-                ISistema Isistema = ContenedorTipos.ObtenerInstancia<ISistema>();
-                Isistema.CodigoSistema = ObtenerCodigoSistemaPorDefecto();
+                ISistema sistema = ContenedorTipos.ObtenerInstancia<ISistema>();
+                sistema.CodigoSistema = ObtenerCodigoSistemaPorDefecto();
                 List<IRecurso> listaRecursos = ContenedorTipos.ObtenerInstancia<List<IRecurso>>();
                 if (HttpContext.Current.Session != null)
                 {
@@ -88,7 +88,7 @@ namespace MELVATIA.SIAP.Presentacion.Utilitarios
                     {
                         using (MelvatiaPxyRecurso oProxyRecurso = new MelvatiaPxyRecurso())
                         {
-                            listaRecursos = oProxyRecurso.ObtenerNoAutorizadosPorUsuario(Isistema, oUsuario, null).ToList();
+                            listaRecursos = oProxyRecurso.ObtenerNoAutorizadosPorUsuario(sistema, oUsuario, null).ToList();
                         }
 
                         HttpContext.Current.Session["listaRecursosDenegados"] = listaRecursos;
@@ -102,7 +102,7 @@ namespace MELVATIA.SIAP.Presentacion.Utilitarios
                 {
                     using (MelvatiaPxyRecurso oProxyRecurso = new MelvatiaPxyRecurso())
                     {
-                        listaRecursos = oProxyRecurso.ObtenerNoAutorizadosPorUsuario(Isistema, oUsuario, null).ToList();
+                        listaRecursos = oProxyRecurso.ObtenerNoAutorizadosPorUsuario(sistema, oUsuario, null).ToList();
                     }
                 }
 
@@ -121,8 +121,8 @@ namespace MELVATIA.SIAP.Presentacion.Utilitarios
 
         public static IRecurso ObtenerPorConsecutivo(string ConsecutivoRecurso)
         {
-            ISistema Isistema = ContenedorTipos.ObtenerInstancia<ISistema>();
-            Isistema.CodigoSistema = ObtenerCodigoSistemaPorDefecto();
+            ISistema sistema = ContenedorTipos.ObtenerInstancia<ISistema>();
+            sistema.CodigoSistema = ObtenerCodigoSistemaPorDefecto();
             List<IRecurso> listaRecursos = ContenedorTipos.ObtenerInstancia<List<IRecurso>>();
 
             IRecurso oRecurso = ContenedorTipos.ObtenerInstancia<IRecurso>();
@@ -130,7 +130,7 @@ namespace MELVATIA.SIAP.Presentacion.Utilitarios
             byte[] recursosComprimidos = null;
             using (var _svcseguridad = new SIAWcfMELVATIASeguridadClient())
             {
-                recursosComprimidos = _svcseguridad.ObtenerRecursosAutorizadosPorConsecutivo(Isistema, oRecurso);
+                recursosComprimidos = _svcseguridad.ObtenerRecursosAutorizadosPorConsecutivo(sistema, oRecurso);
             }
             List<IRecurso> listaDeRecursosDescomprimido = (List<IRecurso>)new MELVATIA.Seguridad.PresentacionMVC.Componentes.ComprimirDescomprimir().Descomprimir(recursosComprimidos);
             return listaDeRecursosDescomprimido.FirstOrDefault();

@@ -20,7 +20,7 @@ namespace MELVATIA.SIAP.Presentacion.Utilitarios
         private static readonly byte[] icKey = { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
         private static readonly byte[] icIV = { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
 
-        private static string GenerarCuerpoMensaje(MELVATIA.Seguridad.Entidades.Interfaces.ISistema Isistema, string mensaje)
+        private static string GenerarCuerpoMensaje(MELVATIA.Seguridad.Entidades.Interfaces.ISistema sistema, string mensaje)
         {
             string cuerpoMensaje = string.Empty;
             using (StreamReader streamReader = File.OpenText(HttpContext.Current.Server.MapPath("~/Utilitarios/PlantillasCorreo/NotificacionCreacionEstudioAuditoria.html")))//html
@@ -28,10 +28,10 @@ namespace MELVATIA.SIAP.Presentacion.Utilitarios
                 cuerpoMensaje = streamReader.ReadToEnd();
             }
 
-            string rutaSistema = "<a href=\"" + Isistema.UrlSistema + "\">" + Isistema.UrlSistema + "</a>";
+            string rutaSistema = "<a href=\"" + sistema.UrlSistema + "\">" + sistema.UrlSistema + "</a>";
 
             cuerpoMensaje = Regex.Replace(cuerpoMensaje, "{Mensaje}", mensaje, RegexOptions.IgnoreCase);
-            cuerpoMensaje = Regex.Replace(cuerpoMensaje, "{Sistema}", Isistema.NombreSistema, RegexOptions.IgnoreCase);
+            cuerpoMensaje = Regex.Replace(cuerpoMensaje, "{Sistema}", sistema.NombreSistema, RegexOptions.IgnoreCase);
             cuerpoMensaje = Regex.Replace(cuerpoMensaje, "{RutaSistema}", rutaSistema, RegexOptions.IgnoreCase);
             cuerpoMensaje = Regex.Replace(cuerpoMensaje, "{usuarioLogueado}", "Denuncias externas");
 
@@ -46,13 +46,13 @@ namespace MELVATIA.SIAP.Presentacion.Utilitarios
 
             SIAMelvatiaNotificaciones _notificaSIAP = new SIAMelvatiaNotificaciones();
 
-            MELVATIA.Seguridad.Entidades.Interfaces.ISistema Isistema = ContenedorTipos.ObtenerInstancia<MELVATIA.Seguridad.Entidades.Interfaces.ISistema>();
+            MELVATIA.Seguridad.Entidades.Interfaces.ISistema sistema = ContenedorTipos.ObtenerInstancia<MELVATIA.Seguridad.Entidades.Interfaces.ISistema>();
 
-            Pagina clase = new Pagina();
+            Pagina pagina = new Pagina();
 
             MelvatiaManejadorBitacora.Inicializar(_notificacion, true);
             MelvatiaManejadorBitacora.Inicializar(oAlerta, true);
-            MelvatiaManejadorBitacora.Inicializar(Isistema, true);
+            MelvatiaManejadorBitacora.Inicializar(sistema, true);
             List<IConfiguracionAlerta> listaAlertas = new List<IConfiguracionAlerta>();
 
             string mensaje = string.Empty;
@@ -60,7 +60,7 @@ namespace MELVATIA.SIAP.Presentacion.Utilitarios
 
             _notificacion.Usuario = ContenedorTipos.ObtenerInstancia<IUsuario>();
 
-            Isistema = clase.ObtenerSistemaActual();
+            sistema = pagina.ObtenerSistemaActual();
             oAlerta.CodigoAlerta = Convert.ToInt32(MELVATIA.SIAP.Entidades.Notificaciones.TramiteDenuncia);
 
             oAlerta.IndicadorActivo = true;
@@ -83,14 +83,14 @@ namespace MELVATIA.SIAP.Presentacion.Utilitarios
                 mensaje = mensaje.Replace("{opcionSistema}", Resources.RecursoEtiquetas.EtqOpcionMenuDenuncia);
 
 
-                _notificacion.Mensaje = GenerarCuerpoMensaje(Isistema, mensaje);
+                _notificacion.Mensaje = GenerarCuerpoMensaje(sistema, mensaje);
 
                 _notificacion.Usuario.CodigoUsuario = CodigoEncargado;
                 _notificacion.IndicadorMovil = oAlerta.IndicadorSMS;
                 _notificacion.MensajeMovil = oAlerta.MensajeSMS;
                 _notificacion.Asunto = asunto;
                 _notificacion.Destinatario = _notificacion.Usuario.CodigoUsuario.ToString();
-                _notificacion.Sistema = Isistema;
+                _notificacion.Sistema = sistema;
 
                 _notificaSIAP.Enviar(_notificacion, true);
                 return true;
@@ -107,13 +107,13 @@ namespace MELVATIA.SIAP.Presentacion.Utilitarios
 
             SIAMelvatiaNotificaciones _notificaSIAP = new SIAMelvatiaNotificaciones();
 
-            MELVATIA.Seguridad.Entidades.Interfaces.ISistema Isistema = ContenedorTipos.ObtenerInstancia<MELVATIA.Seguridad.Entidades.Interfaces.ISistema>();
+            MELVATIA.Seguridad.Entidades.Interfaces.ISistema sistema = ContenedorTipos.ObtenerInstancia<MELVATIA.Seguridad.Entidades.Interfaces.ISistema>();
 
-            Pagina clase = new Pagina();
+            Pagina pagina = new Pagina();
 
             MelvatiaManejadorBitacora.Inicializar(_notificacion, true);
             MelvatiaManejadorBitacora.Inicializar(oAlerta, true);
-            MelvatiaManejadorBitacora.Inicializar(Isistema, true);
+            MelvatiaManejadorBitacora.Inicializar(sistema, true);
             List<IConfiguracionAlerta> listaAlertas = new List<IConfiguracionAlerta>();
 
             string mensaje = string.Empty;
@@ -121,7 +121,7 @@ namespace MELVATIA.SIAP.Presentacion.Utilitarios
 
             _notificacion.Usuario = ContenedorTipos.ObtenerInstancia<IUsuario>();
 
-            Isistema = clase.ObtenerSistemaActual();
+            sistema = pagina.ObtenerSistemaActual();
             oAlerta.CodigoAlerta = Convert.ToInt32(MELVATIA.SIAP.Entidades.Notificaciones.NotificacionDenunciaSinCorreo);
 
             oAlerta.IndicadorActivo = true;
@@ -139,14 +139,14 @@ namespace MELVATIA.SIAP.Presentacion.Utilitarios
                 mensaje = oAlerta.MensajeAlerta;
                 mensaje = mensaje.Replace("{numeroDenuncia}", numeroDenuncia);
 
-                _notificacion.Mensaje = GenerarCuerpoMensaje(Isistema, mensaje);
+                _notificacion.Mensaje = GenerarCuerpoMensaje(sistema, mensaje);
 
                 _notificacion.Usuario.CodigoUsuario = CodigoEncargado;
                 _notificacion.IndicadorMovil = oAlerta.IndicadorSMS;
                 _notificacion.MensajeMovil = oAlerta.MensajeSMS;
                 _notificacion.Asunto = asunto;
                 _notificacion.Destinatario = _notificacion.Usuario.CodigoUsuario.ToString();
-                _notificacion.Sistema = Isistema;
+                _notificacion.Sistema = sistema;
 
                 _notificaSIAP.Enviar(_notificacion, true);
                 return true;

@@ -11,13 +11,13 @@ namespace MELVATIA.SIAP.Presentacion.Utilitarios
         /// <summary>
         /// Registra la notificación como alerta de correo en el servicio de seguridad del SIAP.
         /// </summary>
-        public bool Enviar(INotificacion Inotificacion, bool guardarMsj)
+        public bool Enviar(INotificacion notificacion, bool guardarMsj)
         {
-            Inotificacion.TipoNotificacion = new MelvatiaValorCatalogo();
-            Inotificacion.TipoNotificacion.CodigoValor = Convert.ToInt32(ConfigurationManager.AppSettings["NotificacionCorreo"]);
+            notificacion.TipoNotificacion = new MelvatiaValorCatalogo();
+            notificacion.TipoNotificacion.CodigoValor = Convert.ToInt32(ConfigurationManager.AppSettings["NotificacionCorreo"]);
             using (SIAWcfMELVATIASeguridadClient cliente = new SIAWcfMELVATIASeguridadClient())
             {
-                cliente.AdministrarAlertas(Inotificacion);
+                cliente.AdministrarAlertas(notificacion);
             }
             return true;
         }

@@ -109,19 +109,19 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
                 Pagina pagina = new Pagina();
                 int CodigoUsuarioConectado = pagina.ObtenerCodigoUsuarioProcesos();
 
-                MELVATIA.Seguridad.Entidades.Interfaces.IUsuario param2 = ContenedorTipos.ObtenerInstancia<MELVATIA.Seguridad.Entidades.Interfaces.IUsuario>();
-                MelvatiaManejadorBitacora.Inicializar(param2, true, "127.0.0.1", 0);
-                ISIARol votRole = pagina.ObtenerCodigosRol();
-                param2.ListaRoles = string.Join(",", new object[] { votRole.RolTramitadorDenuncias });
-                var lstUsuarios = pagina.ConsultarUsuariosPorRoles(param2);
+                MELVATIA.Seguridad.Entidades.Interfaces.IUsuario paramUsuario = ContenedorTipos.ObtenerInstancia<MELVATIA.Seguridad.Entidades.Interfaces.IUsuario>();
+                MelvatiaManejadorBitacora.Inicializar(paramUsuario, true, "127.0.0.1", 0);
+                ISIARol roles = pagina.ObtenerCodigosRol();
+                paramUsuario.ListaRoles = string.Join(",", new object[] { roles.RolTramitadorDenuncias });
+                var lstUsuarios = pagina.ConsultarUsuariosPorRoles(paramUsuario);
 
-                MELVATIA.Seguridad.Entidades.Interfaces.ISistema param3 = ContenedorTipos.ObtenerInstancia<MELVATIA.Seguridad.Entidades.Interfaces.ISistema>();
-                MelvatiaManejadorBitacora.Inicializar(param3, true, "127.0.0.1", 0);
+                MELVATIA.Seguridad.Entidades.Interfaces.ISistema sistema = ContenedorTipos.ObtenerInstancia<MELVATIA.Seguridad.Entidades.Interfaces.ISistema>();
+                MelvatiaManejadorBitacora.Inicializar(sistema, true, "127.0.0.1", 0);
 
                 string NombreSistema = string.Empty;
                 if (IndTipoEnte == false)
                 {
-                    NombreSistema = param3.NombreSistema;
+                    NombreSistema = sistema.NombreSistema;
                 }
                 else
                 {
@@ -158,11 +158,11 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
                 Pagina pagina = new Pagina();
                 int CodigoUsuarioConectado = pagina.ObtenerCodigoUsuarioProcesos();
 
-                MELVATIA.Seguridad.Entidades.Interfaces.IUsuario param2 = ContenedorTipos.ObtenerInstancia<MELVATIA.Seguridad.Entidades.Interfaces.IUsuario>();
-                MelvatiaManejadorBitacora.Inicializar(param2, true, "127.0.0.1", 0);
-                ISIARol votRole = pagina.ObtenerCodigosRol();
-                param2.ListaRoles = string.Join(",", new object[] { votRole.RolAdministradorSistema });
-                var lstUsuarios = pagina.ConsultarUsuariosPorRoles(param2);
+                MELVATIA.Seguridad.Entidades.Interfaces.IUsuario paramUsuario = ContenedorTipos.ObtenerInstancia<MELVATIA.Seguridad.Entidades.Interfaces.IUsuario>();
+                MelvatiaManejadorBitacora.Inicializar(paramUsuario, true, "127.0.0.1", 0);
+                ISIARol roles = pagina.ObtenerCodigosRol();
+                paramUsuario.ListaRoles = string.Join(",", new object[] { roles.RolAdministradorSistema });
+                var lstUsuarios = pagina.ConsultarUsuariosPorRoles(paramUsuario);
 
                 foreach (var usuario in lstUsuarios)
                 {
@@ -720,11 +720,11 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
                 else
                 {
                     //POR FORMATO INVALIDO 
-                    IFormatos param1 = ContenedorTipos.ObtenerInstancia<IFormatos>();
-                    param1.CodigoFormato = null;
-                    param1.TamannoMaximo = param.TamannoMaximo;
+                    IFormatos formatoInvalido = ContenedorTipos.ObtenerInstancia<IFormatos>();
+                    formatoInvalido.CodigoFormato = null;
+                    formatoInvalido.TamannoMaximo = param.TamannoMaximo;
 
-                    return param1;
+                    return formatoInvalido;
                 }
             }
             catch (Exception ex)
@@ -789,19 +789,19 @@ namespace MELVATIA.SIAP.Presentacion.Servicio.Denuncias
         {
             try
             {
-                string txtclean = (string)JsonConvert.DeserializeObject(texto);
-                txtclean = (string)JsonConvert.DeserializeObject(txtclean);
-                string txtClean = pagina.ObtenerTextoPlano(txtclean);
+                string textoDecodificado = (string)JsonConvert.DeserializeObject(texto);
+                textoDecodificado = (string)JsonConvert.DeserializeObject(textoDecodificado);
+                string textoPlano = pagina.ObtenerTextoPlano(textoDecodificado);
                 IMensajeSia respuesta = ContenedorTipos.ObtenerInstancia<IMensajeSia>();
                 MelvatiaManejadorBitacora.Inicializar(respuesta, true, "127.0.0.1", 0);
                 respuesta.Codigo = SIAMensaje.Tiposmensaje.EXITOSO;
 
-                if (txtClean.Length == 0)
+                if (textoPlano.Length == 0)
                 {
                     respuesta.Codigo = SIAMensaje.Tiposmensaje.ERROR_REQUERIDO;
                     respuesta.Descripcion = Recursos.Recursos.EtqRequerido;
                 }
-                else if (txtClean.Length < valorMinimo)
+                else if (textoPlano.Length < valorMinimo)
                 {
                     respuesta.Codigo = SIAMensaje.Tiposmensaje.ERROR_VALIDAR_MINIMOS;
                     respuesta.Descripcion = string.Format(Recursos.Recursos.ValidacionMinimos, valorMinimo);
