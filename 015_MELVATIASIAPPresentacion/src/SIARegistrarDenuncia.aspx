@@ -28,7 +28,7 @@
         <h2><asp:Literal runat="server" Text="<%$ Resources:RecursoEtiquetas, TituloPantallaRegistroDenuncia %>" /></h2>
         <p>
             <SIA:SIABoton ID="imbInstrucciones" runat="server" ClientIDMode="Static" AlternateText="<%$ Resources:RecursoEtiquetas, EtqVerInstrucciones %>" />
-            <asp:Label ID="Label1" runat="server" Text="<%$ Resources:RecursoEtiquetas, EtqMensajeInstruccionesDenuncia %>" />
+            <asp:Label ID="lblMensajeInstrucciones" runat="server" Text="<%$ Resources:RecursoEtiquetas, EtqMensajeInstruccionesDenuncia %>" />
         </p>
         <div id="divInstrucciones" hidden="hidden">
             <div id="divTextoInstrucciones"></div>

@@ -8,7 +8,7 @@ namespace MELVATIA.SIAP.Presentacion
         protected global::System.Web.UI.WebControls.Label errDetalleDenunciaEditor;
         protected global::ASPNetSpell.SpellButton sbEdtDetalleDenuncia;
         protected global::MELVATIA.SIAP.Controles.Boton.SIABoton imbInstrucciones;
-        protected global::System.Web.UI.WebControls.Label Label1;
+        protected global::System.Web.UI.WebControls.Label lblMensajeInstrucciones;
         protected global::System.Web.UI.WebControls.Label errReferenciaDenuncia;
         protected global::System.Web.UI.WebControls.HiddenField txtDetalleDenuncia;
         protected global::System.Web.UI.WebControls.Label errDetalleDenuncia;
