@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 namespace MELVATIA.SIAP.Presentacion.SIAWcfDocumentosDenuncia
 {
     /// <summary>
-    /// Reference.cs forwards every member of this contract through ClientBase.Channel, so any
+    /// SIAWcfDocumentosDenunciaClient.cs forwards every member of this contract through ClientBase.Channel, so any
     /// member added, removed or renamed here must be matched there and on the service side.
     /// </summary>
     public partial interface ISIAWcfDocumentosDenuncia

@@ -62,7 +62,7 @@ namespace MELVATIA.SIAP.Presentacion.Utilitarios
         
 
         /// <summary>
-        /// Delete for academic courses sits apart from its add entry (line 30) but keeps the
+        /// Delete for academic courses sits apart from its add entry but keeps the
         /// adjacent number REC1141.
         /// </summary>
         public static readonly string SIAImbEliminarCursoFormacionAcademica = "REC1141";
@@ -763,7 +763,7 @@ namespace MELVATIA.SIAP.Presentacion.Utilitarios
         public static readonly string SIAimbFiltrarImprevistos = "REC3824";
         public static readonly string SIAimbGenerarReporteImprevistos = "REC3825";
         /// <summary>
-        /// SIAimbValidar and SIAImbValidar (line 465) differ only in the casing of "imb" and hold
+        /// SIAimbValidar and SIAImbValidar differ only in the casing of "imb" and hold
         /// different codes. A wrong casing compiles against the wrong permission, with no error.
         /// </summary>
         public static readonly string SIAimbValidar = "REC3829";
