@@ -37,15 +37,15 @@ namespace MELVATIA.SIAP.Presentacion
         {
             get
             {
-                if (this.ldlSistema.Text == null)
+                if (this.lblSistema.Text == null)
                 {
                     return null;
                 }
-                return this.ldlSistema.Text;
+                return this.lblSistema.Text;
             }
             set
             {
-                ldlSistema.Text = value;
+                lblSistema.Text = value;
             }
         }
         public String NombrePagina

@@ -5,7 +5,7 @@ namespace MELVATIA.SIAP.Presentacion
         protected global::System.Web.UI.WebControls.Literal ltrTituloMaster;
         protected global::System.Web.UI.WebControls.ContentPlaceHolder head;
         protected global::System.Web.UI.WebControls.Label lblFechaHora;
-        protected global::System.Web.UI.WebControls.Label ldlSistema;
+        protected global::System.Web.UI.WebControls.Label lblSistema;
         protected global::System.Web.UI.HtmlControls.HtmlGenericControl __RequestValidacionToken;
         protected global::System.Web.UI.ScriptManager scriptManager;
         protected global::System.Web.UI.WebControls.HiddenField hdfUrlAyuda;
