@@ -43,7 +43,7 @@ esperar_puerto "$PUERTO_SMTP"
 # 3. Aplicaciones ASP.NET en un fastcgi-mono-server4
 if [ -z "$APLICACIONES" ]; then
     APLICACIONES="/:$RAIZ/MELVATIA.SIAP.Presentacion/src"
-    [ -d "$RAIZ/016_MELVATIASIAPServicios/src" ] && APLICACIONES="$APLICACIONES,/Servicios:$RAIZ/016_MELVATIASIAPServicios/src"
+    [ -d "$RAIZ/MELVATIA.SIAP.Servicios/src" ] && APLICACIONES="$APLICACIONES,/Servicios:$RAIZ/MELVATIA.SIAP.Servicios/src"
     [ -d "$RAIZ/stubs/SeguridadServicios" ] && APLICACIONES="$APLICACIONES,/Seguridad:$RAIZ/stubs/SeguridadServicios"
     [ -d "$RAIZ/ejemplos/SitioEjemplo/bin" ] && APLICACIONES="$APLICACIONES,/Ejemplo:$RAIZ/ejemplos/SitioEjemplo"
 fi
