@@ -1,4 +1,4 @@
--- Procedimientos que llama 011 (gaps/procedimientos.md). Los parámetros llevan el nombre del
+-- Procedimientos que llama MELVATIA.SIAP.AccesoDatos (gaps/procedimientos.md). Los parámetros llevan el nombre del
 -- contrato sin '@'. Los errores de negocio salen como 'texto:NNNN' (Utilitario.ObtenerCodigoError).
 USE SIA;
 DELIMITER //

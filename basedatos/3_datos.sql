@@ -1,4 +1,4 @@
--- Datos iniciales. Códigos tomados de 013 Enumeraciones.cs; usuario 1 = usuario de procesos, sistema 1 = SIAP.
+-- Datos iniciales. Códigos tomados de MELVATIA.SIAP.Entidades/src/Enumeraciones.cs; usuario 1 = usuario de procesos, sistema 1 = SIAP.
 USE SIA;
 
 INSERT INTO Campo_Codificado VALUES (1, 'Tipos de parámetro'), (5, 'Tipos de identificación'), (52, 'Estados de denuncia');

@@ -1,5 +1,5 @@
 // Reemplazo de Microsoft.Practices.EnterpriseLibrary.Data.Database (Enterprise Library Data):
-// solo los miembros que llama 011, sobre MariaDB con MySqlConnector.
+// solo los miembros que llama MELVATIA.SIAP.AccesoDatos, sobre MariaDB con MySqlConnector.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 // Sustituto (stand-in) de Spire.Doc (e-iceblue), que ningun registro sirve: solo los miembros que llama
-// 015 (DescargarArchivo.aspx.cs). Guarda el texto recibido, en orden; el formato se acepta y se ignora.
+// MELVATIA.SIAP.Presentacion (DescargarArchivo.aspx.cs). Guarda el texto recibido, en orden; el formato se acepta y se ignora.
 // SaveToFile escribe un .docx o un .pdf minimos (Escritor.cs). No hay licencia: todo documento es de evaluacion.
 using System;
 using System.Collections.Generic;

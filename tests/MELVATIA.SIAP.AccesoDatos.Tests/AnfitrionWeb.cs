@@ -7,8 +7,8 @@ namespace MELVATIA.SIAP.AccesoDatos.Tests
 {
     /// <summary>
     /// Ejecuta codigo dentro de una aplicacion ASP.NET alojada, durante una peticion, como la arma el host:
-    /// configuracion, contenedor Unity y HttpContext (011 lo lee por MelvatiaManejadorBitacora).
-    /// Usa el Web.config de la carpeta de la prueba (el de 016 en MELVATIA.SIAP.Servicios.Tests) o, si no hay, su App.config.
+    /// configuracion, contenedor Unity y HttpContext (MELVATIA.SIAP.AccesoDatos lo lee por MelvatiaManejadorBitacora).
+    /// Usa el Web.config de la carpeta de la prueba (el de MELVATIA.SIAP.Servicios en MELVATIA.SIAP.Servicios.Tests) o, si no hay, su App.config.
     /// </summary>
     public class AnfitrionWeb : MarshalByRefObject
     {

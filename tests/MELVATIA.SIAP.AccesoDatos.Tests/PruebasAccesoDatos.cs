@@ -14,7 +14,7 @@ using Xunit;
 namespace MELVATIA.SIAP.AccesoDatos.Tests
 {
     /// <summary>
-    /// Pruebas de 011 contra las bases SIA y SIA_SEGURIDAD cargadas por basedatos/instalar.sh
+    /// Pruebas de MELVATIA.SIAP.AccesoDatos contra las bases SIA y SIA_SEGURIDAD cargadas por basedatos/instalar.sh
     /// </summary>
     public class PruebasAccesoDatos
     {

@@ -11,7 +11,7 @@ using Xunit;
 namespace MELVATIA.SIAP.Presentacion.Tests
 {
     /// <summary>
-    /// Portal 015 como lo sirve ./iniciar.sh (probar.sh lo inicia antes de las pruebas).
+    /// Portal (MELVATIA.SIAP.Presentacion) como lo sirve ./iniciar.sh (probar.sh lo inicia antes de las pruebas).
     /// </summary>
     public class AnfitrionPortal
     {

@@ -23,7 +23,7 @@ using Xunit;
 namespace MELVATIA.SIAP.Servicios.Tests
 {
     /// <summary>
-    /// Pruebas de los servicios de 016 (y las reglas de 014) como los arma el host, contra las bases de basedatos/instalar.sh
+    /// Pruebas de los servicios de MELVATIA.SIAP.Servicios (y las reglas de MELVATIA.SIAP.LogicaNegocios) como los arma el host, contra las bases de basedatos/instalar.sh
     /// </summary>
     public class PruebasServicios
     {
